@@ -1,0 +1,206 @@
+using System;
+using System.Linq;
+using System.Text;
+using Utilities;
+using Selvorio.MetaStructure.Framework;
+using Selvorio.MetaStructure.Framework.PackableBase;
+using Selvorio.Host.Messages.ACM;
+
+namespace Selvorio.Host.Messages.ACM
+{
+	/// <summary>
+	/// Request for the BLE connection transmit power. It has no fields of its own, so the whole
+	/// message is the base fields.
+	/// </summary>
+	public class BluetoothLowEnergyManagementRequestLeafAttributeGetBleConnectionTxPower : BluetoothLowEnergyManagementRequestLeafAttribute, IEquatable<BluetoothLowEnergyManagementRequestLeafAttributeGetBleConnectionTxPower>, IHasByteLength
+	{
+		#region --- Init ---
+
+		#region ---- Ctor -----
+
+		public BluetoothLowEnergyManagementRequestLeafAttributeGetBleConnectionTxPower()
+		{
+			this.Leaf = BluetoothLowEnergyManagementLeaf.GetBleConnectionTxPower;
+		}
+
+		#endregion
+
+		#endregion
+
+		#region --- Fields ---
+
+		#region ---- MetaStructure ----
+
+		#region ----- Classifiers -----
+
+		
+
+		#endregion
+
+		#region ----- FixedLengthFields -----
+
+		
+
+		#endregion
+
+		#region ----- Components -----
+
+		#endregion
+
+		#endregion
+
+		#region ---- Members ----
+
+		#region ----- Components -----
+
+		#endregion
+
+		#region ----- Value Members -----
+
+		#endregion
+
+		#region ----- Lists -----
+
+		#endregion
+
+		#endregion
+
+		#region ---- Clounding -----
+
+		#endregion
+
+		#endregion
+
+		#region --- Properties ---
+
+		#endregion
+
+		#region --- Methods ---
+
+		#region ---- Framework -----
+
+		#region ----- Inherited -----
+
+		/// <summary>
+		/// Only GetBleConnectionTxPower is accepted and any other value throws, so the classifier
+		/// stays tied to this type.
+		/// </summary>
+		public override BluetoothLowEnergyManagementLeaf Leaf
+		{
+			get
+			{
+				return base.Leaf;
+			}
+			set
+			{
+				if ( value != BluetoothLowEnergyManagementLeaf.GetBleConnectionTxPower )
+					throw new MetaStructureFrameworkOperationException("Classifier value cannot be changed from GetBleConnectionTxPower");
+			}
+		}
+
+		/// <summary>
+		/// With no own fields, two instances are equal exactly when their base fields are equal.
+		/// </summary>
+		public virtual bool Equals( BluetoothLowEnergyManagementRequestLeafAttributeGetBleConnectionTxPower other )
+		{
+			if ( ReferenceEquals( other, null ) ) return false;
+
+			return
+
+				base.Equals( other );
+		}
+
+		public override bool Equals( BluetoothLowEnergyManagementRequestLeafAttribute other )
+		{
+			if ( ReferenceEquals( other, null ) || !typeof( BluetoothLowEnergyManagementRequestLeafAttributeGetBleConnectionTxPower ).IsAssignableFrom( other.GetType() ) )
+				return false;
+			return Equals( (BluetoothLowEnergyManagementRequestLeafAttributeGetBleConnectionTxPower)other );
+		}
+
+		/// <summary>
+		/// Nothing follows the base fields. GetSpecificByteLength must therefore stay 0.
+		/// </summary>
+		public override void Pack( IEndianBinaryWriter writer )
+		{
+			base.Pack( writer );
+			
+			
+		}
+
+		/// <summary>
+		/// A fresh instance already holds everything this type carries, because the constructor
+		/// sets the leaf.
+		/// </summary>
+		public BluetoothLowEnergyManagementRequestLeafAttributeGetBleConnectionTxPower CloneSpecific()
+		{
+			var clone = new BluetoothLowEnergyManagementRequestLeafAttributeGetBleConnectionTxPower();
+			
+			
+
+			return clone;
+		}
+
+		protected override int GetSpecificByteLength()
+		{
+			int length = 0;
+			
+			
+
+			return length;
+		}
+
+		int IHasByteLength.IGetByteLength()
+		{
+			return GetByteLength();
+		}
+
+		public override void WriteDescription( StringBuilder builder, string indent )
+		{
+			base.WriteDescription( builder, indent );
+
+		}
+
+		/// <summary>
+		/// No bytes are read, so the result is whatever an unused Unpacker reports.
+		/// </summary>
+		protected override ValidatedUnpackResult UnpackClassifiedFields( IEndianBinaryReader reader )
+		{
+			Unpacker unpacker = new Unpacker();
+			
+			
+			
+			
+			return unpacker.Result;
+		}
+
+		public override object Clone()
+		{
+			return CloneSpecific();
+		}
+
+		#endregion
+
+		#region ----- Extended -----
+
+		#endregion
+
+		#endregion
+
+		#region ---- Business -----
+
+		#region ----- Static -----
+
+		  
+
+		#endregion
+
+		#region ----- Instance -----
+
+		#endregion
+
+		#endregion
+
+		#endregion
+
+	}
+}

@@ -1,0 +1,26 @@
+using System;
+using System.Collections.Generic;
+
+using Selvorio.MetaStructure.Framework;
+using Selvorio.MetaStructure.Framework.PackableBase;
+
+namespace Selvorio.Host.Messages.ACM
+{
+	/// <summary>
+	/// Names the BtOff attribute and gives its display name for the framework.
+	/// </summary>
+	internal class _BluetoothManagementRequestLeafAttributeBtOff_Descriptor : StructureDescriptor<BluetoothManagementRequestLeafAttributeBtOff>
+	{
+		public _BluetoothManagementRequestLeafAttributeBtOff_Descriptor()
+			: base("BluetoothManagementRequestLeafAttributeBtOff","Bluetooth Management Request Leaf Attribute  BT Off", "", null)
+		{ }
+
+		public override IEnumerable<IFieldDescriptor> GetFields()
+		{
+            // The field list is empty because BtOff has no payload fields.
+            return new IFieldDescriptor[]
+            {
+            };
+		}		
+	}
+}

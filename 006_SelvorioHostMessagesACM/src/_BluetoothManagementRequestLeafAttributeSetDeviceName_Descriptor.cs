@@ -1,0 +1,32 @@
+using System;
+using System.Collections.Generic;
+using Selvorio.MetaStructure.Framework;
+using Utilities;
+using ComponentFeaturesStandardNet;
+using ComponentFeaturesStandardNet.Messages.HostResidentLibraryStatus;
+using MessageSenderResultCodes;
+using ACM;
+using HL.AcmAAP;
+
+namespace Selvorio.Host.Messages.ACM
+{
+    // Descriptor for BluetoothManagementRequestLeafAttributeSetDeviceName
+    internal class _BluetoothManagementRequestLeafAttributeSetDeviceName_Descriptor : StructureDescriptor<BluetoothManagementRequestLeafAttributeSetDeviceName>
+    {
+        /// <summary>
+        /// The length field is listed before the string, which is also their order on the wire.
+        /// </summary>
+        public _BluetoothManagementRequestLeafAttributeSetDeviceName_Descriptor() : base(@"BluetoothManagementRequestLeafAttributeSetDeviceName", @"Bluetooth Management Request Leaf Attribute  Set Device Name", @"", null)
+        { }
+
+        public override IEnumerable<IFieldDescriptor> GetFields()
+        {
+            // The string's list info refers back to the length descriptor given here.
+            return new IFieldDescriptor[] { 
+				new BluetoothManagementRequestLeafAttributeSetDeviceName_DeviceNameLengthFieldDescriptor(),
+				new BluetoothManagementRequestLeafAttributeSetDeviceName_DeviceNameStringFieldDescriptor()};
+        }
+
+      
+    }
+}

@@ -1,0 +1,7 @@
+namespace Selvorio.Comm.Traffic
+{
+    public interface ITrafficPortAddress
+    {
+        string GetDescription();
+    }
+}

@@ -1,0 +1,147 @@
+namespace FrameLib
+{
+    using System;
+    using Selvorio.Comm.Traffic.Utilities;
+
+    /// <summary>
+    /// Router advertisement body: a hop limit byte, a flags byte, a 16-bit lifetime and two 32-bit
+    /// timers, followed by the options handled by the base class.
+    /// </summary>
+    public class FlLayerIcmpV6DataNDRouterAdvertise : FlLayerIcmpV6DataNDBase
+    {
+        public byte CurrentHopLimit { get; set; }
+
+        /// <summary>
+        /// The setter ORs the bit in and never clears it, so assigning Off after On leaves the bit
+        /// set.
+        /// </summary>
+        public FlIcmpV6OnOff ManagedConfigFlag 
+        { 
+            get 
+            { 
+                return  (FlIcmpV6OnOff)((flags & 0x80) >> 7);
+            }
+            set
+            {
+                flags |= (byte)((byte)value << 7);
+            }
+        }
+
+        public FlIcmpV6OnOff OtherInfoFlag 
+        { 
+            get 
+            { 
+                return (FlIcmpV6OnOff)((flags & 0x40) >> 6); 
+            }
+            set
+            {
+                flags |= (byte)((byte)value << 6);
+            }
+        }
+
+        public FlIcmpV6OnOff HomeAddressFlag 
+        { 
+            get 
+            { 
+                return (FlIcmpV6OnOff)((byte)((flags & 0x20) >> 5)); 
+            }
+            set
+            {
+                flags |= (byte)((byte)value << 5);
+            }
+        }
+
+        /// <summary>
+        /// Two bits at 0x18. The setter only ORs, so a value wider than two bits spills into
+        /// neighbouring flags.
+        /// </summary>
+        public FLICMPv6NDRouterPrefValues PreferenceFlag 
+        { 
+            get 
+            { 
+                return (FLICMPv6NDRouterPrefValues)(byte)((flags & 0x18) >> 3); 
+            }
+            set
+            {
+                flags |= (byte)((byte)value << 3);
+            }
+        }
+
+        public ushort RouterLifetime { get; set; }
+
+        public uint ReachableTime { get; set; }
+
+        public uint RetransmitTime { get; set; }
+
+        /// <summary>
+        /// One byte hop limit, one flags byte, two bytes lifetime, four plus four bytes for the
+        /// timers: 12.
+        /// </summary>
+        private static ushort FIELD_BYTES = 12;
+
+        private byte flags = 0;
+
+        public FlLayerIcmpV6DataNDRouterAdvertise()
+            : this(0, 0, 0, 0, 0, 0)
+        {
+        }
+
+        public FlLayerIcmpV6DataNDRouterAdvertise(byte hopLimit, FlIcmpV6OnOff mFlag, FlIcmpV6OnOff oFlag, ushort rLife,
+            uint reachTime, uint reTxTime)
+        {
+            // The mode bits are only ORed in, so they can be set here but not cleared.
+            this.Type = FlIcmpV6MessageType.RouterAdvertisement;
+            this.CurrentHopLimit = hopLimit;
+            this.ManagedConfigFlag = mFlag;
+            this.OtherInfoFlag = oFlag;
+            this.RouterLifetime = rLife;
+            this.ReachableTime = reachTime;
+            this.RetransmitTime = reTxTime;
+        }
+
+        public FlLayerIcmpV6DataNDRouterAdvertise(IEndianBinaryReader b)
+            : this()
+        {
+            this.Unpack(b);
+        }
+
+        /// <summary>
+        /// Field order must match Unpack and the 12 bytes counted in GetLayerLength.
+        /// </summary>
+        public override void Pack(IEndianBinaryWriter b)
+        {
+            base.Pack(b);
+            b.Write(this.CurrentHopLimit);
+            b.Write(this.flags);
+            b.Write(this.RouterLifetime);
+            b.Write(this.ReachableTime);
+            b.Write(this.RetransmitTime);
+            this.PackOptions(b);
+        }
+
+        public override void Unpack(IEndianBinaryReader b)
+        {
+            base.Unpack(b);
+            this.CurrentHopLimit = b.ReadByte();
+            this.flags = b.ReadByte();
+            this.RouterLifetime = b.ReadUInt16();
+            this.ReachableTime = b.ReadUInt32();
+            this.RetransmitTime = b.ReadUInt32();
+            this.UnpackOptions(b);
+        }
+
+        public override string ToString()
+        {
+            return ClassPrinter.WriteObject(this, true);
+        }
+
+        protected override ushort GetLayerLength()
+        {
+            ushort retVal = 0;
+            // Example: with baseLength 4 and no options the layer is 16 bytes.
+            retVal += (ushort)(baseLength + FIELD_BYTES);
+            retVal += this.GetOptionsLength();
+            return retVal;
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Utilities
+{
+    /// <summary>
+    /// Receives captured program output as one string.
+    /// </summary>
+    public delegate void StringSender(string str);
+}
