@@ -22,6 +22,14 @@ namespace Utilities
 		public Endianness Endianness { get; private set; }
 		private Boolean IsSwapped { get { return BitConverter.IsLittleEndian != (Endianness == Endianness.Little); } }
 
+		/// <summary>
+		/// Writes in network order (big-endian).
+		/// </summary>
+		public EndianBinaryWriter(Stream stream)
+			: this(stream, Endianness.Network)
+		{
+		}
+
 		public EndianBinaryWriter(Stream stream, Endianness endianness)
 			: base(stream)
 		{

@@ -850,6 +850,15 @@ namespace Utilities
 		/// <summary>
 		/// Multibyte values are stream little-endian (the least significant byte precedes more significant bytes)
 		/// </summary>
-		Little
+		Little,
+		/// <summary>
+		/// The other names callers use. Network, Default and Unspecified (for structures whose
+		/// fields are all single bytes) are network order, that is big-endian.
+		/// </summary>
+		BigEndian = Big,
+		LittleEndian = Little,
+		Network = Big,
+		Default = Big,
+		Unspecified = Big
 	}
 }

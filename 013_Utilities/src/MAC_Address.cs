@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text;
 using System.Xml;
 using System.ComponentModel;
-using Utilities.StatusMonitor;
 
 namespace Utilities {
 

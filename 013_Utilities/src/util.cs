@@ -52,7 +52,11 @@ namespace Utilities
 
         public override bool Equals(object obj)
         {
-            Pair<T, U> other = obj as Pair<T, U>;
+            return Equals(obj as Pair<T, U>);
+        }
+
+        public bool Equals(Pair<T, U> other)
+        {
             if (other == null)
             {
                 return false;
@@ -492,7 +496,7 @@ namespace Utilities
         /// <summary>
         /// returns the numeric byte equivelent of a string ie. "FF" => 0xFF, "0" => 0x0, "A" => 0xA
         /// </summary>
-        public static byte[] StringToByteArray(string txt)
+        public static byte[] StringToByteArray(this string txt)
         {
             ArrayList rawData = new ArrayList();
             txt = txt.ToUpper();

@@ -1,7 +1,0 @@
-namespace Utilities
-{
-    /// <summary>
-    /// Receives captured program output as one string.
-    /// </summary>
-    public delegate void StringSender(string str);
-}
