@@ -24,6 +24,9 @@ namespace Selvorio.Controls.Common
 			SetSelectedIndexBinding();
 			intBox.DataContext = this;
 			intBox.SetBinding(DecimalBox.ValueProperty, new Binding("Value") { Converter = new IntBoxValueConverter(this) });
+			// The number box follows ShowNumber and NumberDisplayMode.
+			intBox.SetBinding(VisibilityProperty, new Binding("ShowNumber") { Converter = new BooleanToVisibilityConverter() });
+			intBox.SetBinding(IntegerBox.DisplayModeProperty, new Binding("NumberDisplayMode"));
 		}
 
 		public static readonly DependencyProperty ValueProperty = DependencyProperty.Register

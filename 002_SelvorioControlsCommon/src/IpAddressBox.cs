@@ -5,6 +5,7 @@ using System.Windows.Controls;
 using System.Globalization;
 using Utilities;
 using System.Windows.Controls.Primitives;
+using System.Windows.Media;
 
 namespace Selvorio.Controls.Common
 {
@@ -26,6 +27,80 @@ namespace Selvorio.Controls.Common
 			}
 		}
 	}
+	/// <summary>
+	/// Text box for one IPv4 address. Text that parses sets Value; other text only marks the box
+	/// red with the reason as tooltip, and Value keeps its last good address.
+	/// </summary>
+	public class IpAddressBox : TextBox
+	{
+		public static readonly DependencyProperty ValueProperty = DependencyProperty.Register
+			("Value", typeof(IpAddress), typeof(IpAddressBox),
+			new FrameworkPropertyMetadata(IpAddress.Default, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, ValuePropertyChanged));
+
+		/// <summary>
+		/// The editors share this property through AddOwner, so the callback also runs for them and
+		/// acts only on a box.
+		/// </summary>
+		private static void ValuePropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+		{
+			IpAddressBox box = d as IpAddressBox;
+			if(box == null)
+				return;
+			IpAddress value = e.NewValue as IpAddress;
+			// Text already naming this address is left as typed.
+			if(value != null && !value.Equals(box.ParsedText()))
+				box.Text = value.ToString();
+			box.OnValueChanged(EventArgs.Empty);
+		}
+
+		Brush normalBorderBrush;
+
+		public IpAddressBox()
+		{
+			normalBorderBrush = BorderBrush;
+			Text = Value == null ? string.Empty : Value.ToString();
+		}
+
+		public IpAddress Value
+		{
+			get { return (IpAddress)GetValue(ValueProperty); }
+			set { SetValue(ValueProperty, value); }
+		}
+
+		public event EventHandler ValueChanged;
+
+		protected virtual void OnValueChanged(EventArgs e)
+		{
+			if(ValueChanged != null)
+				ValueChanged(this, e);
+		}
+
+		IpAddress ParsedText()
+		{
+			try { return IpAddress.Parse(Text); }
+			catch { return null; }
+		}
+
+		protected override void OnTextChanged(TextChangedEventArgs e)
+		{
+			base.OnTextChanged(e);
+			ValidationResult result = new IpBoxValidationRule().Validate(Text, CultureInfo.CurrentCulture);
+			if(result.IsValid)
+			{
+				BorderBrush = normalBorderBrush;
+				ClearValue(ToolTipProperty);
+				IpAddress parsed = IpAddress.Parse(Text);
+				if(!parsed.Equals(Value))
+					Value = parsed;
+			}
+			else
+			{
+				BorderBrush = Brushes.Red;
+				ToolTip = result.ErrorContent;
+			}
+		}
+	}
+
 	public partial class IpAddressEditor : UserControl
 	{
 		public IpAddressEditor()
@@ -34,15 +109,14 @@ namespace Selvorio.Controls.Common
 		}
 
 		/// <summary>
-		/// Shares IpAddressBox's Value property, and the accessors read and write it on the inner
-		/// box.
+		/// Shares IpAddressBox's Value property; the XAML binds the inner box's Value to this one.
 		/// </summary>
 		public static readonly DependencyProperty ValueProperty = IpAddressBox.ValueProperty.AddOwner(typeof(IpAddressEditor));
 
 		public IpAddress Value
 		{
-			get { return (IpAddress)ipv4Box.GetValue(ValueProperty); }
-			set { ipv4Box.SetValue(ValueProperty, value); }
+			get { return (IpAddress)GetValue(ValueProperty); }
+			set { SetValue(ValueProperty, value); }
 		}
 
 		public event EventHandler ValueChanged;

@@ -53,7 +53,10 @@ namespace Selvorio.Controls.Common
 
 		private static void ValuePropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
 		{
-			((Ipv6AddressBox)d).OnValueChanged(EventArgs.Empty);
+			// The editor shares this property through AddOwner, so the callback runs for it too.
+			Ipv6AddressBox box = d as Ipv6AddressBox;
+			if(box != null)
+				box.OnValueChanged(EventArgs.Empty);
 		}
 
 		public Ipv6AddressBox()

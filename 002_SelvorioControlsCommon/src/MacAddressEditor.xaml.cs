@@ -12,7 +12,6 @@ namespace Selvorio.Controls.Common
     using System.IO;
     using System.Windows;
     using System.Windows.Controls;
-    using System.Windows.Controls.DataVisualization.Charting;
     using System.Windows.Input;
     using System.Windows.Media;
 

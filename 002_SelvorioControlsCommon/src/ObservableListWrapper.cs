@@ -51,9 +51,11 @@ namespace Selvorio.Controls.Common
 
         protected override void MoveItem(int oldIndex, int newIndex)
         {
+            // Same move as the collection's: take the item out and insert it at newIndex, so
+            // the items between the two indexes shift by one instead of being swapped.
             object item = SourceList[oldIndex];
-            SourceList[oldIndex] = SourceList[newIndex];
-            SourceList[newIndex] = item;
+            SourceList.RemoveAt(oldIndex);
+            SourceList.Insert(newIndex, item);
             base.MoveItem(oldIndex, newIndex);
         }
 

@@ -1,0 +1,26 @@
+namespace Selvorio.Controls.Common
+{
+    /// <summary>
+    /// One address that an EmailAddressBox offers: the name shown beside it and the address itself.
+    /// </summary>
+    public class EmailEntry
+    {
+        public string DisplayName { get; set; }
+        public string EmailAddress { get; set; }
+
+        public EmailEntry()
+        {
+        }
+
+        public EmailEntry(string displayName, string emailAddress)
+        {
+            DisplayName = displayName;
+            EmailAddress = emailAddress;
+        }
+
+        public override string ToString()
+        {
+            return DisplayName + " <" + EmailAddress + ">";
+        }
+    }
+}
