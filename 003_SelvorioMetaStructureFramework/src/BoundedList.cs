@@ -59,6 +59,11 @@ namespace Selvorio.MetaStructure.Framework
 			this.SizeListToMinMax(defaultType);
 		}
 
+		public BoundedList(Type defaultType, uint minEntries, uint maxEntries)
+			: this(defaultType, (int)minEntries, (int)maxEntries)
+		{
+		}
+
 		public BoundedList(int minEntries, int maxEntries, IEnumerable<T> existingItems)
 			: this(minEntries, maxEntries)
 		{

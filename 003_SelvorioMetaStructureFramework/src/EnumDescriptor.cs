@@ -38,6 +38,13 @@ namespace Selvorio.MetaStructure.Framework
         }
 
         /// <summary>
+        /// 初始化无描述、非位标志的枚举描述器实例。
+        /// </summary>
+        public EnumDescriptor(string shortName, string longName) : this(shortName, longName, string.Empty, false)
+        {
+        }
+
+        /// <summary>
         /// 返回指定基本类型枚举值的枚举条目。
         /// </summary>
         /// <param name="val">基本类型枚举值。</param>

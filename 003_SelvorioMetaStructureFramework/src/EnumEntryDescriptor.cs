@@ -35,6 +35,14 @@ namespace Selvorio.MetaStructure.Framework
         object IEnumEntryDescriptor.Value { get { return this.Value; } }
 
         /// <summary>
+        /// 初始化无选项的枚举条目描述器实例。
+        /// </summary>
+        public EnumEntryDescriptor(string shortName, string longName, string description, TBase value)
+            : this(shortName, longName, description, value, EnumEntryOptions.None)
+        {
+        }
+
+        /// <summary>
         /// 初始化枚举条目描述器实例。
         /// </summary>
         /// <param name="shortName">短名称。</param>

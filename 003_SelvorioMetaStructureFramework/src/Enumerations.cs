@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using Selvorio.MetaStructure.Framework.Collections;
 using Utilities;
 
 namespace Selvorio.MetaStructure.Framework
@@ -22,6 +21,51 @@ namespace Selvorio.MetaStructure.Framework
         /// Repeated entries.
         /// </summary>
         List,
+
+        // The names below come from the generated message files. PrintField maps each of them onto
+        // one of the four behaviours above (see PrintableBase.GetBaseDisplayMode).
+        Normal,
+        Hex,
+        None,
+        Value,
+        Decimal,
+        String,
+        Minimal,
+        Text,
+        Natural,
+        Full,
+        Byte,
+        Printable,
+        HexSpaceSeparated,
+        Horizontal,
+        ValueOnly,
+        Show,
+        Plain,
+        Optional,
+        Data,
+        Hidden,
+        Type,
+        PrintNewLine,
+        Length,
+        Integer,
+        Heximal,
+        Format,
+        Computer,
+        Sequence,
+        Description,
+        Vertical,
+        Regular,
+        NoIndent,
+        LongMode,
+        HexBlob,
+        Bytes,
+        Begin,
+        Array,
+        UseDefaultDisplayMode,
+        Stream,
+        NotNull,
+        Inline,
+        AsBytes,
     }
 
     /// <summary>
@@ -43,6 +87,11 @@ namespace Selvorio.MetaStructure.Framework
         IsMessageId = 1 << 8,
         IsInstanceNumber = 1 << 9,
         Undocumented = 1 << 10,        
+        /// <summary>
+        /// The field selects the sub-structure of a classified structure.
+        /// </summary>
+        Classifier = 1 << 11,
+        Advanced = 1 << 12,
     }
 
     [Flags]
@@ -107,6 +156,7 @@ namespace Selvorio.MetaStructure.Framework
     public enum EnumEntryOptions
     {
         None = 0,
+        Default = None,
         OltFirmwareOnly = 1 << 0,
     }
 

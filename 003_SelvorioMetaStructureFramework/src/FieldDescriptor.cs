@@ -93,6 +93,11 @@ namespace Selvorio.MetaStructure.Framework
         }
 
         /// <summary>
+        /// 初始化无描述的字段描述器。
+        /// </summary>
+        public FieldDescriptor(string shortName, string longName) : this(shortName, longName, string.Empty) { }
+
+        /// <summary>
         /// 返回列描述器。
         /// </summary>
         /// <returns>列描述器。</returns>
@@ -153,6 +158,7 @@ namespace Selvorio.MetaStructure.Framework
         /// <param name="longName">长名称。</param>
         /// <param name="description">描述。</param>
         public FieldDescriptor(string shortName, string longName, string description) : base(shortName, longName, description) { }
+        public FieldDescriptor(string shortName, string longName) : base(shortName, longName, string.Empty) { }
 
         /// <summary>
         /// These overrides narrow the untyped parent to TParent; a parent of another type throws
@@ -227,6 +233,7 @@ namespace Selvorio.MetaStructure.Framework
         /// <param name="longName">长名称。</param>
         /// <param name="description">描述。</param>
         public FieldDescriptor(string shortName, string longName, string description) : base(shortName, longName, description) { }
+        public FieldDescriptor(string shortName, string longName) : base(shortName, longName, string.Empty) { }
 
         /// <summary>
         /// TParent1 is tested before TParent2, so a parent matching both is always handled by the
@@ -350,6 +357,16 @@ namespace Selvorio.MetaStructure.Framework
             this.MaxLength = maxLength;
             this.CountField = countField;
             this.DelimiterValue = delimiterValue;
+        }
+
+        public ListFieldInfo(Nullable<int> minLength, Nullable<int> maxLength, IFieldDescriptor countField)
+            : this(minLength, maxLength, countField, null)
+        {
+        }
+
+        public ListFieldInfo(Nullable<int> minLength, Nullable<int> maxLength)
+            : this(minLength, maxLength, null, null)
+        {
         }
     }
 }

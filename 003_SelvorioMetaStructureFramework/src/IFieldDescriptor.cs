@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Selvorio.MetaStructure.Framework.Collections;
 
 
 namespace Selvorio.MetaStructure.Framework

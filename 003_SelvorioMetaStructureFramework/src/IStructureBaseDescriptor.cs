@@ -1,4 +1,3 @@
-using Selvorio.MetaStructure.Framework.Collections;
 
 namespace Selvorio.MetaStructure.Framework
 {

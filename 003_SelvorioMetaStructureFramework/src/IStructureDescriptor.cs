@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Selvorio.MetaStructure.Framework.Collections;
 using Utilities;
 
 namespace Selvorio.MetaStructure.Framework

@@ -13,6 +13,11 @@ namespace Selvorio.MetaStructure.Framework
                 propertyChanged(this, e);
         }
 
+        protected void OnPropertyChanged(string propertyName)
+        {
+            this.OnPropertyChanged(new PropertyChangedEventArgs(propertyName));
+        }
+
         /// <summary>
         /// The event is implemented explicitly, so subscribers must attach through an
         /// INotifyPropertyChanged reference; derived classes raise it via OnPropertyChanged.

@@ -19,14 +19,56 @@ namespace Selvorio.MetaStructure.Framework
 
 		public abstract void WriteDescription(StringBuilder builder, string indent);
 
+		protected static void PrintField(string fieldName, object value, StringBuilder builder, string indent)
+		{
+			PrintField(fieldName, value, builder, indent, FieldDisplayMode.Default);
+		}
+
+		/// <summary>
+		/// Maps every display mode onto one of the four behaviours PrintField knows: Default,
+		/// Hexadecimal, Ascii (bytes shown as text) and List.
+		/// </summary>
+		private static FieldDisplayMode GetBaseDisplayMode(FieldDisplayMode displayMode)
+		{
+			switch (displayMode)
+			{
+				case FieldDisplayMode.Hexadecimal:
+				case FieldDisplayMode.Hex:
+				case FieldDisplayMode.HexSpaceSeparated:
+				case FieldDisplayMode.Heximal:
+				case FieldDisplayMode.HexBlob:
+					return FieldDisplayMode.Hexadecimal;
+				case FieldDisplayMode.Ascii:
+				case FieldDisplayMode.String:
+				case FieldDisplayMode.Text:
+				case FieldDisplayMode.Printable:
+					return FieldDisplayMode.Ascii;
+				case FieldDisplayMode.List:
+				case FieldDisplayMode.Array:
+				case FieldDisplayMode.Sequence:
+					return FieldDisplayMode.List;
+				default:
+					return FieldDisplayMode.Default;
+			}
+		}
+
 		protected static void PrintField(string fieldName, object value, StringBuilder builder, string indent, FieldDisplayMode displayMode)
 		{
+			displayMode = GetBaseDisplayMode(displayMode);
+
 			// The order of these checks matters: byte sequences must be caught before the general
-			// IEnumerable cases so they print as one hex line.
+			// IEnumerable cases so they print as one hex line, or as text in Ascii mode.
 			if (value is PrintableBase)
 			{
 				builder.AppendLine(string.Format("{0}{1}", indent, fieldName));
 				((PrintableBase)value).WriteDescription(builder, indent + IndentString);
+			}
+			else if (value is IEnumerable<byte> && displayMode == FieldDisplayMode.Ascii)
+			{
+				// Text stops at the first zero byte (fixed-size fields are zero padded); bytes that
+				// are not printable ASCII show as '.'.
+				var chars = ((IEnumerable<byte>)value).TakeWhile(b => b != 0).Select(b => b >= 0x20 && b < 0x7F ? (char)b : '.').ToArray();
+				builder.AppendLine(string.Format("{0}{1}: {2}", indent, fieldName, new string(chars)));
 			}
 			else if (value is IEnumerable<byte>)
 			{

@@ -34,5 +34,18 @@ namespace Selvorio.MetaStructure.Framework
         {
             this.LengthFieldInfo = lengthFieldInfo;
         }
+
+        /// <summary>
+        /// A structure without a length field.
+        /// </summary>
+        public StructureDescriptor(string shortName, string longName, string description)
+            : this(shortName, longName, description, null)
+        {
+        }
+
+        public StructureDescriptor(string shortName, string longName)
+            : this(shortName, longName, string.Empty, null)
+        {
+        }
     }
 }
