@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Text;
 using Selvorio.MetaStructure.Framework;
-using Selvorio.MetaStructure.Framework.PackableBase;
 using Utilities;
 
 namespace Selvorio.Host.Messages.ACM
@@ -156,7 +155,7 @@ namespace Selvorio.Host.Messages.ACM
 								qOS =  (byte) 0;
 				                // Setting the classifier goes through the override below, which
 				                // only accepts this one value.
-				                Leaf = MqttManagementLeaf.MqttSubscribe;
+				                base.Leaf = MqttManagementLeaf.MqttSubscribe;
                 
             }
 
@@ -574,7 +573,7 @@ namespace Selvorio.Host.Messages.ACM
 								// The payload starts empty and grows with each chunk. Its wire
 								// length is taken from its count.
 								payloadContent =  new BoundedList<byte>();
-				                Leaf = MqttManagementLeaf.MqttSetTLSCertification;
+				                base.Leaf = MqttManagementLeaf.MqttSetTLSCertification;
                 
             }
 

@@ -7,8 +7,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.ComponentModel;
 using Utilities;
 using Selvorio.MetaStructure.Framework;
-using Selvorio.MetaStructure.Framework.PackableBase;
-using Selvorio.MetaStructure.MessageSender;
 
 namespace Selvorio.Host.Messages.ACM
 {
@@ -276,7 +274,7 @@ namespace Selvorio.Host.Messages.ACM
         public override IListFieldInfo GetListInfo()
         {
             // Ties the Payload list to the ResultLength field as its length.
-            return new ListFieldInfo<Byte>(lengthField: new WifiManagementRequestLeafAttributeEapModAndExpCalculateResult_ResultLengthFieldDescriptor());
+            return new ListFieldInfo<Byte>(null, null, new WifiManagementRequestLeafAttributeEapModAndExpCalculateResult_ResultLengthFieldDescriptor());
         }
 
         public override IList<byte> GetValue(WifiManagementRequestLeafAttributeEapModAndExpCalculateResult parent)

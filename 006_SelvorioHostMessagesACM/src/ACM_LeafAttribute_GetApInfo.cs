@@ -6,8 +6,6 @@ using System.Text;
 using System.Diagnostics.CodeAnalysis;
 using Utilities;
 using Selvorio.MetaStructure.Framework;
-using Selvorio.MetaStructure.Framework.PackableBase;
-using Selvorio.MetaStructure.MessageSender;
 
 namespace Selvorio.Host.Messages.ACM
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Selvorio.Host.FrameworkExtension;
 using Utilities;
 using Selvorio.MetaStructure.Framework;
 namespace Selvorio.Host.Messages.ACM

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Text;
-using Selvorio.Host.FrameworkExtension;
 using Utilities;
 using Selvorio.MetaStructure.Framework;
 namespace Selvorio.Host.Messages.ACM

@@ -35,8 +35,8 @@ public class BluetoothManagementRequestLeafAttributeBtSendData : BluetoothManage
 
     this.dataValue = new BoundedList<byte>();
 
-    // Goes through the overriding Leaf setter above, which only checks the value.
-    Leaf = BluetoothManagementLeaf.BtSendData;
+    // Goes to the base setter, because the overriding Leaf setter above only checks the value.
+    base.Leaf = BluetoothManagementLeaf.BtSendData;
   }
 
   /**
@@ -407,7 +407,7 @@ public class BluetoothManagementRequestLeafAttributeDefault : BluetoothManagemen
   public BluetoothManagementRequestLeafAttributeDefault() {
     // Unlike the other leaf classes here, this one does not override Leaf. Nothing in this class
     // keeps the classifier at BtOn after construction.
-    Leaf = BluetoothManagementLeaf.BtOn;
+    base.Leaf = BluetoothManagementLeaf.BtOn;
   }
 
   //  ----------------------------------------------------------------------------------------------------------------
@@ -531,9 +531,9 @@ public class BluetoothManagementRequestLeafAttributeGetBtAddress : BluetoothMana
    * PUBLIC - Constructor
    */
   public BluetoothManagementRequestLeafAttributeGetBtAddress() {
-    // A request with no payload: only the classifier, set through the override below, tells it
+    // A request with no payload: only the classifier, set through the base setter, tells it
     // apart.
-    Leaf = BluetoothManagementLeaf.GetBtAddress;
+    base.Leaf = BluetoothManagementLeaf.GetBtAddress;
   }
 
   //  ----------------------------------------------------------------------------------------------------------------
@@ -675,7 +675,7 @@ public class BluetoothManagementRequestLeafAttributeGetBtConnectability : Blueto
    */
   public BluetoothManagementRequestLeafAttributeGetBtConnectability() {
     // A request with no payload; only the classifier tells it apart.
-    Leaf = BluetoothManagementLeaf.GetBtConnectability;
+    base.Leaf = BluetoothManagementLeaf.GetBtConnectability;
   }
 
   //  ----------------------------------------------------------------------------------------------------------------
@@ -822,7 +822,7 @@ public class BluetoothManagementRequestLeafAttributeGetBTConnectionStatus : Blue
     // A non-null default lets Unpack fill the address in place.
     this.remoteBtAddress = new MacAddress();
 
-    Leaf = BluetoothManagementLeaf.GetBTConnectionStatus;
+    base.Leaf = BluetoothManagementLeaf.GetBTConnectionStatus;
   }
 
   /**
@@ -1033,7 +1033,7 @@ public class BluetoothManagementRequestLeafAttributeGetBtDiscoverability : Bluet
    */
   public BluetoothManagementRequestLeafAttributeGetBtDiscoverability() {
     // A request with no payload; only the classifier tells it apart.
-    Leaf = BluetoothManagementLeaf.GetBtDiscoverability;
+    base.Leaf = BluetoothManagementLeaf.GetBtDiscoverability;
   }
 
   //  ----------------------------------------------------------------------------------------------------------------
@@ -1172,7 +1172,7 @@ public class BluetoothManagementRequestLeafAttributeGetBtMfiEapName : BluetoothM
    */
   public BluetoothManagementRequestLeafAttributeGetBtMfiEapName() {
     // A request with no payload; only the classifier tells it apart.
-    Leaf = BluetoothManagementLeaf.GetBtMfiEapName;
+    base.Leaf = BluetoothManagementLeaf.GetBtMfiEapName;
   }
 
   //  ----------------------------------------------------------------------------------------------------------------
@@ -1311,7 +1311,7 @@ public class BluetoothManagementRequestLeafAttributeGetBtMode : BluetoothManagem
    */
   public BluetoothManagementRequestLeafAttributeGetBtMode() {
     // A request with no payload; only the classifier tells it apart.
-    Leaf = BluetoothManagementLeaf.GetBtMode;
+    base.Leaf = BluetoothManagementLeaf.GetBtMode;
   }
 
   //  ----------------------------------------------------------------------------------------------------------------

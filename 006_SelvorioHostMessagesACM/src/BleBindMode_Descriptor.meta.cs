@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 
 using Selvorio.MetaStructure.Framework;
-using Selvorio.MetaStructure.Framework.XmlSchema;
 
 
 namespace Selvorio.Host.Messages.ACM

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Text;
 using Selvorio.MetaStructure.Framework;
 using Utilities;
-using Utilities.Serialization;
 
 namespace Selvorio.Host.Messages.ACM
 {

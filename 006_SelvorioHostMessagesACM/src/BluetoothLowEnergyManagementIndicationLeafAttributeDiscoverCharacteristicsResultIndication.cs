@@ -28,7 +28,7 @@ public class BluetoothLowEnergyManagementIndicationLeafAttributeDiscoverCharacte
     {
         this.bdAddress = new MacAddress();
         this.characteristicsRecords = new BoundedList<CharacteristicsRecord>();
-        Leaf = BluetoothLowEnergyManagementLeaf.DiscoverCharacteristicsResultIndication;
+        base.Leaf = BluetoothLowEnergyManagementLeaf.DiscoverCharacteristicsResultIndication;
     }
 
     /// <summary>

@@ -28,7 +28,7 @@ public class BluetoothLowEnergyManagementIndicationLeafAttributeDiscoverServiceR
     {
         this.bdAddress = new MacAddress();
         this.serviceRecords = new BoundedList<ServiceRecord>();
-        Leaf = BluetoothLowEnergyManagementLeaf.DiscoverServiceResultIndication;
+        base.Leaf = BluetoothLowEnergyManagementLeaf.DiscoverServiceResultIndication;
     }
 
     /// <summary>

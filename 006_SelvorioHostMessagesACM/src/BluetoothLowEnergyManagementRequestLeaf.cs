@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Text;
 using Selvorio.MetaStructure.Framework;
-using Selvorio.MetaStructure.Framework.InterfaceDefinition;
 using Utilities;
 
 namespace Selvorio.Host.Messages.ACM

@@ -35,7 +35,7 @@ namespace Selvorio.Host.Messages.ACM
             discoveryType = 0;
 
             //classifier
-            Leaf = BluetoothLowEnergyManagementLeaf.BleDiscover;
+            base.Leaf = BluetoothLowEnergyManagementLeaf.BleDiscover;
         }
 
         /// <summary>

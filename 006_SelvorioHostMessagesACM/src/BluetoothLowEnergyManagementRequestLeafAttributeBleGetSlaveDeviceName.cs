@@ -19,7 +19,7 @@ namespace Selvorio.Host.Messages.ACM
         public BluetoothLowEnergyManagementRequestLeafAttributeBleGetSlaveDeviceName()
         {
             //classifier
-            Leaf = BluetoothLowEnergyManagementLeaf.BleGetSlaveDeviceName;
+            base.Leaf = BluetoothLowEnergyManagementLeaf.BleGetSlaveDeviceName;
         }
 
 

@@ -28,7 +28,7 @@ namespace Selvorio.Host.Messages.ACM
             duration = 0;
 
             //classifier
-            Leaf = BluetoothLowEnergyManagementLeaf.BleMasterScan;
+            base.Leaf = BluetoothLowEnergyManagementLeaf.BleMasterScan;
         }
 
         /// <summary>

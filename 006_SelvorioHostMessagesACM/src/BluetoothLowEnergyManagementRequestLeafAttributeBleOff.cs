@@ -19,7 +19,7 @@ namespace Selvorio.Host.Messages.ACM
         public BluetoothLowEnergyManagementRequestLeafAttributeBleOff()
         {
             //classifier
-            Leaf = BluetoothLowEnergyManagementLeaf.BleOff;
+            base.Leaf = BluetoothLowEnergyManagementLeaf.BleOff;
         }
 
 

@@ -19,7 +19,7 @@ namespace Selvorio.Host.Messages.ACM
         public BluetoothLowEnergyManagementRequestLeafAttributeBleOn()
         {
             //classifier
-            Leaf = BluetoothLowEnergyManagementLeaf.BleOn;
+            base.Leaf = BluetoothLowEnergyManagementLeaf.BleOn;
         }
 
 

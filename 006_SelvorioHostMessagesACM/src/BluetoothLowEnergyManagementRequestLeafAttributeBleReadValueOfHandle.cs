@@ -27,7 +27,7 @@ namespace Selvorio.Host.Messages.ACM
             handle = 0;
 
             //classifier
-            Leaf = BluetoothLowEnergyManagementLeaf.BleReadValueOfHandle;
+            base.Leaf = BluetoothLowEnergyManagementLeaf.BleReadValueOfHandle;
         }
 
         /// <summary>

@@ -2,7 +2,6 @@ using Selvorio.MetaStructure.Framework;
 using System.IO;
 using System.Collections.Generic;
 using Utilities;
-using Utilities.IO;
 
 namespace Selvorio.Host.Messages.ACM
 {
@@ -23,7 +22,7 @@ namespace Selvorio.Host.Messages.ACM
         {
             // The item count comes from the DataLength field. There is no maximum, preferred count
             // or terminator, so DataLength alone decides how many bytes belong to this list.
-            return new ListFieldInfo<byte>(maxItems: null, preferredItemCount: null, countField: new BluetoothLowEnergyManagementRequestLeafAttributeBleSetDataByHandle_DataLengthFieldDescriptor(), terminator: null);
+            return new ListFieldInfo<byte>(null, null, new BluetoothLowEnergyManagementRequestLeafAttributeBleSetDataByHandle_DataLengthFieldDescriptor(), null);
         }
 
         public override IList<byte> GetValue(BluetoothLowEnergyManagementRequestLeafAttributeBleSetDataByHandle parent)

@@ -3,7 +3,6 @@ using System.Text;
 using System.Reflection;
 using Selvorio.MetaStructure.Framework;
 using Utilities;
-using Utilities.IO;
 using Selvorio.Host.Messages.ACM;
 
 namespace Selvorio.Host.Messages.ACM

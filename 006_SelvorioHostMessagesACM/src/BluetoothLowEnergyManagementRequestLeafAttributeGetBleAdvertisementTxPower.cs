@@ -4,7 +4,6 @@ using System.Linq;
 using System.Reflection;
 using Selvorio.MetaStructure.Framework;
 using Utilities;
-using Utilities.IO;
 using Selvorio.Host.Messages.ACM;
 
 namespace Selvorio.Host.Messages.ACM

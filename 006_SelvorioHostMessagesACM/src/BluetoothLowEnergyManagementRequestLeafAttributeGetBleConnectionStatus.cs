@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using Utilities;
 using Selvorio.MetaStructure.Framework;
-using Selvorio.MetaStructure.Framework.PackableBase;
 using Selvorio.Host.Messages.ACM;
 
 namespace Selvorio.Host.Messages.ACM
@@ -25,7 +24,7 @@ namespace Selvorio.Host.Messages.ACM
 		public BluetoothLowEnergyManagementRequestLeafAttributeGetBleConnectionStatus()
 		{
 			this.address = new MacAddress();
-			this.Leaf = BluetoothLowEnergyManagementLeaf.GetBleConnectionStatus;
+			base.Leaf = BluetoothLowEnergyManagementLeaf.GetBleConnectionStatus;
 		}
 
 		/// <summary>

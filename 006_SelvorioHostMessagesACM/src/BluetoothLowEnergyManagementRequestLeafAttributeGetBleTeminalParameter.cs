@@ -3,7 +3,6 @@ using System.Linq;
 using System.Text;
 using Utilities;
 using Selvorio.MetaStructure.Framework;
-using Selvorio.MetaStructure.Framework.PackableBase;
 using Selvorio.Host.Messages.ACM;
 
 namespace Selvorio.Host.Messages.ACM
@@ -20,7 +19,7 @@ namespace Selvorio.Host.Messages.ACM
 
 		public BluetoothLowEnergyManagementRequestLeafAttributeGetBleTeminalParameter()
 		{
-			this.Leaf = BluetoothLowEnergyManagementLeaf.GetBleTeminalParameter;
+			base.Leaf = BluetoothLowEnergyManagementLeaf.GetBleTeminalParameter;
 		}
 
 		#endregion

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text;
 using Utilities;
 using Selvorio.MetaStructure.Framework;
-using Selvorio.MetaStructure.Framework.PackableBase;
 using Selvorio.Host.Messages.ACM;
 
 namespace Selvorio.Host.Messages.ACM
@@ -26,7 +25,7 @@ namespace Selvorio.Host.Messages.ACM
 		public BluetoothLowEnergyManagementRequestLeafAttributeSetAdvertisementName()
 		{
 			this.advName = new BoundedList<byte>();
-			this.Leaf = BluetoothLowEnergyManagementLeaf.SetAdvertisementName;
+			base.Leaf = BluetoothLowEnergyManagementLeaf.SetAdvertisementName;
 		}
 
 		/// <summary>

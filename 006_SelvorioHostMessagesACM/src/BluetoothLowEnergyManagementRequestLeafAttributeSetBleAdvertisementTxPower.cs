@@ -4,7 +4,6 @@ using System.Text;
 using System.ComponentModel;
 using Utilities;
 using Selvorio.MetaStructure.Framework;
-using Selvorio.MetaStructure.Framework.PackableBase;
 
 
 using Selvorio.Host.Messages.ACM;
@@ -38,9 +37,9 @@ namespace Selvorio.Host.Messages.ACM
             
             this.txPower = default(sbyte);
 
-            // This goes through the overriding Leaf setter, which throws for any value other than
-            // SetBleAdvertisementTxPower.
-            this.Leaf = BluetoothLowEnergyManagementLeaf.SetBleAdvertisementTxPower;
+            // This goes to the base setter; the overriding Leaf setter only checks the value and
+            // throws for any value other than SetBleAdvertisementTxPower.
+            base.Leaf = BluetoothLowEnergyManagementLeaf.SetBleAdvertisementTxPower;
         }
            
 

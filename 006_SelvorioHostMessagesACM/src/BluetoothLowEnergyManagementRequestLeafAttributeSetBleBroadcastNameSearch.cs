@@ -5,7 +5,6 @@ using System.Text;
 using System.ComponentModel;
 using Utilities;
 using Selvorio.MetaStructure.Framework;
-using Selvorio.MetaStructure.Framework.PackableBase;
 
 
 using Selvorio.Host.Messages.ACM;
@@ -57,7 +56,7 @@ namespace Selvorio.Host.Messages.ACM
 
             // Goes through the overriding Leaf setter, which throws for anything but
             // SetBleBroadcastNameSearch.
-            this.Leaf = BluetoothLowEnergyManagementLeaf.SetBleBroadcastNameSearch;
+            base.Leaf = BluetoothLowEnergyManagementLeaf.SetBleBroadcastNameSearch;
         }
            
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Selvorio.MetaStructure.Framework;
-using Selvorio.MetaStructure.Framework.PackableBase;
 using Utilities;
 
 namespace Selvorio.Host.Messages.ACM

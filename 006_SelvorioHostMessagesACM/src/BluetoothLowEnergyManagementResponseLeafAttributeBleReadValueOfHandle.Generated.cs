@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using System.Text;
 using Selvorio.MetaStructure.Framework;
-using Selvorio.MetaStructure.Framework.PackableBase;
-using Selvorio.MetaStructure.Framework.PackableCollections;
 using Utilities;
 
 namespace Selvorio.Host.Messages.ACM

@@ -1,6 +1,4 @@
 using Selvorio.MetaStructure.Framework;
-using Selvorio.MetaStructure.Framework.PackableBase;
-using Selvorio.MetaStructure.Framework.PackableCollections;
 using Utilities;
 
 namespace Selvorio.Host.Messages.ACM

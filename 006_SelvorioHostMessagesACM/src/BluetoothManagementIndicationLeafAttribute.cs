@@ -1,7 +1,6 @@
 namespace Selvorio.Host.Messages.ACM
 {
     using Selvorio.MetaStructure.Framework;
-    using Selvorio.MetaStructure.Framework.Builtin;
     using System;
     using System.ComponentModel;
     using System.Text;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 
 using Selvorio.MetaStructure.Framework;
-using Selvorio.MetaStructure.Framework.PackableBase;
 using Utilities;
 
 namespace Selvorio.Host.Messages.ACM

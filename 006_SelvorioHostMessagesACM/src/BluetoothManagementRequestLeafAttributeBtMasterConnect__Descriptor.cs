@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using Selvorio.MetaStructure.Framework;
-using Selvorio.MetaStructure.Framework.PackableBase;
 
 namespace Selvorio.Host.Messages.ACM
 {

@@ -1,10 +1,5 @@
 using Selvorio.MetaStructure.Framework;
 using Utilities;
-using ComponentFeaturesStandardNet;
-using ComponentFeaturesStandardNet.Messages.HostResidentLibraryStatus;
-using MessageSenderResultCodes;
-using ACM;
-using HL.AcmAAP;
 
 namespace Selvorio.Host.Messages.ACM
 {

@@ -5,11 +5,6 @@ using System.Reflection;
 using System.Linq;
 using Utilities;
 using System.Text;
-using ComponentFeaturesStandardNet;
-using ComponentFeaturesStandardNet.Messages.HostResidentLibraryStatus;
-using MessageSenderResultCodes;
-using ACM;
-using HL.AcmAAP;
 
 namespace Selvorio.Host.Messages.ACM
 {   
@@ -25,9 +20,9 @@ namespace Selvorio.Host.Messages.ACM
             : base()
         {
             deviceNameString = new BoundedList<byte>();
-            // The overridden Leaf setter throws for any value other than SetDeviceName, so this is
-            // the only value that can be assigned.
-            Leaf = BluetoothManagementLeaf.SetDeviceName;
+            // Stored through the base setter: the overridden Leaf setter only checks that the value
+            // is SetDeviceName and stores nothing.
+            base.Leaf = BluetoothManagementLeaf.SetDeviceName;
         }
 
         public BluetoothManagementRequestLeafAttributeSetDeviceName(
@@ -173,8 +168,8 @@ namespace Selvorio.Host.Messages.ACM
         public override void WriteDescription(StringBuilder builder, string indent)
         {
             base.WriteDescription(builder,indent);
-            this.PrintField(@"Device Name Length",DeviceNameLength,builder,indent);
-            this.PrintField(@"Device Name String",DeviceNameString,builder,indent);
+            PrintField(@"Device Name Length",DeviceNameLength,builder,indent);
+            PrintField(@"Device Name String",DeviceNameString,builder,indent);
         }
 
         /// <summary>

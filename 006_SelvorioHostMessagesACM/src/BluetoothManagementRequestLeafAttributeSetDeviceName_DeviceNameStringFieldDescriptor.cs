@@ -2,11 +2,6 @@ using System;
 using System.Collections.Generic;
 using Selvorio.MetaStructure.Framework;
 using Utilities;
-using ComponentFeaturesStandardNet;
-using ComponentFeaturesStandardNet.Messages.HostResidentLibraryStatus;
-using MessageSenderResultCodes;
-using ACM;
-using HL.AcmAAP;
 
 namespace Selvorio.Host.Messages.ACM
 {
@@ -21,10 +16,10 @@ namespace Selvorio.Host.Messages.ACM
 			// The list has no fixed count or size. Its length is tied to the DeviceNameLength
 			// field.
 			return new ListFieldInfo<byte>(
-                countDelegate:null,              
-				size:null,
-                lengthFieldDescriptor:new BluetoothManagementRequestLeafAttributeSetDeviceName_DeviceNameLengthFieldDescriptor()
-                ,parentType:null
+                null,
+				null,
+                new BluetoothManagementRequestLeafAttributeSetDeviceName_DeviceNameLengthFieldDescriptor()
+                ,null
                 );
 		}
         

@@ -3,11 +3,6 @@ using Selvorio.MetaStructure.Framework;
 using System.Linq;
 using Utilities;
 using System.Text;
-using ComponentFeaturesStandardNet;
-using ComponentFeaturesStandardNet.Messages.HostResidentLibraryStatus;
-using MessageSenderResultCodes;
-using ACM;
-using HL.AcmAAP;
 
 namespace Selvorio.Host.Messages.ACM
 {   
@@ -313,7 +308,7 @@ namespace Selvorio.Host.Messages.ACM
 
         public override void WriteDescription(StringBuilder builder, string indent)
         {
-            this.PrintField(@"Leaf",Leaf,builder,indent);
+            PrintField(@"Leaf",Leaf,builder,indent);
         }
 
         protected int GetCommonByteLength()

@@ -4,11 +4,6 @@ using System.Reflection;
 using System.Linq;
 using Utilities;
 using System.Text;
-using ComponentFeaturesStandardNet;
-using ComponentFeaturesStandardNet.Messages.HostResidentLibraryStatus;
-using MessageSenderResultCodes;
-using ACM;
-using HL.AcmAAP;
 
 namespace Selvorio.Host.Messages.ACM
 {   
@@ -29,7 +24,7 @@ namespace Selvorio.Host.Messages.ACM
 			gpioNumber = 0;
 
             // The guarded setter accepts only this leaf. Any other value throws.
-            Leaf = BluetoothManagementLeaf.AcmTmSwitchGpioGet;
+            base.Leaf = BluetoothManagementLeaf.AcmTmSwitchGpioGet;
         }
 
         public BluetoothManagementResponseLeafAttributeAcmTmSwitchGpioGet(
@@ -162,8 +157,8 @@ namespace Selvorio.Host.Messages.ACM
         public override void WriteDescription(StringBuilder builder, string indent)
         {
             base.WriteDescription(builder,indent);
-            this.PrintField(@"Return Code",ReturnCode,builder,indent);
-            this.PrintField(@"Gpio Number",GpioNumber,builder,indent);
+            PrintField(@"Return Code",ReturnCode,builder,indent);
+            PrintField(@"Gpio Number",GpioNumber,builder,indent);
         }
 
         protected override ValidatedUnpackResult UnpackClassifiedFields(

@@ -39,7 +39,7 @@ namespace Selvorio.Host.Messages.ACM
                 // default instance raises no PropertyChanged events.
                 this.returnCode = AcmReturnCode.Success;
                 this.lengthSent = (UInt16)0;
-                this.Leaf = BluetoothManagementLeaf.BtSendData;
+                base.Leaf = BluetoothManagementLeaf.BtSendData;
             }
 
             /// <summary>

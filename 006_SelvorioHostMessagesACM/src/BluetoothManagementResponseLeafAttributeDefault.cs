@@ -21,7 +21,7 @@ namespace Selvorio.Host.Messages.ACM
             /// </summary>
             public BluetoothManagementResponseLeafAttributeDefault()
             {
-                this.Leaf = BluetoothManagementLeaf.BtOn;
+                base.Leaf = BluetoothManagementLeaf.BtOn;
             }
 
         #endregion

@@ -34,7 +34,7 @@ namespace Selvorio.Host.Messages.ACM
                 // A new response reads as Disconnected until it is set or unpacked. The fields are
                 // set directly, so no events are raised.
                 this.connectionStatus = AcmBtConnectionStatus.Disconnected;
-                this.Leaf = BluetoothManagementLeaf.GetBTConnectionStatus;
+                base.Leaf = BluetoothManagementLeaf.GetBTConnectionStatus;
             }
 
             /// <summary>

@@ -37,7 +37,7 @@ namespace Selvorio.Host.Messages.ACM
                 // Created here so that UnpackClassifiedFields has an existing instance to fill in
                 // place.
                 this.btAddress = new MacAddress();
-                this.Leaf = BluetoothManagementLeaf.GetBtAddress;
+                base.Leaf = BluetoothManagementLeaf.GetBtAddress;
             }
 
             public BluetoothManagementResponseLeafAttributeGetBtAddress( AcmReturnCode returnCode, MacAddress btAddress )

@@ -38,7 +38,7 @@ namespace Selvorio.Host.Messages.ACM
                 // events.
                 this.returnCode = AcmReturnCode.Success;
                 this.btConnectability = (SByte)0;
-                this.Leaf = BluetoothManagementLeaf.GetBtConnectability;
+                base.Leaf = BluetoothManagementLeaf.GetBtConnectability;
             }
 
             /// <summary>

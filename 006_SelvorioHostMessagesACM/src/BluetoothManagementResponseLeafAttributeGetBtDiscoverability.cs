@@ -8,7 +8,6 @@ using System.Text;
 using Utilities;
 
 using Selvorio.MetaStructure.Framework;
-using Selvorio.MetaStructure.Framework.PackableBase;
 
 namespace Selvorio.Host.Messages.ACM
 {
@@ -16,7 +15,6 @@ namespace Selvorio.Host.Messages.ACM
 	/// Describes this record's fields to generic tooling, in the same order the fields are written
 	/// on the wire.
 	/// </summary>
-	[StructureDescriptorAttribute]
 	internal class _BluetoothManagementResponseLeafAttributeGetBtDiscoverability_Descriptor : StructureDescriptor<BluetoothManagementResponseLeafAttributeGetBtDiscoverability>
 	{
 		public _BluetoothManagementResponseLeafAttributeGetBtDiscoverability_Descriptor()
@@ -103,8 +101,6 @@ namespace Selvorio.Host.Messages.ACM
 			this.BtDiscoverability = btDiscoverability;
 		}
 
-		[StructureFieldAttribute("ReturnCode")]
-		[StructureFieldPresenceAttribute(StructureFieldPresence.Present)]
 		public AcmReturnCode ReturnCode
 		{
 			get
@@ -124,8 +120,6 @@ namespace Selvorio.Host.Messages.ACM
 			}
 		}
 
-		[StructureFieldAttribute("BtDiscoverability")]
-		[StructureFieldPresenceAttribute(StructureFieldPresence.Present)]
 		public sbyte BtDiscoverability
 		{
 			get

@@ -8,7 +8,6 @@ using System.Text;
 using Utilities;
 
 using Selvorio.MetaStructure.Framework;
-using Selvorio.MetaStructure.Framework.PackableBase;
 
 namespace Selvorio.Host.Messages.ACM
 {
@@ -16,7 +15,6 @@ namespace Selvorio.Host.Messages.ACM
 	/// Describes this record's fields to generic tooling: return code, then the computed length,
 	/// then the name bytes.
 	/// </summary>
-	[StructureDescriptorAttribute]
 	internal class _BluetoothManagementResponseLeafAttributeGetBtMfiEapName_Descriptor : StructureDescriptor<BluetoothManagementResponseLeafAttributeGetBtMfiEapName>
 	{
 		public _BluetoothManagementResponseLeafAttributeGetBtMfiEapName_Descriptor()
@@ -133,8 +131,6 @@ namespace Selvorio.Host.Messages.ACM
 			this.EapNameString.AddRange(eapNameString);
 		}
 
-		[StructureFieldAttribute("ReturnCode")]
-		[StructureFieldPresenceAttribute(StructureFieldPresence.Present)]
 		public AcmReturnCode ReturnCode
 		{
 			get
@@ -152,8 +148,6 @@ namespace Selvorio.Host.Messages.ACM
 			}
 		}
 
-		[StructureFieldAttribute("EapNameLength")]
-		[StructureFieldPresenceAttribute(StructureFieldPresence.Computed)]
 		public Byte EapNameLength
 		{
 			// Computed from the list, so it can never disagree with the bytes written. A count
@@ -164,8 +158,6 @@ namespace Selvorio.Host.Messages.ACM
 			}
 		}
 
-		[StructureFieldAttribute("EapNameString")]
-		[StructureFieldPresenceAttribute(StructureFieldPresence.Present)]
 		public IList<Byte> EapNameString
 		{
 			get

@@ -8,7 +8,6 @@ using System.Text;
 using Utilities;
 
 using Selvorio.MetaStructure.Framework;
-using Selvorio.MetaStructure.Framework.PackableBase;
 
 namespace Selvorio.Host.Messages.ACM
 {
@@ -16,7 +15,6 @@ namespace Selvorio.Host.Messages.ACM
 	/// Describes this record's fields to generic tooling, in the same order they are written on the
 	/// wire.
 	/// </summary>
-	[StructureDescriptorAttribute]
 	internal class _BluetoothManagementResponseLeafAttributeGetBtMode_Descriptor : StructureDescriptor<BluetoothManagementResponseLeafAttributeGetBtMode>
 	{
 		public _BluetoothManagementResponseLeafAttributeGetBtMode_Descriptor()
@@ -92,8 +90,6 @@ namespace Selvorio.Host.Messages.ACM
 			this.BtMode = btMode;
 		}
 
-		[StructureFieldAttribute("ReturnCode")]
-		[StructureFieldPresenceAttribute(StructureFieldPresence.Present)]
 		public AcmReturnCode ReturnCode
 		{
 			get
@@ -111,8 +107,6 @@ namespace Selvorio.Host.Messages.ACM
 			}
 		}
 
-		[StructureFieldAttribute("BtMode")]
-		[StructureFieldPresenceAttribute(StructureFieldPresence.Present)]
 		public AcmBtMode BtMode
 		{
 			get

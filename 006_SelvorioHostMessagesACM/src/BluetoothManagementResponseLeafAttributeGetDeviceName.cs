@@ -8,7 +8,6 @@ using System.Text;
 using Utilities;
 
 using Selvorio.MetaStructure.Framework;
-using Selvorio.MetaStructure.Framework.PackableBase;
 
 namespace Selvorio.Host.Messages.ACM
 {
@@ -16,7 +15,6 @@ namespace Selvorio.Host.Messages.ACM
 	/// Describes this record's fields to generic tooling: return code, then the computed length,
 	/// then the name bytes.
 	/// </summary>
-	[StructureDescriptorAttribute]
 	internal class _BluetoothManagementResponseLeafAttributeGetDeviceName_Descriptor : StructureDescriptor<BluetoothManagementResponseLeafAttributeGetDeviceName>
 	{
 		public _BluetoothManagementResponseLeafAttributeGetDeviceName_Descriptor()
@@ -86,8 +84,6 @@ namespace Selvorio.Host.Messages.ACM
 			this.DeviceNameString.AddRange(deviceNameString);
 		}
 
-		[StructureFieldAttribute("ReturnCode")]
-		[StructureFieldPresenceAttribute(StructureFieldPresence.Present)]
 		public AcmReturnCode ReturnCode
 		{
 			get
@@ -105,8 +101,6 @@ namespace Selvorio.Host.Messages.ACM
 			}
 		}
 
-		[StructureFieldAttribute("DeviceNameLength")]
-		[StructureFieldPresenceAttribute(StructureFieldPresence.Computed)]
 		public Byte DeviceNameLength
 		{
 			get
@@ -117,8 +111,6 @@ namespace Selvorio.Host.Messages.ACM
 			}
 		}
 
-		[StructureFieldAttribute("DeviceNameString")]
-		[StructureFieldPresenceAttribute(StructureFieldPresence.Present)]
 		public IList<Byte> DeviceNameString
 		{
 			get

@@ -21,7 +21,7 @@ namespace Selvorio.Host.Messages.ACM
     /// </summary>
     public class CcpManagementRequestLeafAttributeCcpClientStart : CcpManagementRequestLeafAttribute, Utilities.IHasByteLength, IEquatable<CcpManagementRequestLeafAttributeCcpClientStart>
     {
-        public CcpManagementRequestLeafAttributeCcpClientStart() { Leaf = CcpManagementLeaf.CcpClientStart; }
+        public CcpManagementRequestLeafAttributeCcpClientStart() { base.Leaf = CcpManagementLeaf.CcpClientStart; }
         
         public override CcpManagementLeaf Leaf
         {

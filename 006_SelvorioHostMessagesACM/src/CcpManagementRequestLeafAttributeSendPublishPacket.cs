@@ -33,7 +33,7 @@ namespace Selvorio.Host.Messages.ACM
             aliveSecond = 0u;
             topic = new Selvorio.MetaStructure.Framework.BoundedList<System.Byte>(typeof(System.Byte), 65, 65);
             message = new Selvorio.MetaStructure.Framework.BoundedList<System.Byte>();
-            Leaf = CcpManagementLeaf.SendPublishPacket;
+            base.Leaf = CcpManagementLeaf.SendPublishPacket;
         }
         
         public CcpManagementRequestLeafAttributeSendPublishPacket(System.UInt32 sequenceId, System.UInt32 aliveSecond, IEnumerable<System.Byte> topic, IEnumerable<System.Byte> message) : this()

@@ -108,7 +108,7 @@ namespace Selvorio.Host.Messages.ACM
             this.sequenceId = 0;
             this.message = new BoundedList<byte>();
             
-            this.Leaf = CcpManagementLeaf.SendRpcRequestPacket;
+            base.Leaf = CcpManagementLeaf.SendRpcRequestPacket;
         }
 
         public CcpManagementRequestLeafAttributeSendRpcRequestPacket(uint sequenceId, IEnumerable<byte> message)

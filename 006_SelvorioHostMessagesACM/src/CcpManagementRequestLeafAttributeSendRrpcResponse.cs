@@ -132,7 +132,7 @@ namespace Selvorio.Host.Messages.ACM
             this.statusCode = CcpRrpcRespStatus.RESPONSE_SUCCESS;
             this.message = new BoundedList<byte>();
             
-            this.Leaf = CcpManagementLeaf.SendRrpcResponse;
+            base.Leaf = CcpManagementLeaf.SendRrpcResponse;
         }
 
         public CcpManagementRequestLeafAttributeSendRrpcResponse(uint sequenceId, CcpRrpcRespStatus statusCode, IEnumerable<byte> message)

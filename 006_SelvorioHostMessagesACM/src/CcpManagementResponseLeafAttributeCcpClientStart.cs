@@ -17,7 +17,7 @@ namespace Selvorio.Host.Messages.ACM
         {
             this.returnCode = AcmReturnCode.Success;
             
-            this.Leaf = CcpManagementLeaf.CcpClientStart;
+            base.Leaf = CcpManagementLeaf.CcpClientStart;
         }
 
         public CcpManagementResponseLeafAttributeCcpClientStart(AcmReturnCode returnCode)

@@ -24,8 +24,8 @@ namespace Selvorio.Host.Messages.ACM
         /// </summary>
         public CcpManagementResponseLeafAttributeDefault() : base()
         {
-          // Fixes the classifier to Default for every new instance.
-          Leaf=CcpManagementLeaf.Default;
+          // Fixes the classifier to 0, the code no Ccp leaf uses, for every new instance.
+          Leaf=(CcpManagementLeaf)0;
 
         }
 

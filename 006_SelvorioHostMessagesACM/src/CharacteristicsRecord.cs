@@ -10,24 +10,8 @@ namespace Selvorio.Host.Messages.ACM
 
     // Types
 
-    [Flags]
-    public enum CharacteristicsProperties : byte
-    {
-        /// <summary>
-        /// Flags combine with bitwise OR, so Read | Notify is 0x12. Bits 0x40 and 0x80 have no name
-        /// here.
-        /// </summary>
-        None = (byte)0x00,
-        Broadcast = (byte)0x01,
-        Read = (byte)0x02,
-        WriteWithResponse = (byte)0x04,
-        WriteWithoutResponse = (byte)0x08,
-        Notify = (byte)0x10,
-        Indicate = (byte)0x20
-    }
 
     // Characteristics Record
-    [StructureDescriptor("CharacteristicsRecord", "Characteristics Record", typeof(_CharacteristicsRecord_Descriptor))]
     public class CharacteristicsRecord : PackableNotifyBase, ICloneable, IEquatable<CharacteristicsRecord>, IHasByteLength
     {
         /// <summary>
@@ -66,7 +50,6 @@ namespace Selvorio.Host.Messages.ACM
         }
 
 
-        [FieldDescriptor("Handle", "Handle")]
         public UInt16 Handle
         {
             get { return this.handle; }
@@ -83,7 +66,6 @@ namespace Selvorio.Host.Messages.ACM
             }
         }
 
-        [FieldDescriptor("Properties", "Properties")]
         public CharacteristicsProperties Properties
         {
             get { return this.properties; }
@@ -98,7 +80,6 @@ namespace Selvorio.Host.Messages.ACM
             }
         }
 
-        [FieldDescriptor("UuidLength", "Uuid Length")]
         public byte UuidLength
         {
             get { return this.uuidLength; }
@@ -113,7 +94,6 @@ namespace Selvorio.Host.Messages.ACM
             }
         }
 
-        [ListFieldDescriptor("Uuid", "UUID", 16, 16)]
         public IList<byte> Uuid
         {
             get { return this.uuid; }
@@ -273,8 +253,8 @@ namespace Selvorio.Host.Messages.ACM
 
         public _CharacteristicsRecord_Descriptor()
             : base(
-                nameString: "CharacteristicsRecord", niceNameString: "Characteristics Record", explanationString: "",
-                lengthFieldInfo: null)
+                "CharacteristicsRecord", "Characteristics Record", "",
+                null)
         {
         }
 
@@ -394,7 +374,7 @@ namespace Selvorio.Host.Messages.ACM
         public override IListFieldInfo GetListInfo()
         {
             // Both bounds are 16, the same fixed length the Uuid setter enforces.
-            return new ListFieldInfo<byte>(lowerLengthBound: 16, upperLengthBound: 16);
+            return new ListFieldInfo<byte>(16, 16);
         }
 
         public override IList<byte> GetValue(CharacteristicsRecord parent)

@@ -11,7 +11,6 @@ namespace Selvorio.Host.Messages.ACM
     // Types
 
     // Confirmation Leaf
-    [EnumDescriptor("ConfirmationLeaf", "Confirmation Leaf", typeof(_ConfirmationLeaf_Descriptor))]
     public enum ConfirmationLeaf : byte
     {
         /// <summary>
@@ -24,11 +23,6 @@ namespace Selvorio.Host.Messages.ACM
     }
 
     // Confirmation Leaf Attribute
-    [ClassifiedStructureDescriptor("ConfirmationLeafAttribute", "Confirmation Leaf Attribute", typeof(_ConfirmationLeafAttribute_Descriptor))]
-    [SubStructureDescriptor(ConfirmationLeaf.ValidMessage, typeof(ConfirmationLeafAttributeValidMessage))]
-    [SubStructureDescriptor(ConfirmationLeaf.InvalidMessage, typeof(ConfirmationLeafAttributeInvalidMessage))]
-    [SubStructureDescriptor(ConfirmationLeaf.UnsupportedMessage, typeof(ConfirmationLeafAttributeUnsupportedMessage))]
-    [SubStructureDescriptor(typeof(ConfirmationLeafAttributeDefault))]
     public abstract class ConfirmationLeafAttribute : PackableNotifyBase, ICloneable, IEquatable<ConfirmationLeafAttribute>, IHasByteLength
     {
         /// <summary>
@@ -45,7 +39,6 @@ namespace Selvorio.Host.Messages.ACM
         }
 
 
-        [ClassifierFieldDescriptor("Leaf", "Leaf")]
         public virtual ConfirmationLeaf Leaf
         {
             get { return this.leaf; }
@@ -195,9 +188,9 @@ namespace Selvorio.Host.Messages.ACM
 
         public _ConfirmationLeafAttribute_Descriptor()
             : base(
-                nameString: "ConfirmationLeafAttribute", niceNameString: "Confirmation Leaf Attribute", explanationString: "",
-                lengthFieldInfo: null,
-                classifierFieldDescriptor: new ConfirmationLeafAttribute_LeafFieldDescriptor())
+                "ConfirmationLeafAttribute", "Confirmation Leaf Attribute", "",
+                null,
+                new ConfirmationLeafAttribute_LeafFieldDescriptor())
         {
         }
 
@@ -344,8 +337,8 @@ namespace Selvorio.Host.Messages.ACM
 
         public _ConfirmationLeafAttributeDefault_Descriptor()
             : base(
-                nameString: "ConfirmationLeafAttributeDefault", niceNameString: "Confirmation Leaf Attribute Default", explanationString: "",
-                lengthFieldInfo: null)
+                "ConfirmationLeafAttributeDefault", "Confirmation Leaf Attribute Default", "",
+                null)
         {
         }
 
@@ -462,8 +455,8 @@ namespace Selvorio.Host.Messages.ACM
 
         public _ConfirmationLeafAttributeInvalidMessage_Descriptor()
             : base(
-                nameString: "ConfirmationLeafAttributeInvalidMessage", niceNameString: "Confirmation Leaf Attribute Invalid Message", explanationString: "",
-                lengthFieldInfo: null)
+                "ConfirmationLeafAttributeInvalidMessage", "Confirmation Leaf Attribute Invalid Message", "",
+                null)
         {
         }
 
@@ -579,8 +572,8 @@ namespace Selvorio.Host.Messages.ACM
 
         public _ConfirmationLeafAttributeUnsupportedMessage_Descriptor()
             : base(
-                nameString: "ConfirmationLeafAttributeUnsupportedMessage", niceNameString: "Confirmation Leaf Attribute Unsupported Message", explanationString: "",
-                lengthFieldInfo: null)
+                "ConfirmationLeafAttributeUnsupportedMessage", "Confirmation Leaf Attribute Unsupported Message", "",
+                null)
         {
         }
 
@@ -696,8 +689,8 @@ namespace Selvorio.Host.Messages.ACM
 
         public _ConfirmationLeafAttributeValidMessage_Descriptor()
             : base(
-                nameString: "ConfirmationLeafAttributeValidMessage", niceNameString: "Confirmation Leaf Attribute Valid Message", explanationString: "",
-                lengthFieldInfo: null)
+                "ConfirmationLeafAttributeValidMessage", "Confirmation Leaf Attribute Valid Message", "",
+                null)
         {
         }
 

@@ -17,7 +17,7 @@ namespace Selvorio.Host.Messages.ACM
         {
             // This is the value the base constructor already set, so the setter returns early and
             // no event fires.
-            this.Leaf = HttpManagementLeaf.HttpGet;
+            base.Leaf = HttpManagementLeaf.HttpGet;
         }
         
         public virtual bool Equals(HttpManagementIndicationLeafAttributeDefault other)

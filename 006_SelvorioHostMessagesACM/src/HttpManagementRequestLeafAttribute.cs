@@ -11,8 +11,6 @@ namespace Selvorio.Host.Messages.ACM
     /// HTTP Management Request Leaf Attribute Structure
     /// </summary>
     ///
-    [DescriptorInModule(typeof(global::Selvorio.Host.Messages.ModuleDescriptor))]
-    [StructureDescriptorType(typeof(_HttpManagementRequestLeafAttribute_Descriptor))]
     public abstract class HttpManagementRequestLeafAttribute : PackableNotifyBase, IPackableType, ICustomType, ICloneable, IGetDescription, IBytePackable, IEndianPackable, IEndianWritable, IEndianReadable, IValidatedUnpackable, IHasByteLength, IEquatable<HttpManagementRequestLeafAttribute>
     {
         /// <summary>

@@ -1,6 +1,5 @@
 namespace Selvorio.Host.Messages.ACM {
 using Selvorio.MetaStructure.Framework;
-using Selvorio.Host.Framework;
 using Selvorio.Host.Messages;
 using System.Collections.Generic;
 using System;
@@ -44,8 +43,8 @@ internal class HttpManagementRequestLeafAttributeHttpSetTlsCertification_Payload
 	/// </summary>
 	public override IListFieldInfo GetListInfo () {
 		return new ListFieldInfo<byte>(
-			minCount: null, maxCount: null, 
-			countFieldDescriptor: new HttpManagementRequestLeafAttributeHttpSetTlsCertification_PayloadLengthFieldDescriptor());
+			null, null, 
+			new HttpManagementRequestLeafAttributeHttpSetTlsCertification_PayloadLengthFieldDescriptor());
 	}
 	public override IList<byte> GetValue (HttpManagementRequestLeafAttributeHttpSetTlsCertification parent) {
 		return parent.PayloadContent;

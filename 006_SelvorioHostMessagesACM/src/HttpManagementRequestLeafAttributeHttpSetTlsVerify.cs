@@ -1,6 +1,5 @@
 namespace Selvorio.Host.Messages.ACM {
 using Selvorio.MetaStructure.Framework;
-using Selvorio.Host.Framework;
 using Selvorio.Host.Messages;
 using System.Text;
 using System.Collections.Generic;

@@ -4,7 +4,6 @@ using Selvorio.Host.Messages;
 using Selvorio.MetaStructure.Framework;
 using System.Text;
 using System.Collections.Generic;
-using Selvorio.Host.Framework;
 
 namespace Selvorio.Host.Messages.ACM
 {
@@ -18,7 +17,7 @@ public class HttpManagementResponseLeafAttributeDefault : HttpManagementResponse
 	/// the byte it read.
 	/// </summary>
 	public HttpManagementResponseLeafAttributeDefault() {
-		Leaf = HttpManagementLeaf.HttpGet;
+		base.Leaf = HttpManagementLeaf.HttpGet;
 	}
 	/// <summary>
 	/// Only Leaf is compared, so two Default responses with different classifier bytes are unequal.

@@ -6,7 +6,6 @@ using Selvorio.MetaStructure.Framework;
 using System.Text;
 using System.Collections.Generic;
 using System.Linq;
-using Selvorio.Host.Framework;
 
 namespace Selvorio.Host.Messages.ACM
 {

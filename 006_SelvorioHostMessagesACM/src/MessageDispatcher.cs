@@ -10,7 +10,15 @@ namespace Selvorio.Host.Messages.ACM
         public MessageDispatcher()
         {
             this.dispatchTable = new Dictionary<UInt16, Action<IMessageHeader, object>>();
+            // Every message ID the set declares is routed to MessageReceived.
+            foreach (var messageId in MessageSet.Management.GetAllMessageIDs())
+                this.dispatchTable[messageId] = (header, msg) => MessageReceived?.Invoke(header, msg);
         }
+
+        /// <summary>
+        /// Raised for each dispatched message whose ID the message set declares.
+        /// </summary>
+        public event Action<IMessageHeader, object> MessageReceived;
 
         private Dictionary<UInt16, Action<IMessageHeader, object>> dispatchTable;
 

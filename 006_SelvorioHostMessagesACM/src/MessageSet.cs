@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Selvorio.MetaStructure.Framework;
 
 namespace Selvorio.Host.Messages.ACM
@@ -241,6 +242,7 @@ namespace Selvorio.Host.Messages.ACM
         , new _BranchIndicationEthernetDataManagement_Descriptor()
         , new _BranchIndicationHttpManagement_Descriptor()
         , new _BranchIndicationCcpManagement_Descriptor()
+        , new _BranchIndicationMqttManagement_Descriptor()
         , new _BranchRequest_Descriptor()
         , new _BranchRequestDefault_Descriptor()
         , new _BranchRequestSystemManagement_Descriptor()
@@ -564,15 +566,34 @@ namespace Selvorio.Host.Messages.ACM
         }
 
         /// <summary>
-        /// Always yields no message descriptors. A caller that counts or indexes the result gets
-        /// zero items.
+        /// One message per request leaf that GetCustomTypes declares (Default leaves aside). Its ID
+        /// is the branch byte followed by the leaf byte, e.g. Wi-Fi (2) WifiJoin (2) is 0x0202, and
+        /// its response type is the response leaf of the same name, or null if there is none.
         /// </summary>
         public IEnumerable<IMessageDescriptor> GetMessages()
         {
-            // Returns an empty array rather than null, so callers can enumerate the result without
-            // a null check. Every type this set exposes in the shown code comes from
-            // GetCustomTypes, not from here.
-            return new IMessageDescriptor[] { };
+            var types = GetCustomTypes().ToDictionary(d => d.Type.Name);
+            return types.Values
+                .Where(d => d.Type.Name.Contains("RequestLeafAttribute") && !d.Type.IsAbstract && !d.Type.Name.EndsWith("Default"))
+                .Select(d => (IMessageDescriptor)new AcmMessageDescriptor(d, types.TryGetValue(d.Type.Name.Replace("RequestLeafAttribute", "ResponseLeafAttribute"), out var response) ? response.Type : null))
+                .ToArray();
+        }
+
+        private class AcmMessageDescriptor : MessageDescriptor
+        {
+            public AcmMessageDescriptor(ICustomTypeDescriptor request, System.Type responseType)
+                : base(request.Type, responseType, GetMessageId(request.Type), request.ShortName, request.LongName, request.Description, null)
+            {
+            }
+
+            private static ushort GetMessageId(System.Type requestType)
+            {
+                // The area prefix of the leaf name (e.g. WifiManagement) is the AcmBranch name.
+                var area = requestType.Name.Substring(0, requestType.Name.IndexOf("RequestLeafAttribute"));
+                var branch = (byte)(AcmBranch)System.Enum.Parse(typeof(AcmBranch), area);
+                var leaf = System.Convert.ToByte(requestType.GetProperty("Leaf").GetValue(System.Activator.CreateInstance(requestType)));
+                return (ushort)((branch << 8) | leaf);
+            }
         }
 
 

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text;
 using System.Xml.Serialization;
 using Selvorio.MetaStructure.Framework;
-using MetaStructureMessageSender;
 using Utilities;
 
 

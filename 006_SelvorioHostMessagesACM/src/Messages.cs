@@ -9,73 +9,12 @@ using System;
 using System.Linq.Expressions;
 using System.ComponentModel;
 using System.Text;
-using MetaStructureMessageSender;
 using Selvorio.Host.Messages.ACM;
 
 namespace Selvorio.Host.Messages.ACM
 {
 #region DLL Internal Classes
 
-/// <summary>
-/// Read-only descriptor for ItemCount on the discover-service result indication. A new instance of
-/// it is also handed into the list info of ServiceRecords.
-/// </summary>
-internal class BluetoothLowEnergyManagementIndicationLeafAttributeDiscoverServiceResultIndication_ItemCountFieldDescriptor
-    : FieldDescriptor<System.Byte, Selvorio.Host.Messages.ACM.BluetoothLowEnergyManagementIndicationLeafAttributeDiscoverServiceResultIndication>
-{
-    public BluetoothLowEnergyManagementIndicationLeafAttributeDiscoverServiceResultIndication_ItemCountFieldDescriptor() : base("ItemCount", "Item Count", "")
-    {
-    }
-    
-    #region Methods Section
-
-    /// <summary>
-    /// Editors may show ItemCount but never set it through this descriptor.
-    /// </summary>
-    public override System.Boolean CanSetValue
-    {
-        get
-        {
-            return false;
-        }
-    }
-    public override System.Byte GetValue(Selvorio.Host.Messages.ACM.BluetoothLowEnergyManagementIndicationLeafAttributeDiscoverServiceResultIndication parent)
-    {
-        return parent.ItemCount;
-    }
-    #endregion
-    
-}
-/// <summary>
-/// Read-write descriptor for the list of service records on the discover-service result indication.
-/// </summary>
-internal class BluetoothLowEnergyManagementIndicationLeafAttributeDiscoverServiceResultIndication_ServiceRecordsFieldDescriptor
-    : FieldDescriptor<IList<Selvorio.Host.Messages.ACM.ServiceRecord>, Selvorio.Host.Messages.ACM.BluetoothLowEnergyManagementIndicationLeafAttributeDiscoverServiceResultIndication>
-{
-    public BluetoothLowEnergyManagementIndicationLeafAttributeDiscoverServiceResultIndication_ServiceRecordsFieldDescriptor() : base("ServiceRecords", "Service Records", "")
-    {
-    }
-
-    #region Methods Section
-    
-    public override IListFieldInfo GetListInfo()
-    {
-        // A fresh ItemCount descriptor is built on each call and passed as the third argument
-        // alongside the list; the other arguments are left null.
-        return new ListFieldInfo<Selvorio.Host.Messages.ACM.ServiceRecord>(null, null, new Selvorio.Host.Messages.ACM.BluetoothLowEnergyManagementIndicationLeafAttributeDiscoverServiceResultIndication_ItemCountFieldDescriptor(), null);
-    }
-    public override IList<Selvorio.Host.Messages.ACM.ServiceRecord> GetValue(Selvorio.Host.Messages.ACM.BluetoothLowEnergyManagementIndicationLeafAttributeDiscoverServiceResultIndication parent)
-    {
-        return parent.ServiceRecords;
-    }
-    public override void SetValue(Selvorio.Host.Messages.ACM.BluetoothLowEnergyManagementIndicationLeafAttributeDiscoverServiceResultIndication parent, IList<Selvorio.Host.Messages.ACM.ServiceRecord> value)
-    {
-        // Replaces the list reference held by the parent; ItemCount is not changed by this setter.
-        parent.ServiceRecords = value;
-    }
-    #endregion
-    
-}
 /// <summary>
 /// Describes the request codes for display and editing; each entry's number is the byte that leads
 /// a request.

@@ -17,7 +17,7 @@ namespace Selvorio.Host.Messages.ACM
         public MqttManagementRequestLeafAttributeDefault()
         {
             // StaticUnpack overwrites this with the code it actually read.
-            this.Leaf = MqttManagementLeaf.MqttConnect;
+            base.Leaf = MqttManagementLeaf.MqttConnect;
         }
 
         public virtual bool Equals(MqttManagementRequestLeafAttributeDefault other)

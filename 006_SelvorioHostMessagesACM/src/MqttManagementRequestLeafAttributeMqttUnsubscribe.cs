@@ -5,7 +5,6 @@ using Selvorio.MetaStructure.Framework;
 using Utilities;
 using System.Collections.Generic;
 using System.Linq;
-using Selvorio.MetaStructure.Framework.PackableBase;
 
 namespace Selvorio.Host.Messages.ACM
 {

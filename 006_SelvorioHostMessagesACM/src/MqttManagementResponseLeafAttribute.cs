@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Text;
 using Selvorio.MetaStructure.Framework;
-using Selvorio.MetaStructure.Framework.PackableBase;
 using System.Linq;
 using Utilities;
 
@@ -12,7 +11,7 @@ namespace Selvorio.Host.Messages.ACM
     /// <summary>
     /// Used by the class MqttManagementResponse to hold attribute information.
     /// </summary>
-    public abstract class MqttManagementResponseLeafAttribute: PackableNotifyBase, IPackableType, IEquatable<MqttManagementResponseLeafAttribute>
+    public abstract class MqttManagementResponseLeafAttribute: PackableNotifyBase, IPackableType, IHasByteLength, IEquatable<MqttManagementResponseLeafAttribute>
     {
         private MqttManagementLeaf leaf;
 

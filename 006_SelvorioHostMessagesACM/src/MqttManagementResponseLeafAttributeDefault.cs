@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using Selvorio.MetaStructure.Framework;
 using System.Collections.Generic;
-using Selvorio.MetaStructure.Framework.PackableBase;
 using Utilities;
 
 namespace Selvorio.Host.Messages.ACM

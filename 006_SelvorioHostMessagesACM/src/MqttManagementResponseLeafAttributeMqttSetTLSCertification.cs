@@ -9,7 +9,6 @@ namespace Selvorio.Host.Messages.ACM
     using System.Collections.Generic;
     using System.Linq;
     
-    using py = Selvorio.MetaStructure.Framework.RuntimeHelpers;
     
     /// <summary>
     /// Reply to a request that sets a TLS certificate for MQTT. Its body is two bytes in a fixed
@@ -95,7 +94,7 @@ namespace Selvorio.Host.Messages.ACM
         
         public virtual bool Equals(MqttManagementResponseLeafAttributeMqttSetTLSCertification other)
         {
-            if (py.ReferenceEquals(other, null))
+            if (object.ReferenceEquals(other, null))
             {
                 return false;
             }

@@ -9,7 +9,6 @@ namespace Selvorio.Host.Messages.ACM
     using System.Collections.Generic;
     using System.Linq;
     
-    using py = Selvorio.MetaStructure.Framework.RuntimeHelpers;
     
     /// <summary>
     /// Reply to an MQTT subscribe request. After the base bytes, its body is a single AcmReturnCode
@@ -72,7 +71,7 @@ namespace Selvorio.Host.Messages.ACM
         
         public virtual bool Equals(MqttManagementResponseLeafAttributeMqttSubscribe other)
         {
-            if (py.ReferenceEquals(other, null))
+            if (object.ReferenceEquals(other, null))
             {
                 return false;
             }

@@ -9,7 +9,6 @@ namespace Selvorio.Host.Messages.ACM
     using System.Collections.Generic;
     using System.Linq;
     
-    using py = Selvorio.MetaStructure.Framework.RuntimeHelpers;
     
     /// <summary>
     /// Reply to an MQTT unsubscribe request. Unlike the publish and subscribe replies, its return
@@ -71,7 +70,7 @@ namespace Selvorio.Host.Messages.ACM
         
         public virtual bool Equals(MqttManagementResponseLeafAttributeMqttUnsubscribe other)
         {
-            if (py.ReferenceEquals(other, null))
+            if (object.ReferenceEquals(other, null))
             {
                 return false;
             }

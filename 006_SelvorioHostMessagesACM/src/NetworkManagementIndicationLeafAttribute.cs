@@ -9,7 +9,6 @@ namespace Selvorio.Host.Messages.ACM
     using System.Collections.Generic;
     using System.Linq;
     
-    using py = Selvorio.MetaStructure.Framework.RuntimeHelpers;
     
     /// <summary>
     /// Abstract base for network-management indications. On the wire it is one leaf byte, followed
@@ -53,7 +52,7 @@ namespace Selvorio.Host.Messages.ACM
         
         public virtual bool Equals(NetworkManagementIndicationLeafAttribute other)
         {
-            if (py.ReferenceEquals(other, null))
+            if (object.ReferenceEquals(other, null))
             {
                 return false;
             }

@@ -5,8 +5,6 @@ using System.Reflection;
 using System.Text;
 using Selvorio.MetaStructure.Framework;
 using Utilities;
-using Utilities.Common;
-using Utilities.Wrappers.ApplicationExtensions;
 using Selvorio.Host.Messages.ACM;
 
 namespace Selvorio.Host.Messages.ACM
@@ -301,6 +299,38 @@ internal class NetworkManagementRequestLeafAttributeCreateUDPSSLSocket_PortField
     public override void SetValue(NetworkManagementRequestLeafAttributeCreateUDPSSLSocket parent, UInt16 value)
     {
       parent.Port = value;
+    }
+
+
+  }
+internal class NetworkManagementRequestLeafAttributeCreateUDPSSLSocket_SocketTypeFieldDescriptor : FieldDescriptor<byte, NetworkManagementRequestLeafAttributeCreateUDPSSLSocket>
+  {
+    /// <summary>
+    /// The description text maps 0 to a non-SSL and 1 to an SSL socket. The limits below are
+    /// metadata for descriptor users, and the property does not enforce them.
+    /// </summary>
+    public NetworkManagementRequestLeafAttributeCreateUDPSSLSocket_SocketTypeFieldDescriptor() : base("SocketType", "Socket Type", "0 :  Non SSL Socket\n1 :  SSL Socket") { }
+
+    public override bool HasMinimumValue
+    {
+      get { return true; }
+    }
+    public override byte MinimumValue { get { return 0; } }
+
+    public override bool HasMaximumValue
+    {
+      get { return true; }
+    }
+    public override byte MaximumValue { get { return 1; } }
+
+    public override byte GetValue(NetworkManagementRequestLeafAttributeCreateUDPSSLSocket parent)
+    {
+      return parent.SocketType;
+    }
+
+    public override void SetValue(NetworkManagementRequestLeafAttributeCreateUDPSSLSocket parent, byte value)
+    {
+      parent.SocketType = value;
     }
 
 

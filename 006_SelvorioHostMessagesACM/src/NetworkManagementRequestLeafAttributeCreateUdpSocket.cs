@@ -5,8 +5,6 @@ using System.Reflection;
 using System.Text;
 using Selvorio.MetaStructure.Framework;
 using Utilities;
-using Utilities.Common;
-using Utilities.Wrappers.ApplicationExtensions;
 using Selvorio.Host.Messages.ACM;
 
 namespace Selvorio.Host.Messages.ACM

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Selvorio.MetaStructure.Framework;
-using Selvorio.MetaStructure.Framework.PackableBase;
 using Utilities;
 #pragma warning disable 1591
 

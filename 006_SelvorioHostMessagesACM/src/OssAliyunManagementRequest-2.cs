@@ -6,10 +6,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
 using Selvorio.MetaStructure.Framework;
-using Selvorio.MetaStructure.Framework.Magnitude;
-using Selvorio.MetaStructure.Framework.Messages;
-using Selvorio.MetaStructure.Framework.PackableBase;
-using Selvorio.MetaStructure.Framework.Time;
 using Utilities;
 
 namespace Selvorio.Host.Messages.ACM

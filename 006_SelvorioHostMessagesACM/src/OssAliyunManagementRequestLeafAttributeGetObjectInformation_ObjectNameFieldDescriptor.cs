@@ -31,9 +31,9 @@ namespace Selvorio.Host.Messages.ACM
 			// Reports a fixed-length list of exactly 64 bytes with no entry length field, so the
 			// count on the wire never changes and no other field is consulted for it.
 			return new ListFieldInfo<byte>(
-				 fixedCount : ( 64 ),
-				 maximumCount : ( 64 ),
-				 entryLengthField : null);
+				 ( 64 ),
+				 ( 64 ),
+				 null);
 		}
 
 		/// <inheritdoc />

@@ -30,9 +30,9 @@ namespace Selvorio.Host.Messages.ACM
 			// Fixed count 64 and no entry length field, matching the property setter. The separate
 			// AccessKeySecretLength byte is not tied to this list.
 			return new ListFieldInfo<byte>(
-				 fixedCount : ( 64 ),
-				 maximumCount : ( 64 ),
-				 entryLengthField : null);
+				 ( 64 ),
+				 ( 64 ),
+				 null);
 		}
 
 		/// <inheritdoc />

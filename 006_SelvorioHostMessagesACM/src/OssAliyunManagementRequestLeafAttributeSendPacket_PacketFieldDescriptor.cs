@@ -30,9 +30,9 @@ namespace Selvorio.Host.Messages.ACM
 			// No fixed or maximum count. The count comes from the PacketLength field, which is a
 			// 2-byte prefix before the bytes on the wire.
 			return new ListFieldInfo<byte>(
-				 fixedCount : null,
-				 maximumCount : null,
-				 entryLengthField : new OssAliyunManagementRequestLeafAttributeSendPacket_PacketLengthFieldDescriptor() );
+				 null,
+				 null,
+				 new OssAliyunManagementRequestLeafAttributeSendPacket_PacketLengthFieldDescriptor() );
 		}
 
 		/// <inheritdoc />

@@ -1,7 +1,6 @@
 using Selvorio.MetaStructure.Framework;
-using Selvorio.MetaStructure.Framework.ByteRapping;
-using Selvorio.MetaStructure.Framework.ByteRapping.Definitions;
 using System;
+using System.Runtime.InteropServices;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using Utilities;

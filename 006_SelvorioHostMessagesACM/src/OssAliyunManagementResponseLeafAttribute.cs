@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.InteropServices;
 using Selvorio.MetaStructure.Framework;
 using System.Collections;
 using System.Collections.Generic;
@@ -8,8 +9,6 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Diagnostics.CodeAnalysis;
 using Utilities;
-using Selvorio.MetaStructure.Framework.ByteRapping;
-using Selvorio.MetaStructure.Framework.ByteRapping.Definitions;
 
 namespace Selvorio.Host.Messages.ACM
 {
@@ -43,7 +42,6 @@ namespace Selvorio.Host.Messages.ACM
         /// Marks Leaf as the classifier. Subclasses override this property so that their setter
         /// rejects any other leaf.
         /// </summary>
-        [ClassifierAttribute()]
         public virtual OssAliyunManagementLeaf  Leaf
         {
             get

@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.InteropServices;
 using Selvorio.MetaStructure.Framework;
 using System.Collections;
 using System.Collections.Generic;
@@ -8,8 +9,6 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Diagnostics.CodeAnalysis;
 using Utilities;
-using Selvorio.MetaStructure.Framework.ByteRapping;
-using Selvorio.MetaStructure.Framework.ByteRapping.Definitions;
 
 namespace Selvorio.Host.Messages.ACM
 {

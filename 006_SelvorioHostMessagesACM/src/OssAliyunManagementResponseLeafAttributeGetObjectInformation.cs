@@ -24,7 +24,7 @@ namespace Selvorio.Host.Messages.ACM {
             // Min and max are both 64, so the list always holds exactly 64 bytes. The setter, the
             // descriptor and GetSpecificByteLength all depend on that count.
             this.objectType = new BoundedList<byte>(typeof(byte), 64, 64);
-            this.Leaf = OssAliyunManagementLeaf.GetObjectInformation;
+            base.Leaf = OssAliyunManagementLeaf.GetObjectInformation;
         }
 
         /// <summary>
@@ -36,7 +36,7 @@ namespace Selvorio.Host.Messages.ACM {
             this.objectSize = ((ulong)(0));
             this.objectTypeLength = 0;
             this.objectType = new BoundedList<byte>(typeof(byte), 64, 64);
-            this.Leaf = OssAliyunManagementLeaf.GetObjectInformation;
+            base.Leaf = OssAliyunManagementLeaf.GetObjectInformation;
             this.ReturnCode = returnCode;
             this.ObjectSize = objectSize;
             this.ObjectTypeLength = objectTypeLength;

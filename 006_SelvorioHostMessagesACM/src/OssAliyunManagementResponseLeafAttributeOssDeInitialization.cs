@@ -15,7 +15,7 @@ namespace Selvorio.Host.Messages.ACM {
         private AcmReturnCode returnCode;
         public OssAliyunManagementResponseLeafAttributeOssDeInitialization() {
             this.returnCode = AcmReturnCode.Success;
-            this.Leaf = OssAliyunManagementLeaf.OssDeInitialization;
+            base.Leaf = OssAliyunManagementLeaf.OssDeInitialization;
         }
 
         /// <summary>
@@ -24,7 +24,7 @@ namespace Selvorio.Host.Messages.ACM {
         /// </summary>
         public OssAliyunManagementResponseLeafAttributeOssDeInitialization(AcmReturnCode returnCode) {
             this.returnCode = AcmReturnCode.Success;
-            this.Leaf = OssAliyunManagementLeaf.OssDeInitialization;
+            base.Leaf = OssAliyunManagementLeaf.OssDeInitialization;
             this.ReturnCode = returnCode;
         }
         

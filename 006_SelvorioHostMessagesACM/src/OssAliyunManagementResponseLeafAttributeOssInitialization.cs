@@ -15,7 +15,7 @@ namespace Selvorio.Host.Messages.ACM {
         private AcmReturnCode returnCode;
         public OssAliyunManagementResponseLeafAttributeOssInitialization() {
             this.returnCode = AcmReturnCode.Success;
-            this.Leaf = OssAliyunManagementLeaf.OssInitialization;
+            base.Leaf = OssAliyunManagementLeaf.OssInitialization;
         }
 
         /// <summary>
@@ -24,7 +24,7 @@ namespace Selvorio.Host.Messages.ACM {
         /// </summary>
         public OssAliyunManagementResponseLeafAttributeOssInitialization(AcmReturnCode returnCode) {
             this.returnCode = AcmReturnCode.Success;
-            this.Leaf = OssAliyunManagementLeaf.OssInitialization;
+            base.Leaf = OssAliyunManagementLeaf.OssInitialization;
             this.ReturnCode = returnCode;
         }
         

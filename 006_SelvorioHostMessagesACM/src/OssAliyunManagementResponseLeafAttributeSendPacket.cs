@@ -15,7 +15,7 @@ namespace Selvorio.Host.Messages.ACM {
         private AcmReturnCode returnCode;
         public OssAliyunManagementResponseLeafAttributeSendPacket() {
             this.returnCode = AcmReturnCode.Success;
-            this.Leaf = OssAliyunManagementLeaf.SendPacket;
+            base.Leaf = OssAliyunManagementLeaf.SendPacket;
         }
 
         /// <summary>
@@ -24,7 +24,7 @@ namespace Selvorio.Host.Messages.ACM {
         /// </summary>
         public OssAliyunManagementResponseLeafAttributeSendPacket(AcmReturnCode returnCode) {
             this.returnCode = AcmReturnCode.Success;
-            this.Leaf = OssAliyunManagementLeaf.SendPacket;
+            base.Leaf = OssAliyunManagementLeaf.SendPacket;
             this.ReturnCode = returnCode;
         }
         

@@ -15,7 +15,7 @@ namespace Selvorio.Host.Messages.ACM {
         private AcmReturnCode returnCode;
         public OssAliyunManagementResponseLeafAttributeSetBucketAcl() {
             this.returnCode = AcmReturnCode.Success;
-            this.Leaf = OssAliyunManagementLeaf.SetBucketAcl;
+            base.Leaf = OssAliyunManagementLeaf.SetBucketAcl;
         }
 
         /// <summary>
@@ -24,7 +24,7 @@ namespace Selvorio.Host.Messages.ACM {
         /// </summary>
         public OssAliyunManagementResponseLeafAttributeSetBucketAcl(AcmReturnCode returnCode) {
             this.returnCode = AcmReturnCode.Success;
-            this.Leaf = OssAliyunManagementLeaf.SetBucketAcl;
+            base.Leaf = OssAliyunManagementLeaf.SetBucketAcl;
             this.ReturnCode = returnCode;
         }
         

@@ -27,7 +27,7 @@ namespace Selvorio.Host.Messages.ACM
             // Pack always emits 64 bytes.
             this.message = new BoundedList<byte>(typeof(byte), 64, 64);
 
-            this.Leaf = OssAliyunManagementLeaf.CreateJob;
+            base.Leaf = OssAliyunManagementLeaf.CreateJob;
         }
 
         public OssAliyunManagementResponseLeafAttributeCreateJob(

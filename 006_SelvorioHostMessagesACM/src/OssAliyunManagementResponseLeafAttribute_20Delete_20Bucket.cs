@@ -22,7 +22,7 @@ namespace Selvorio.Host.Messages.ACM
             // is set otherwise.
             this.returnCode = AcmReturnCode.Success;
 
-            this.Leaf = OssAliyunManagementLeaf.DeleteBucket;
+            base.Leaf = OssAliyunManagementLeaf.DeleteBucket;
         }
 
         public OssAliyunManagementResponseLeafAttributeDeleteBucket(

@@ -21,7 +21,7 @@ namespace Selvorio.Host.Messages.ACM
             // Starts as Success, so an instance built without arguments reports success.
             this.returnCode = AcmReturnCode.Success;
 
-            this.Leaf = OssAliyunManagementLeaf.DeleteObject;
+            base.Leaf = OssAliyunManagementLeaf.DeleteObject;
         }
 
         public OssAliyunManagementResponseLeafAttributeDeleteObject(

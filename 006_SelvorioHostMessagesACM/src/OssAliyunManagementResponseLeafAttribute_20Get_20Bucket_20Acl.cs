@@ -25,7 +25,7 @@ namespace Selvorio.Host.Messages.ACM
             // bucket.
             this.accessControl = OssAccessControlList.Acl_Private;
 
-            this.Leaf = OssAliyunManagementLeaf.GetBucketAcl;
+            base.Leaf = OssAliyunManagementLeaf.GetBucketAcl;
         }
 
         public OssAliyunManagementResponseLeafAttributeGetBucketAcl(

@@ -94,7 +94,7 @@ namespace Selvorio.Host.Messages.ACM
          // 7, and the whole message is 10 bytes.
          get
          {
-            int r = unparsedBytes.Length;
+            int r = GetCommonByteLength();
             r += GetSpecificByteLength();
             r += -3;
             return ((UInt16)r);
@@ -184,11 +184,11 @@ namespace Selvorio.Host.Messages.ACM
          try
          {
             Length = reader.ReadUInt16();
-            // Subtracting -3 adds 3, which turns the Length value back into the number of bytes
-            // after the header. This stops the body from reading past the message.
+            // Length counts the 2 Length bytes and everything after them, so Length - 2 is the
+            // number of bytes after the header. This stops the body from reading past the message.
             reader = new EndianBinaryReader(
                new ConstrainedStream(
-                  reader.BaseStream, Length - -3
+                  reader.BaseStream, Length - 2
                ),
                reader.Endianness
             );
@@ -245,7 +245,7 @@ namespace Selvorio.Host.Messages.ACM
             Length = reader.ReadUInt16();
             reader = new EndianBinaryReader(
                new ConstrainedStream(
-                  reader.BaseStream, Length - -3
+                  reader.BaseStream, Length - 2
                ),
                reader.Endianness
             );

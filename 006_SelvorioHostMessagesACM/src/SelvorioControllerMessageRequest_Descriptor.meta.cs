@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Selvorio.MetaStructure.Framework;
-using Selvorio.MetaStructure.Framework.XmlSchema;
 
 
 namespace Selvorio.Host.Messages.ACM

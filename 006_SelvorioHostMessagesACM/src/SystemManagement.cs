@@ -19,7 +19,7 @@ namespace Selvorio.Host.Messages.ACM
     /// Base of every system-management request. On the wire it is one leaf byte followed by the
     /// subclass payload, little-endian. The leaf byte decides which subclass StaticUnpack builds.
     /// </summary>
-    public abstract class SystemManagementRequestLeafAttribute : PackableNotifyBase, IPackableType, IEquatable<SystemManagementRequestLeafAttribute>
+    public abstract class SystemManagementRequestLeafAttribute : PackableNotifyBase, IPackableType, IHasByteLength, IEquatable<SystemManagementRequestLeafAttribute>
     {
         #region 字段及支持该字段的属性或方法
         private SystemManagementLeaf leaf;
@@ -419,7 +419,7 @@ namespace Selvorio.Host.Messages.ACM
         public SystemManagementRequestLeafAttributeDefault()
         {
             // StaticUnpack replaces this with the code actually read.
-            Leaf = SystemManagementLeaf.PowerUp;
+            base.Leaf = SystemManagementLeaf.PowerUp;
         }
         // 默认方法
         public virtual bool Equals(SystemManagementRequestLeafAttributeDefault other)

@@ -262,7 +262,7 @@ namespace Selvorio.Host.Messages.ACM
         /// </summary>
         public SystemManagementIndicationLeafAttributeDefault()
         {
-            this.Leaf = SystemManagementLeaf.PowerUp;
+            base.Leaf = SystemManagementLeaf.PowerUp;
         }
         
         /// <summary>

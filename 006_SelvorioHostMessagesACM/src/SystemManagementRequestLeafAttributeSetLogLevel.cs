@@ -4,7 +4,6 @@ using System.Text;
 using System.ComponentModel;
 using Selvorio.MetaStructure.Framework;
 using Utilities;
-using Utilities.Extensions;
 
 namespace Selvorio.Host.Messages.ACM
 {
@@ -24,7 +23,7 @@ namespace Selvorio.Host.Messages.ACM
             // level until one is given.
             this.level = AcmLogLevel.None;
             // Runs the Leaf override, which accepts only SetLogLevel.
-            this.Leaf = SystemManagementLeaf.SetLogLevel;
+            base.Leaf = SystemManagementLeaf.SetLogLevel;
         }
 
         //----------------------------------------------------------------------

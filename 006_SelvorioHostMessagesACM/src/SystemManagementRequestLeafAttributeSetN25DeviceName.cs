@@ -5,7 +5,6 @@ using System.Text;
 using System.ComponentModel;
 using Selvorio.MetaStructure.Framework;
 using Utilities;
-using Utilities.Extensions;
 
 namespace Selvorio.Host.Messages.ACM
 {
@@ -28,7 +27,7 @@ namespace Selvorio.Host.Messages.ACM
             // The name is a fixed 32-byte buffer; the DeviceName setter and the descriptor both
             // insist on 32 entries.
             this.deviceName = new BoundedList<byte>(typeof(byte), 32, 32);
-            this.Leaf = SystemManagementLeaf.SetN25DeviceName;
+            base.Leaf = SystemManagementLeaf.SetN25DeviceName;
         }
 
         //----------------------------------------------------------------------

@@ -4,7 +4,6 @@ using System.Text;
 using System.ComponentModel;
 using Selvorio.MetaStructure.Framework;
 using Utilities;
-using Utilities.Extensions;
 
 namespace Selvorio.Host.Messages.ACM
 {
@@ -27,7 +26,7 @@ namespace Selvorio.Host.Messages.ACM
             this.statusGpio = 0;
             this.setGpio = 0;
             // Runs the Leaf override, which accepts only SetPowerSaveConfiguration.
-            this.Leaf = SystemManagementLeaf.SetPowerSaveConfiguration;
+            base.Leaf = SystemManagementLeaf.SetPowerSaveConfiguration;
         }
 
         //----------------------------------------------------------------------

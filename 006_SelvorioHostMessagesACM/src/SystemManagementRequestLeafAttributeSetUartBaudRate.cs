@@ -4,7 +4,6 @@ using System.Text;
 using System.ComponentModel;
 using Selvorio.MetaStructure.Framework;
 using Utilities;
-using Utilities.Extensions;
 
 namespace Selvorio.Host.Messages.ACM
 {
@@ -24,7 +23,7 @@ namespace Selvorio.Host.Messages.ACM
             // nothing rejects it.
             this.uartBaudRate = 0;
             // Runs the Leaf override, which accepts only SetUartBaudRate.
-            this.Leaf = SystemManagementLeaf.SetUartBaudRate;
+            base.Leaf = SystemManagementLeaf.SetUartBaudRate;
         }
 
         //----------------------------------------------------------------------

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text;
 using Utilities;
 using Selvorio.MetaStructure.Framework;
-using Selvorio.MetaStructure.Framework.PackableBase;
 using Selvorio.Host.Messages.ACM;
 namespace Selvorio.Host.Messages.ACM {
 	public class SystemManagementResponseLeafAttributeGetSystemInformation : SystemManagementResponseLeafAttribute, IEquatable<SystemManagementResponseLeafAttributeGetSystemInformation>, IHasByteLength {

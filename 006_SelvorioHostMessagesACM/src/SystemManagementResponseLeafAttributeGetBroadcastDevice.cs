@@ -1,6 +1,4 @@
 using Selvorio.MetaStructure.Framework;
-using Selvorio.MetaStructure.MessageSender;
-using Selvorio.MetaStructure.Framework.PackableBase;
 using System;
 using System.Linq;
 using System.Collections;

@@ -1,6 +1,4 @@
 using Selvorio.MetaStructure.Framework;
-using Selvorio.MetaStructure.MessageSender;
-using Selvorio.MetaStructure.Framework.PackableBase;
 using System;
 using System.Linq;
 using System.Collections;
@@ -381,4 +379,177 @@ namespace Selvorio.Host.Messages.ACM
 			return new IFieldDescriptor[] { new SystemManagementResponseLeafAttributeGetFlashLinkInfo_ReturnCodeFieldDescriptor() ,new SystemManagementResponseLeafAttributeGetFlashLinkInfo_SsidLengthFieldDescriptor() ,new SystemManagementResponseLeafAttributeGetFlashLinkInfo_SsidFieldDescriptor() ,new SystemManagementResponseLeafAttributeGetFlashLinkInfo_PasswordLengthFieldDescriptor() ,new SystemManagementResponseLeafAttributeGetFlashLinkInfo_PasswordFieldDescriptor() ,new SystemManagementResponseLeafAttributeGetFlashLinkInfo_SecurityModeFieldDescriptor() ,new SystemManagementResponseLeafAttributeGetFlashLinkInfo_ServerTypeFieldDescriptor() ,new SystemManagementResponseLeafAttributeGetFlashLinkInfo_ServerIPFieldDescriptor() ,new SystemManagementResponseLeafAttributeGetFlashLinkInfo_ServerPortFieldDescriptor() };
 		}
 	}
+
+    #region Descriptor Types
+
+    /// <summary>
+    /// Field descriptors give each property a name and display label. SetValue goes through the
+    /// property setter, so the same null and count checks apply.
+    /// </summary>
+    internal class SystemManagementResponseLeafAttributeGetFlashLinkInfo_SsidFieldDescriptor : FieldDescriptor<IList<byte>, SystemManagementResponseLeafAttributeGetFlashLinkInfo>
+    {
+        public SystemManagementResponseLeafAttributeGetFlashLinkInfo_SsidFieldDescriptor()
+            : base("Ssid", 
+                "SSID", 
+                "")
+        {
+        }
+
+        /// <summary>
+        /// Ssid is shown as hexadecimal bytes when displayed through this descriptor.
+        /// </summary>
+        public override FieldDisplayMode DisplayMode
+        { 
+            get { return FieldDisplayMode.Hexadecimal; } 
+        }
+
+        public override IListFieldInfo GetListInfo()
+        {
+            // 32 for both bounds, matching the fixed count in the Ssid setter.
+            return new ListFieldInfo<byte>(32, 32, null, null);
+        }
+
+        public override IList<byte> GetValue(SystemManagementResponseLeafAttributeGetFlashLinkInfo parent)
+        {
+            return parent.Ssid;
+        }
+
+        public override void SetValue(SystemManagementResponseLeafAttributeGetFlashLinkInfo parent, IList<byte> value)
+        {
+            parent.Ssid = value;
+        }
+    }
+
+    internal class SystemManagementResponseLeafAttributeGetFlashLinkInfo_PasswordLengthFieldDescriptor : FieldDescriptor<byte, SystemManagementResponseLeafAttributeGetFlashLinkInfo>
+    {
+        public SystemManagementResponseLeafAttributeGetFlashLinkInfo_PasswordLengthFieldDescriptor()
+            : base("PasswordLength", 
+                "Password Length", 
+                "")
+        {
+        }
+
+        public override byte GetValue(SystemManagementResponseLeafAttributeGetFlashLinkInfo parent)
+        {
+            return parent.PasswordLength;
+        }
+
+        public override void SetValue(SystemManagementResponseLeafAttributeGetFlashLinkInfo parent, byte value)
+        {
+            parent.PasswordLength = value;
+        }
+    }
+
+    internal class SystemManagementResponseLeafAttributeGetFlashLinkInfo_PasswordFieldDescriptor : FieldDescriptor<IList<byte>, SystemManagementResponseLeafAttributeGetFlashLinkInfo>
+    {
+        public SystemManagementResponseLeafAttributeGetFlashLinkInfo_PasswordFieldDescriptor()
+            : base("Password", 
+                "Password", 
+                "")
+        {
+        }
+
+        public override FieldDisplayMode DisplayMode
+        { 
+            get { return FieldDisplayMode.Hexadecimal; } 
+        }
+
+        public override IListFieldInfo GetListInfo()
+        {
+            // 64 for both bounds, matching the fixed count in the Password setter.
+            return new ListFieldInfo<byte>(64, 64, null, null);
+        }
+
+        public override IList<byte> GetValue(SystemManagementResponseLeafAttributeGetFlashLinkInfo parent)
+        {
+            return parent.Password;
+        }
+
+        public override void SetValue(SystemManagementResponseLeafAttributeGetFlashLinkInfo parent, IList<byte> value)
+        {
+            parent.Password = value;
+        }
+    }
+
+    internal class SystemManagementResponseLeafAttributeGetFlashLinkInfo_SecurityModeFieldDescriptor : FieldDescriptor<WifiSecurityCode, SystemManagementResponseLeafAttributeGetFlashLinkInfo>
+    {
+        public SystemManagementResponseLeafAttributeGetFlashLinkInfo_SecurityModeFieldDescriptor()
+            : base("SecurityMode", 
+                "Security Mode", 
+                "")
+        {
+        }
+
+        public override WifiSecurityCode GetValue(SystemManagementResponseLeafAttributeGetFlashLinkInfo parent)
+        {
+            return parent.SecurityMode;
+        }
+
+        public override void SetValue(SystemManagementResponseLeafAttributeGetFlashLinkInfo parent, WifiSecurityCode value)
+        {
+            parent.SecurityMode = value;
+        }
+    }
+
+    internal class SystemManagementResponseLeafAttributeGetFlashLinkInfo_ServerTypeFieldDescriptor : FieldDescriptor<NetworkSocketType, SystemManagementResponseLeafAttributeGetFlashLinkInfo>
+    {
+        public SystemManagementResponseLeafAttributeGetFlashLinkInfo_ServerTypeFieldDescriptor()
+            : base("ServerType", 
+                "Server Type", 
+                "")
+        {
+        }
+
+        public override NetworkSocketType GetValue(SystemManagementResponseLeafAttributeGetFlashLinkInfo parent)
+        {
+            return parent.ServerType;
+        }
+
+        public override void SetValue(SystemManagementResponseLeafAttributeGetFlashLinkInfo parent, NetworkSocketType value)
+        {
+            parent.ServerType = value;
+        }
+    }
+
+    internal class SystemManagementResponseLeafAttributeGetFlashLinkInfo_ServerIPFieldDescriptor : FieldDescriptor<IpAddress, SystemManagementResponseLeafAttributeGetFlashLinkInfo>
+    {
+        public SystemManagementResponseLeafAttributeGetFlashLinkInfo_ServerIPFieldDescriptor()
+            : base("ServerIP", 
+                "Server IP", 
+                "")
+        {
+        }
+
+        public override IpAddress GetValue(SystemManagementResponseLeafAttributeGetFlashLinkInfo parent)
+        {
+            return parent.ServerIP;
+        }
+
+        public override void SetValue(SystemManagementResponseLeafAttributeGetFlashLinkInfo parent, IpAddress value)
+        {
+            parent.ServerIP = value;
+        }
+    }
+
+    internal class SystemManagementResponseLeafAttributeGetFlashLinkInfo_ServerPortFieldDescriptor : FieldDescriptor<UInt16, SystemManagementResponseLeafAttributeGetFlashLinkInfo>
+    {
+        public SystemManagementResponseLeafAttributeGetFlashLinkInfo_ServerPortFieldDescriptor()
+            : base("ServerPort", 
+                "Server Port", 
+                "")
+        {
+        }
+
+        public override UInt16 GetValue(SystemManagementResponseLeafAttributeGetFlashLinkInfo parent)
+        {
+            return parent.ServerPort;
+        }
+
+        public override void SetValue(SystemManagementResponseLeafAttributeGetFlashLinkInfo parent, UInt16 value)
+        {
+            parent.ServerPort = value;
+        }
+    }
+
+    #endregion
 }

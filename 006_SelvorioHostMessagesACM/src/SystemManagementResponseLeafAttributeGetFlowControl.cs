@@ -12,10 +12,6 @@ namespace Selvorio.Host.Messages.ACM
     /// Response to the GetFlowControl leaf. After the base fields it carries three one-byte fields,
     /// packed and unpacked in the order FlowControlType, StateGpio, InformGpio.
     /// </summary>
-    [EqualityCheckEligible]
-    [ValueEqualityCheckEligible]
-    [Valued]
-    [CloneEligible]
     public class SystemManagementResponseLeafAttributeGetFlowControl : SystemManagementResponseLeafAttribute, IEquatable<SystemManagementResponseLeafAttributeGetFlowControl>, IHasByteLength
     {
         #region Fields

@@ -12,10 +12,6 @@ namespace Selvorio.Host.Messages.ACM
     /// Response to the GetLogLevel leaf. After the base fields it carries a single byte holding the
     /// log level.
     /// </summary>
-    [EqualityCheckEligible]
-    [ValueEqualityCheckEligible]
-    [Valued]
-    [CloneEligible]
     public class SystemManagementResponseLeafAttributeGetLogLevel : SystemManagementResponseLeafAttribute, IEquatable<SystemManagementResponseLeafAttributeGetLogLevel>, IHasByteLength
     {
         #region Fields

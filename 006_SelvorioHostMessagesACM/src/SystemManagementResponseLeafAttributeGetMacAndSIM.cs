@@ -14,10 +14,6 @@ namespace Selvorio.Host.Messages.ACM
     /// SIMLength, then the 20 SIM bytes, and UnpackClassifiedFields reads them back in the same
     /// order.
     /// </summary>
-    [EqualityCheckEligible]
-    [ValueEqualityCheckEligible]
-    [Valued]
-    [CloneEligible]
     public class SystemManagementResponseLeafAttributeGetMacAndSIM : SystemManagementResponseLeafAttribute, IEquatable<SystemManagementResponseLeafAttributeGetMacAndSIM>, IHasByteLength
     {
         #region Fields

@@ -8,7 +8,7 @@ namespace Selvorio.Host.Messages.ACM
 	/// <summary>
 	/// Wifi band type
 	/// </summary>
-	public enum WifiBandType
+	public enum WifiBandType : byte
 	{
 		/// <summary>
 		/// Zero, so default(WifiBandType) and a zero byte both read as Default.

@@ -8,7 +8,7 @@ namespace Selvorio.Host.Messages.ACM
 	/// <summary>
 	/// Wifi bss type
 	/// </summary>
-	public enum WifiBssType
+	public enum WifiBssType : byte
 	{
 		/// <summary>
 		/// Zero, so default(WifiBssType) and a zero byte both read as Default.

@@ -8,7 +8,7 @@ namespace Selvorio.Host.Messages.ACM
 /// Classifier that selects the Wi-Fi management leaf. The numbers are wire codes, so existing
 /// values must not be renumbered.
 /// </summary>
-public enum WifiManagementLeaf
+public enum WifiManagementLeaf : byte
 {
 	WifiOn = 0,
 	WifiOff = 1,

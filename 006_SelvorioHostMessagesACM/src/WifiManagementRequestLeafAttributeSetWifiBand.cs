@@ -2,10 +2,7 @@ using System;
 using System.Linq;
 using System.Text;
 using Selvorio.MetaStructure.Framework;
-using Selvorio.msl.attributes;
 using Utilities;
-using Selvorio.msl;
-using Selvorio.msl.framework;
 
 namespace Selvorio.Host.Messages.ACM
 {

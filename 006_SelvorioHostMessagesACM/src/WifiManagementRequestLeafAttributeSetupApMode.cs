@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Selvorio.MetaStructure.Framework;
-using Selvorio.msl.attributes;
 using Utilities;
-using Selvorio.msl;
-using Selvorio.msl.framework;
 
 namespace Selvorio.Host.Messages.ACM
 {

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Text;
 using Selvorio.MetaStructure.Framework;
-using Selvorio.MetaStructure.Framework.PackableBase;
 using Utilities;
 using Selvorio.Host.Messages;
 
@@ -34,7 +33,7 @@ namespace Selvorio.Host.Messages.ACM
 			password = new BoundedList<byte>(typeof(byte), 64, 64);
 			channel = 0;
 			beRoot = 0;
-			Leaf = WifiManagementLeaf.WifiJoinMesh;
+			base.Leaf = WifiManagementLeaf.WifiJoinMesh;
 		}
 
 		/// <summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Selvorio.MetaStructure.Framework;
-using Selvorio.MetaStructure.Framework.PackableBase;
 using Utilities;
 using Selvorio.Host.Messages;
 
@@ -21,7 +20,7 @@ namespace Selvorio.Host.Messages.ACM
 		public WifiManagementRequestLeafAttributeWifiOn()
 			: base()
 		{
-			Leaf = WifiManagementLeaf.WifiOn;
+			base.Leaf = WifiManagementLeaf.WifiOn;
 		}
 
 		//

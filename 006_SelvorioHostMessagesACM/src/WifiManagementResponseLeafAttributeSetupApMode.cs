@@ -164,44 +164,5 @@ namespace Selvorio.Host.Messages.ACM
     }
 
 	
-    #region StructureDescriptor Implementation
-
-    internal class _WifiManagementResponseLeafAttributeSetupApMode_Descriptor : StructureDescriptor<WifiManagementResponseLeafAttributeSetupApMode>
-    {
-        public _WifiManagementResponseLeafAttributeSetupApMode_Descriptor()
-            : base("WifiManagementResponseLeafAttributeSetupApMode", "Wifi Management Response Leaf Attribute Setup Ap Mode", "", null)
-        {
-        }
-
-        public override IEnumerable<IFieldDescriptor> GetFields()
-        {
-            // There is one descriptor for the single packed field.
-            yield return new WifiManagementResponseLeafAttributeSetupApMode_ReturnCodeFieldDescriptor();
-        }
-    }
-
-
-	internal class WifiManagementResponseLeafAttributeSetupApMode_ReturnCodeFieldDescriptor : FieldDescriptor<AcmReturnCode, WifiManagementResponseLeafAttributeSetupApMode>
-    {
-        public WifiManagementResponseLeafAttributeSetupApMode_ReturnCodeFieldDescriptor()
-            : base("ReturnCode", "Return Code", "")
-        {
-        }
-
-        public override AcmReturnCode GetValue(WifiManagementResponseLeafAttributeSetupApMode parent)
-        {
-            return parent.ReturnCode;
-        }
-
-        public override void SetValue(WifiManagementResponseLeafAttributeSetupApMode parent, AcmReturnCode value)
-        {
-            // Setting through the property means equal values raise no event.
-            parent.ReturnCode = value;
-        }
-    }
-
-
-
- #endregion // StructureDescriptor Implementation    
 
 }

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Selvorio.Host.FrameworkExtension;
 using Utilities;
 using Selvorio.MetaStructure.Framework;
 namespace Selvorio.Host.Messages.ACM

@@ -2,7 +2,6 @@ using Selvorio.MetaStructure.Framework;
 using System;
 using System.Collections.Generic;
 using Utilities;
-using Utilities.IO;
 
 namespace Selvorio.Host.Messages.ACM
 {

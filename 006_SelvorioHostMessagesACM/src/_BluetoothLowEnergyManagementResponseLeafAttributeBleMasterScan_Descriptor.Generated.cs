@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Selvorio.MetaStructure.Framework;
-using Selvorio.MetaStructure.Framework.PackableBase;
-using Selvorio.MetaStructure.Framework.PackableCollections;
 using Utilities;
 
 namespace Selvorio.Host.Messages.ACM

@@ -2,11 +2,6 @@ using System;
 using System.Collections.Generic;
 using Selvorio.MetaStructure.Framework;
 using Utilities;
-using ComponentFeaturesStandardNet;
-using ComponentFeaturesStandardNet.Messages.HostResidentLibraryStatus;
-using MessageSenderResultCodes;
-using ACM;
-using HL.AcmAAP;
 
 namespace Selvorio.Host.Messages.ACM
 {

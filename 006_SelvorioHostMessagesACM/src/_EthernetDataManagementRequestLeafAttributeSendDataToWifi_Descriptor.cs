@@ -3,7 +3,6 @@ namespace Selvorio.Host.Messages.ACM
 	using System;
     using System.Collections.Generic;
 	using Selvorio.MetaStructure.Framework;
-	using MetaStructureMessageSender;
 	
 	/// <summary>
 	/// Lists the fields tooling can browse for the request's SendDataToWifi variant: Length first,

@@ -3,7 +3,6 @@ namespace Selvorio.Host.Messages.ACM
 	using System;
     using System.Collections.Generic;
 	using Selvorio.MetaStructure.Framework;
-	using MetaStructureMessageSender;
 	
 	/// <summary>
 	/// Tooling view of the response base. Leaf is both the common field and the classifier that

@@ -3,7 +3,6 @@ namespace Selvorio.Host.Messages.ACM
 	using System;
     using System.Collections.Generic;
 	using Selvorio.MetaStructure.Framework;
-	using MetaStructureMessageSender;
 	
 	internal class _HttpManagementIndicationLeafAttributeDefault_Descriptor : StructureDescriptor<HttpManagementIndicationLeafAttributeDefault>
 	{

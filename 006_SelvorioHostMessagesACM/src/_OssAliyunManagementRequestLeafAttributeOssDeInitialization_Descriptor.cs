@@ -14,7 +14,7 @@ namespace Selvorio.Host.Messages.ACM
 		/// Create a new _OssAliyunManagementRequestLeafAttributeOssDeInitialization_Descriptor
 		/// </summary>
 		public _OssAliyunManagementRequestLeafAttributeOssDeInitialization_Descriptor()
-			: base("OssAliyunManagementRequestLeafAttributeOssDeInitialization", "OSS Aliyun Management Request Leaf Attribute OSS De-initialization", "", lengthField : null)
+			: base("OssAliyunManagementRequestLeafAttributeOssDeInitialization", "OSS Aliyun Management Request Leaf Attribute OSS De-initialization", "", null)
 		{ }
 		
 		/// <inheritdoc />

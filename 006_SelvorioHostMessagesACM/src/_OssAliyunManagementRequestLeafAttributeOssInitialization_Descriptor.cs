@@ -14,7 +14,7 @@ namespace Selvorio.Host.Messages.ACM
 		/// Create a new _OssAliyunManagementRequestLeafAttributeOssInitialization_Descriptor
 		/// </summary>
 		public _OssAliyunManagementRequestLeafAttributeOssInitialization_Descriptor()
-			: base("OssAliyunManagementRequestLeafAttributeOssInitialization", "OSS Aliyun Management Request Leaf Attribute OSS initialization", "", lengthField : null)
+			: base("OssAliyunManagementRequestLeafAttributeOssInitialization", "OSS Aliyun Management Request Leaf Attribute OSS initialization", "", null)
 		{ }
 		
 		/// <inheritdoc />

@@ -14,7 +14,7 @@ namespace Selvorio.Host.Messages.ACM
 		/// Create a new _OssAliyunManagementRequestLeafAttributeSendPacket_Descriptor
 		/// </summary>
 		public _OssAliyunManagementRequestLeafAttributeSendPacket_Descriptor()
-			: base("OssAliyunManagementRequestLeafAttributeSendPacket", "OSS Aliyun Management Request Leaf Attribute Send Packet", "", lengthField : null)
+			: base("OssAliyunManagementRequestLeafAttributeSendPacket", "OSS Aliyun Management Request Leaf Attribute Send Packet", "", null)
 		{ }
 		
 		/// <inheritdoc />

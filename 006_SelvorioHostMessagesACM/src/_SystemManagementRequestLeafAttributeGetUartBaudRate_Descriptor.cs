@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Selvorio.MetaStructure.Framework.Reflection;
 using Selvorio.MetaStructure.Framework;
 
 namespace Selvorio.Host.Messages.ACM

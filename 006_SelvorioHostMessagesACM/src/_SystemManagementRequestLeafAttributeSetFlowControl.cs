@@ -3,7 +3,6 @@ using System.Text;
 using Utilities;
 using Selvorio.MetaStructure.Framework;
 using System.ComponentModel;
-using Selvorio.MetaStructure.Framework.Reflection;
 
 namespace Selvorio.Host.Messages.ACM
 {

@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Selvorio.MetaStructure.Framework;
-using Selvorio.msl.attributes;
 using Utilities;
-using Selvorio.msl;
-using Selvorio.msl.framework;
 
 namespace Selvorio.Host.Messages.ACM
 {

@@ -1,0 +1,93 @@
+using System;
+using Utilities;
+
+namespace Selvorio.Host.Messages.ACM
+{
+	/// <summary>
+	/// Indication with nothing beyond the inherited part. It starts as IPConfigure, and because Leaf
+	/// is not overridden here, it can be changed afterwards.
+	/// </summary>
+	public class NetworkManagementIndicationLeafAttributeDefault : NetworkManagementIndicationLeafAttribute, global::System.IEquatable<NetworkManagementIndicationLeafAttributeDefault>, Utilities.IHasByteLength
+	{
+
+		public NetworkManagementIndicationLeafAttributeDefault()
+		{
+			// IPConfigure is only the starting value; nothing in this class stops a later change.
+			base.Leaf = Selvorio.Host.Messages.ACM.NetworkManagementLeaf.IPConfigure;
+		}
+
+		public virtual bool Equals(NetworkManagementIndicationLeafAttributeDefault other)
+		{
+			if (object.ReferenceEquals(other, null))
+			{
+				return false;
+			}
+
+			return base.Equals(other);
+		}
+
+		public override bool Equals(NetworkManagementIndicationLeafAttribute other)
+		{
+			if (!object.ReferenceEquals(other, null) && typeof(NetworkManagementIndicationLeafAttributeDefault).IsAssignableFrom(other.GetType()))
+			{
+				return Equals((NetworkManagementIndicationLeafAttributeDefault)other);
+			}
+			else
+			{
+				return false;
+			}
+		}
+
+		/// <summary>
+		/// Writes only the inherited bytes; this indication adds none.
+		/// </summary>
+		public override void Pack(Utilities.IEndianBinaryWriter writer)
+		{
+			base.Pack(writer);
+
+		}
+
+		/// <summary>
+		/// The copy gets IPConfigure from its constructor, whatever Leaf this instance currently
+		/// has.
+		/// </summary>
+		public NetworkManagementIndicationLeafAttributeDefault CloneSpecific()
+		{
+			NetworkManagementIndicationLeafAttributeDefault retVal = new NetworkManagementIndicationLeafAttributeDefault();
+
+			return retVal;
+		}
+
+		protected override int GetSpecificByteLength()
+		{
+			// No fields of its own, so this part adds 0 bytes.
+			return 0;
+		}
+
+		int Utilities.IHasByteLength.IGetByteLength()
+		{
+			return GetByteLength();
+		}
+
+		public override void WriteDescription(System.Text.StringBuilder builder, string indent)
+		{
+			base.WriteDescription(builder, indent);
+
+		}
+
+		/// <summary>
+		/// Reads nothing, so every input byte after the base part is left unconsumed here.
+		/// </summary>
+		protected override ValidatedUnpackResult UnpackClassifiedFields(IEndianBinaryReader reader)
+		{
+			global::Selvorio.MetaStructure.Framework.PackableBase.Unpacker unpacker = new global::Selvorio.MetaStructure.Framework.PackableBase.Unpacker();
+
+			return unpacker.Result;
+		}
+
+		public override object Clone()
+		{
+			return CloneSpecific();
+		}
+	}
+}
