@@ -21,7 +21,7 @@ namespace Selvorio.Comm.SerialPort {
 		/// Reads the xml attributes and returns a new serial port object
 		/// </summary>
 		public static BuiltInSerialPort CreateFromXml(XmlTextReader txt) {
-			if(txt.Name != "SerialPort" && txt.GetAttribute("type") != typeof(BuiltInSerialPort).GetType().FullName) {
+			if(txt.Name != "SerialPort" || txt.GetAttribute("Type") != BuiltInSerialPort.SerialPortTypeXmlId) {
 				throw new InvalidOperationException("Cannot parse comtrol");
 			}
 			string comPort = "";
@@ -53,7 +53,7 @@ namespace Selvorio.Comm.SerialPort {
 		public event PropertyChangedEventHandler PropertyChanged;
 
 		public static SerialPortAddr CreateAddrFromXml(XmlTextReader txt) {
-			if(txt.Name != "SerialPort" && txt.GetAttribute("type") != typeof(BuiltInSerialPort).GetType().FullName) {
+			if(txt.Name != "SerialPort" || txt.GetAttribute("Type") != BuiltInSerialPort.SerialPortTypeXmlId) {
 				throw new InvalidOperationException("Cannot parse comtrol");
 			}
 			int baud = int.Parse(txt.GetAttribute("Baud"));
@@ -161,7 +161,7 @@ namespace Selvorio.Comm.SerialPort {
 			return "Local port " + this.PortName + ":" + this.BaudRate;
 		}
 		public override SerialPortAddr ToAddr() {
-			return new BuiltInSerialAddr(PortName, this.BaudRate, false);
+			return new BuiltInSerialAddr(PortName, this.BaudRate, RtsEnable);
 		}
 
 		public override bool Equals(object obj) {

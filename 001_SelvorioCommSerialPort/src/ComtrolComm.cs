@@ -30,6 +30,18 @@ namespace Selvorio.Comm.SerialPort
         /// </summary>
         private static readonly object webServiceSync = new object();
 
+        /// <summary>
+        /// TCP port of the device server's web pages (80 on the device; a setting so a stand-in can
+        /// serve them elsewhere).
+        /// </summary>
+        public static int WebPort { get; set; } = 80;
+
+        /// <summary>
+        /// Serial port n of the device server is served on TCP port DataPortBase+n (8000 on the
+        /// device).
+        /// </summary>
+        public static int DataPortBase { get; set; } = 8000;
+
         public System.Net.IPEndPoint Remote { get; private set; }
 
         /// <summary>
@@ -241,7 +253,7 @@ namespace Selvorio.Comm.SerialPort
             nvc.Add(new Utilities.Pair<string, string>("udpPort7", "0"));
             nvc.Add(new Utilities.Pair<string, string>("udpSrcPort7", "0"));
             nvc.Add(new Utilities.Pair<string, string>("udpListenPort", "7003"));
-            HttpWebRequest webRequest = (HttpWebRequest)WebRequest.Create(string.Format("http://{0}/goform/setPortConfig", ipAddress.ToString()));
+            HttpWebRequest webRequest = (HttpWebRequest)WebRequest.Create(string.Format("http://{0}:{1}/goform/setPortConfig", ipAddress.ToString(), WebPort));
             webRequest.Method = "POST";
             webRequest.ContentType = "application/x-www-form-urlencoded";
             webRequest.Timeout = 5000;
@@ -297,7 +309,7 @@ namespace Selvorio.Comm.SerialPort
         /// </summary>
         private int GetWebPortNumber()
         {
-            return Remote.Port - 8000;
+            return Remote.Port - DataPortBase;
         }
 
         /// <summary>
@@ -321,7 +333,7 @@ namespace Selvorio.Comm.SerialPort
         private DataFromWeb GetDataFromWebService()
         {
             string statusPageData = null;
-            HttpWebRequest webRequest = (HttpWebRequest)WebRequest.Create(string.Format("http://{0}/editPort.asp?portNum={1}", Remote.Address.ToString(), GetWebPortNumber()));
+            HttpWebRequest webRequest = (HttpWebRequest)WebRequest.Create(string.Format("http://{0}:{2}/editPort.asp?portNum={1}", Remote.Address.ToString(), GetWebPortNumber(), WebPort));
             webRequest.Timeout = 25000;
             webRequest.KeepAlive = false;
             webRequest.Method = "GET";

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.IO.Ports;
 using System.Net;
-using Selvorio.Utilities;
+using Utilities;
 
 namespace Selvorio.Comm.SerialPort {
     public class ComtrolSerialAddr : SerialPortAddr {

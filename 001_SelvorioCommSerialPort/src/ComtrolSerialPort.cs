@@ -20,7 +20,7 @@ namespace Selvorio.Comm.SerialPort {
 			return new ComtrolSerialAddr(ip, port);
 		}
 		public static SerialPortAddr CreateAddrFromXml(XmlTextReader txt) {
-			if(txt.Name != "SerialPort" && txt.GetAttribute("type") != typeof(ComtrolSerialPort).GetType().FullName) {
+			if(txt.Name != "SerialPort" || txt.GetAttribute("Type") != ComtrolSerialPort.SerialPortTypeXmlId) {
 				throw new InvalidOperationException("Cannot parse comtrol");
 			}
 			Utilities.IpAddress ip = new Utilities.IpAddress(txt.GetAttribute("ComtrolIp"));
@@ -34,7 +34,7 @@ namespace Selvorio.Comm.SerialPort {
 		/// Reads the xml attributes and returns a new serial port object
 		/// </summary>
 		public static ComtrolSerialPort CreateFromXml(XmlTextReader txt) {
-			if(txt.Name != "SerialPort" && txt.GetAttribute("type") != typeof(ComtrolSerialPort).GetType().FullName) {
+			if(txt.Name != "SerialPort" || txt.GetAttribute("Type") != ComtrolSerialPort.SerialPortTypeXmlId) {
 				throw new InvalidOperationException("Cannot parse comtrol");
 			}
 			Utilities.IpAddress ip = new Utilities.IpAddress(txt.GetAttribute("ComtrolIp"));
@@ -100,10 +100,12 @@ namespace Selvorio.Comm.SerialPort {
 		public override void Open() {
 			comm.Connect();
 			NotifyPropertyChanged("IsOpen");
+			this.OnConnected();
 		}
 		public override void Close() {
 			comm.Close();
 			NotifyPropertyChanged("IsOpen");
+			this.OnDisconnected();
 		}
 		/// <summary>
 		/// No baud rate is written, since it is read from the device.
@@ -232,6 +234,7 @@ namespace Selvorio.Comm.SerialPort {
 				if(disposing) {
 					if(this.comm != null) {
 						this.comm.RxBytes -= new Action<IComtrolComm, byte[]>(RxComtrolBytes);
+						this.comm.TxBytes -= new Action<IComtrolComm, byte[]>(TxComtrolBytes);
 					}
 				}
 				this.disposed = true;

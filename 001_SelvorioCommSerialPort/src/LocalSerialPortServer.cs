@@ -1,4 +1,4 @@
-using Selvorio.Utilities;
+using Utilities;
 using System.Collections.Generic;
 using System.IO.Ports;
 using System.Runtime.CompilerServices;

@@ -115,6 +115,10 @@ namespace Selvorio.Comm.SerialPort
 
             public void ReceiveLine(RxSerialLine line, SerialPortBase sp)
             {
+                // Every line received after the trigger was added is kept, echo included, joined
+                // with the port's EndOfLine. It is added before the waiter can be woken below.
+                seenString += line.Line + sp.EndOfLine;
+
                 // Lines only count toward a match after one containing the trimmed command has
                 // been seen, so the echoed command cannot satisfy the wait. With an empty command,
                 // matching starts from the first line.
@@ -136,10 +140,6 @@ namespace Selvorio.Comm.SerialPort
                         sawSomething.Set();
                     }
                 }
-
-                // Every line received after the trigger was added is kept, echo included, joined
-                // with the port's EndOfLine.
-                seenString += line.Line + sp.EndOfLine;
             }
 
             public bool WaitForATrigger()
@@ -955,6 +955,10 @@ namespace Selvorio.Comm.SerialPort
                     return ComtrolSerialPort.CreateAddrFromXml(txt);
                 case "SerialPort.BuiltInSerialPort":
                     return BuiltInSerialPort.CreateAddrFromXml(txt);
+                case "Selvorio.Comm.SerialPort.UsbEndpoint":
+                    return UsbEndpoint.CreateAddrFromXml(txt);
+                case TelnetSerialPortTypeXmlId:
+                    return (SerialPortAddr)FromXmlInTelnet("CreateAddrFromXml", txt);
             }
             throw new ApplicationException(String.Format("Unable to identify serial port type {0}", prevValue));
         }
@@ -972,11 +976,23 @@ namespace Selvorio.Comm.SerialPort
                     return ComtrolSerialPort.CreateFromXml(txt);
                 case "SerialPort.BuiltInSerialPort":
                     return BuiltInSerialPort.CreateFromXml(txt);
-                // Only full ports can be rebuilt from this type; AddrFromXml does not accept it.
                 case "Selvorio.Comm.SerialPort.UsbEndpoint":
                     return UsbEndpoint.CreateFromXml(txt);
+                case TelnetSerialPortTypeXmlId:
+                    return (SerialPortBase)FromXmlInTelnet("CreateFromXml", txt);
             }
             throw new ApplicationException(String.Format("Unable to identify serial port type {0}", prevValue));
+        }
+
+        /// <summary>
+        /// Telnet ports live in Selvorio.Comm.Telnet, which builds on this assembly, so their
+        /// static loaders are reached by name.
+        /// </summary>
+        private const string TelnetSerialPortTypeXmlId = "Selvorio.Comm.Telnet.TelnetSerialPort";
+
+        private static object FromXmlInTelnet(string loader, XmlTextReader txt)
+        {
+            return Type.GetType(TelnetSerialPortTypeXmlId + ", Selvorio.Comm.Telnet", true).GetMethod(loader).Invoke(null, new object[] { txt });
         }
 
         public abstract SerialPortAddr ToAddr();

@@ -15,9 +15,8 @@ namespace Selvorio.Comm.SerialPort
 
         public static SerialPortAddr CreateAddrFromXml(XmlTextReader txt)
         {
-            // Both conditions must hold to throw, so a SerialPort element passes regardless of its
-            // type attribute.
-            if (txt.Name != "SerialPort" && txt.GetAttribute("type") != typeof(UsbEndpoint).GetType().FullName)
+            // Another element, or a SerialPort element written by another port kind, is refused.
+            if (txt.Name != "SerialPort" || txt.GetAttribute("Type") != UsbEndpoint.SerialPortTypeXmlId)
             {
                 throw new InvalidOperationException("Cannot parse Usb Dongle");
             }
@@ -29,7 +28,7 @@ namespace Selvorio.Comm.SerialPort
 
         public static UsbEndpoint CreateFromXml(XmlTextReader txt)
         {
-            if (txt.Name != "SerialPort" && txt.GetAttribute("type") != typeof(UsbEndpoint).GetType().FullName)
+            if (txt.Name != "SerialPort" || txt.GetAttribute("Type") != UsbEndpoint.SerialPortTypeXmlId)
             {
                 throw new InvalidOperationException("Cannot parse comtrol");
             }
@@ -153,7 +152,8 @@ namespace Selvorio.Comm.SerialPort
 
         public override void PrintToCli(String line)
         {
-
+            if (!line.EndsWith("\n")) line += "\n";
+            OnRxBytes(System.Text.Encoding.UTF8.GetBytes(line));
         }
 
         public override void WriteByte(byte someByte)
@@ -213,7 +213,32 @@ namespace Selvorio.Comm.SerialPort
                 c = rxStream.ReadByte();
                 if (c < 0)
                     continue;
-                OnRecievedByte((Byte)c);
+                OnRxBytes(new[] { (Byte)c });
+            }
+        }
+
+        private readonly System.Collections.Generic.List<byte> rxLine = new System.Collections.Generic.List<byte>();
+
+        /// <summary>
+        /// Filters the bytes, raises them, and assembles them into lines as the other ports do:
+        /// '\r' is dropped and '\n' ends a line.
+        /// </summary>
+        private void OnRxBytes(byte[] bytes)
+        {
+            lock (rxLine)
+            {
+                foreach (var b in PreProcessBytes(bytes))
+                {
+                    OnRecievedByte(b);
+                    if (b == '\r') continue;
+                    if (b != '\n') { rxLine.Add(b); continue; }
+                    var line = new RxSerialLine();
+                    line.TimeStart = DateTime.Now.Subtract(new TimeSpan(Utilities.StopWatchSingleton.Watch.Ticks_us * 10));
+                    line.TimeStamp = Utilities.StopWatchSingleton.Watch.Timer_us;
+                    line.Line = System.Text.Encoding.UTF8.GetString(rxLine.ToArray());
+                    rxLine.Clear();
+                    OnRecievedLine(line);
+                }
             }
         }
 

@@ -1,3 +1,7 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using System.Security;
 using System.IO.Ports;
 using System.Net.Sockets;
@@ -10,6 +14,146 @@ namespace Selvorio.Utils.Internal.PortMap {
 			: base(messageFormat, messageArguments) {
 		}
 	}
+
+    /// <summary>
+    /// The bench port map: the devices made by the registered providers, their ports, and the
+    /// connections between ports. Providers are found in assemblies marked with
+    /// PortMapAssemblyAttribute, through each IPortMapInitializer they hold.
+    /// </summary>
+    public class PortMap {
+        private readonly List<IPortMapDeviceProvider> providers;
+        private readonly List<IPortMapDevice> devices = new List<IPortMapDevice>();
+        // The provider that made each device; IPortMapDevice.Provider may build a new object on
+        // every read, so the map keeps the registered one.
+        private readonly Dictionary<IPortMapDevice, IPortMapDeviceProvider> deviceProviders = new Dictionary<IPortMapDevice, IPortMapDeviceProvider>();
+        private readonly List<Utilities.Pair<IPortMapPort, IPortMapPort>> connections = new List<Utilities.Pair<IPortMapPort, IPortMapPort>>();
+
+        public IEnumerable<IPortMapDeviceProvider> Providers { get { return providers; } }
+        public IEnumerable<IPortMapDevice> Devices { get { return devices; } }
+        public IEnumerable<Utilities.Pair<IPortMapPort, IPortMapPort>> Connections { get { return connections; } }
+
+        /// <summary>
+        /// Takes the providers registered in the assemblies already loaded in this domain.
+        /// </summary>
+        public PortMap()
+            : this(AppDomain.CurrentDomain.GetAssemblies()) {
+        }
+
+        public PortMap(IEnumerable<Assembly> assemblies) {
+            providers = FindProviders(assemblies).ToList();
+        }
+
+        /// <summary>
+        /// Only assemblies marked with PortMapAssemblyAttribute are searched; every public
+        /// IPortMapInitializer with a parameterless constructor in them gives its providers.
+        /// </summary>
+        public static IEnumerable<IPortMapDeviceProvider> FindProviders(IEnumerable<Assembly> assemblies) {
+            foreach (Assembly assembly in assemblies.Distinct()) {
+                if (!assembly.IsDefined(typeof(PortMapAssemblyAttribute), false)) {
+                    continue;
+                }
+                foreach (Type type in assembly.GetExportedTypes()) {
+                    if (type.IsAbstract || !typeof(IPortMapInitializer).IsAssignableFrom(type) || type.GetConstructor(Type.EmptyTypes) == null) {
+                        continue;
+                    }
+                    foreach (IPortMapDeviceProvider provider in ((IPortMapInitializer)Activator.CreateInstance(type)).GetProviders()) {
+                        yield return provider;
+                    }
+                }
+            }
+        }
+
+        public IPortMapDeviceProvider GetProvider(string deviceClass) {
+            IPortMapDeviceProvider provider = providers.FirstOrDefault(p => p.DeviceClass == deviceClass);
+            if (provider == null) {
+                throw new PortMapException("No provider registered for device class '{0}'", deviceClass);
+            }
+            return provider;
+        }
+
+        public IPortMapDevice AddDevice(string deviceClass) {
+            return AddDevice(GetProvider(deviceClass));
+        }
+
+        public IPortMapDevice AddDevice(IPortMapDeviceProvider provider) {
+            IPortMapDevice device = provider.CreateDevice();
+            devices.Add(device);
+            deviceProviders[device] = provider;
+            provider.OnDeviceAdded(device);
+            return device;
+        }
+
+        /// <summary>
+        /// The device's connections are removed first, so its provider sees them go before the
+        /// device.
+        /// </summary>
+        public void RemoveDevice(IPortMapDevice device) {
+            if (!devices.Contains(device)) {
+                throw new PortMapException("Device '{0}' is not in the port map", device.Name);
+            }
+            foreach (var connection in connections.Where(c => c.First.Device == device || c.Second.Device == device).ToList()) {
+                Disconnect(connection.First, connection.Second);
+            }
+            devices.Remove(device);
+            IPortMapDeviceProvider provider = deviceProviders[device];
+            deviceProviders.Remove(device);
+            provider.OnDeviceRemoved(device);
+        }
+
+        public IEnumerable<IPortMapPort> GetConnectedPorts(IPortMapPort port) {
+            return connections.Where(c => c.First == port).Select(c => c.Second)
+                .Concat(connections.Where(c => c.Second == port).Select(c => c.First)).ToList();
+        }
+
+        /// <summary>
+        /// Both ports must be on devices of this map, of the same connection type, and free unless
+        /// they allow several connections. The providers of both devices are told (once if it is the
+        /// same provider).
+        /// </summary>
+        public void Connect(IPortMapPort a, IPortMapPort b) {
+            CheckPortInMap(a);
+            CheckPortInMap(b);
+            if (a == b) {
+                throw new PortMapException("Cannot connect port '{0}' to itself", a.Name);
+            }
+            if (a.ConnectionType != b.ConnectionType) {
+                throw new PortMapException("Cannot connect a {0} port to a {1} port", a.ConnectionType, b.ConnectionType);
+            }
+            if (GetConnectedPorts(a).Contains(b)) {
+                throw new PortMapException("Ports '{0}' and '{1}' are already connected", a.Name, b.Name);
+            }
+            foreach (IPortMapPort port in new[] { a, b }) {
+                if (!port.AllowsMultipleConnections && GetConnectedPorts(port).Any()) {
+                    throw new PortMapException("Port '{0}' of '{1}' is already connected", port.Name, port.Device.Name);
+                }
+            }
+            connections.Add(new Utilities.Pair<IPortMapPort, IPortMapPort>(a, b));
+            foreach (IPortMapDeviceProvider provider in ProvidersOf(a, b)) {
+                provider.OnConnectionAdded(a, b);
+            }
+        }
+
+        public void Disconnect(IPortMapPort a, IPortMapPort b) {
+            var connection = connections.FirstOrDefault(c => (c.First == a && c.Second == b) || (c.First == b && c.Second == a));
+            if (connection == null) {
+                throw new PortMapException("Ports '{0}' and '{1}' are not connected", a.Name, b.Name);
+            }
+            connections.Remove(connection);
+            foreach (IPortMapDeviceProvider provider in ProvidersOf(a, b)) {
+                provider.OnConnectionRemoved(a, b);
+            }
+        }
+
+        private void CheckPortInMap(IPortMapPort port) {
+            if (!devices.Contains(port.Device) || !port.Device.Ports.Contains(port)) {
+                throw new PortMapException("Port '{0}' is not on a device of the port map", port.Name);
+            }
+        }
+
+        private IEnumerable<IPortMapDeviceProvider> ProvidersOf(IPortMapPort a, IPortMapPort b) {
+            return new[] { deviceProviders[a.Device], deviceProviders[b.Device] }.Distinct();
+        }
+    }
 }
 namespace Selvorio.Utils.Internal.PortMap.Comtrol {
     public class ComtrolSerialPort : IPortMapHostedSerialPort {

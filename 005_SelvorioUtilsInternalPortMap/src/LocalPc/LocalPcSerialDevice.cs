@@ -20,6 +20,16 @@ namespace Selvorio.Utils.Internal.PortMap.LocalPc
                 OnNameChanged(EventArgs.Empty);
             }
         }
+        private string portName;
+        /// <summary>
+        /// "COM" plus ComNumber unless a name is set, e.g. "/dev/ttyUSB0" where ports are not COMn.
+        /// </summary>
+        [FieldDisplayInfo("Port Name")]
+        public string PortName
+        {
+            get { return portName ?? "COM" + ComNumber; }
+            set { portName = value; OnNameChanged(EventArgs.Empty); }
+        }
         [FieldDisplayInfo("Baud Rate")]
         public int BaudRate { get; set; }
         [FieldDisplayInfo("RTS Enabled")]
@@ -37,7 +47,7 @@ namespace Selvorio.Utils.Internal.PortMap.LocalPc
 
         string IPortMapObject.Name
         {
-            get { return "Local PC COM" + ComNumber; }
+            get { return "Local PC " + PortName; }
         }
 
         public event EventHandler NameChanged;

@@ -11,7 +11,7 @@ namespace Selvorio.Utils.Internal.PortMap.LocalPc
         {
             // A new address is built on every read from the device's current values, so later
             // edits to COM number, baud rate or RTS show up without touching this port.
-            get { return new BuiltInSerialAddr(Device.ComNumber, Device.BaudRate, Device.Rts); }
+            get { return new BuiltInSerialAddr(Device.PortName, Device.BaudRate, Device.Rts); }
         }
 
         public LocalPcSerialPort(LocalPcSerialDevice device)

@@ -22,6 +22,7 @@ namespace Selvorio.Utils.Internal.PortMap.LocalPc
 				switch (value)
 				{
 					case SelvorioUsbType.Unknown:
+					case SelvorioUsbType.UsbDongle:
 						// Guarded so that repeated sets keep the existing port instance rather
 						// than adding a duplicate; the list holds at most one dongle port.
 						if (!ports.Any(r => r is LocalPcUsbDonglePort))
@@ -54,6 +55,11 @@ namespace Selvorio.Utils.Internal.PortMap.LocalPc
 		}
 
 		private List<IPortMapPort> ports = new List<IPortMapPort>();
+
+		public LocalPcUsbDevice()
+		{
+			UsbType = SelvorioUsbType.UsbDongle;
+		}
 
 		IEnumerable<IPortMapPort> IPortMapDevice.Ports
 		{

@@ -177,6 +177,9 @@ namespace TelnetControl
 
             private void Run()
             {
+                // The socket this thread serves; a reconnect may replace the field before the
+                // finally below runs, and the new socket must stay open.
+                Socket runSoc = soc;
 
                 bool captured = false;
 
@@ -301,7 +304,7 @@ namespace TelnetControl
                     // cleared and Connected is announced so that TelnetComm closes itself.
                     connected = false;
                     NotifyPropertyChanged("Connected");
-                    soc.Close();
+                    runSoc.Close();
                 }
             }
         }

@@ -43,7 +43,7 @@ namespace Selvorio.Comm.Telnet
         {
             this.Remote = remote;
             client = new TelnetClient(Remote.Address.ToString(), Remote.Port);
-            Cli = new ComtrolSerialPort(this);
+            Cli = new TelnetSerialPort(this);
             escapeHandler = new AnsiEscapeHandler(Cli);
             // When the client reports Connected going false, this wrapper closes itself so IsOpen
             // and the DataReceived handler stay in step with the socket.
@@ -90,7 +90,9 @@ namespace Selvorio.Comm.Telnet
 
         public void Close()
         {
-            if (IsOpen)
+            // connected, not IsOpen: after a dropped link IsOpen is already false, and the wrapper
+            // must still reset so the next Send reconnects.
+            if (connected)
             {
                 Client.Disconnect();
                 // The handler is removed on close so that a later Connect can add it again without

@@ -1,0 +1,8 @@
+namespace Selvorio.Comm.SerialPort
+{
+    public enum SelvorioUsbType
+    {
+        Unknown,
+        UsbDongle
+    }
+}
