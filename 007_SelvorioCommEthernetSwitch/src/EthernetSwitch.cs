@@ -5,13 +5,125 @@ using System.Text;
 using Selvorio.Utils.Internal.PortMap;
 using Selvorio.Comm.Traffic;
 using Utilities;
-using SnmpSharpNet;
 using FrameLib;
 using System.Threading;
+
+[assembly: PortMapAssembly]
 
 namespace Selvorio.Comm.EthernetSwitch
 {
     #region Device classes
+    public class EthSwitchDevice : IPortMapDevice
+    {
+        private string name = "Ethernet Switch";
+        private EthSwitchModel model;
+        private List<IPortMapPort> ports = new List<IPortMapPort>();
+
+        [FieldDisplayInfo("Name")]
+        public string Name
+        {
+            get { return name; }
+            set
+            {
+                name = value;
+                OnNameChanged(EventArgs.Empty);
+            }
+        }
+
+        /// <summary>
+        /// Setting the model makes the ports anew from the model's front panel, Fe ports first,
+        /// then Ge, then Te, each numbered from 1.
+        /// </summary>
+        [FieldDisplayInfo("Model")]
+        public EthSwitchModel Model
+        {
+            get { return model; }
+            set
+            {
+                model = value;
+                int[] counts = GetPortCounts(value);
+                ports.Clear();
+                for (int n = 1; n <= counts[0]; n++) ports.Add(new EthSwitchPortFe(this, n));
+                for (int n = 1; n <= counts[1]; n++) ports.Add(new EthSwitchPortGe(this, n));
+                for (int n = 1; n <= counts[2]; n++) ports.Add(new EthSwitchPortTe(this, n));
+                OnPortsChanged(EventArgs.Empty);
+            }
+        }
+
+        [FieldDisplayInfo("IP Address")]
+        public IpAddress Ip { get; set; }
+
+        [FieldDisplayInfo("SNMP Community")]
+        public string Community { get; set; }
+
+        [FieldDisplayInfo("SNMP Port")]
+        public ushort SnmpPort { get; set; }
+
+        public EthSwitchManager Manager { get; private set; }
+
+        public IEnumerable<IPortMapPort> Ports { get { return ports; } }
+
+        public event EventHandler NameChanged;
+        public event EventHandler PortsChanged;
+
+        IPortMapDeviceProvider IPortMapDevice.Provider { get { return new EthSwitchProvider(); } }
+        IPortMapDeviceManager IPortMapDevice.Manager { get { return Manager; } }
+
+        public EthSwitchDevice()
+        {
+            Ip = IpAddress.Default;
+            Community = "private";
+            SnmpPort = 161;
+            Model = EthSwitchModel.PowerConnect5524;
+            Manager = new EthSwitchManager(this);
+        }
+
+        /// <summary>
+        /// The ifIndex of a port is its place in Ports, counted from 1.
+        /// </summary>
+        public int GetIfIndex(EthSwitchPortBase port)
+        {
+            int index = ports.IndexOf(port);
+            if (index < 0)
+                throw new PortMapException("Port {0}{1} is not a port of switch {2}", port.PortType, port.PortNumber, Name);
+            return index + 1;
+        }
+
+        /// <summary>
+        /// Fe, Ge and Te port counts of each model's front panel.
+        /// </summary>
+        private static int[] GetPortCounts(EthSwitchModel model)
+        {
+            switch (model)
+            {
+                case EthSwitchModel.PowerConnect5524: return new[] { 0, 24, 2 };
+                case EthSwitchModel.PowerConnect8164F: return new[] { 0, 0, 48 };
+                case EthSwitchModel.PowerConnect8024F: return new[] { 0, 0, 24 };
+                case EthSwitchModel.PowerConnect5548: return new[] { 0, 48, 2 };
+                case EthSwitchModel.PowerConnectN1548: return new[] { 0, 48, 4 };
+                case EthSwitchModel.PowerConnectN2048: return new[] { 0, 48, 2 };
+                case EthSwitchModel.PowerConnectN4064F: return new[] { 0, 0, 48 };
+                case EthSwitchModel.Slm224G2: return new[] { 24, 2, 0 };
+                case EthSwitchModel.Catalyst2960: return new[] { 24, 2, 0 };
+                case EthSwitchModel.Hp2510G24: return new[] { 0, 24, 0 };
+                case EthSwitchModel.DGS_1510_20: return new[] { 0, 18, 2 };
+                default: throw new PortMapException("Unknown switch model {0}", model);
+            }
+        }
+
+        protected virtual void OnNameChanged(EventArgs e)
+        {
+            if (NameChanged != null)
+                NameChanged(this, e);
+        }
+
+        protected virtual void OnPortsChanged(EventArgs e)
+        {
+            if (PortsChanged != null)
+                PortsChanged(this, e);
+        }
+    }
+
     public class EthSwitchManager : IPortMapDeviceManager
     {
         public EthSwitchDevice Device { get; private set; }
@@ -199,7 +311,7 @@ namespace Selvorio.Comm.EthernetSwitch
         string IPortMapObject.Name { get { return string.Format("Port {0}{1}", PortType, PortNumber); } }
 
         // From IPortMapPort
-        PortMapConnectionType IPortMapPort.ConnectionType { get { return PortMapConnectionType.Other; } }
+        PortMapConnectionType IPortMapPort.ConnectionType { get { return PortMapConnectionType.Traffic; } }
         /// <summary>
         /// A switch port takes at most one port-map connection.
         /// </summary>
@@ -277,6 +389,17 @@ namespace Selvorio.Comm.EthernetSwitch
 
         public void OnConnectionRemoved(IPortMapPort a, IPortMapPort b)
         {
+        }
+    }
+
+    /// <summary>
+    /// Registers the switch provider with a port map.
+    /// </summary>
+    public class EthSwitchPortMapInitializer : IPortMapInitializer
+    {
+        public IEnumerable<IPortMapDeviceProvider> GetProviders()
+        {
+            return new IPortMapDeviceProvider[] { new EthSwitchProvider() };
         }
     }
 
@@ -366,7 +489,7 @@ namespace Selvorio.Comm.EthernetSwitch
             this.ethSwitch.Commands.AddAndAssignVlanToPorts(this.ethPortTrafficGenerator, this.ethPortDevice, vlanId);
 
             // Force manual send for SendFrames()
-            this.trafficGeneratorPort.SendMode = TrafficSendMode.Manual;
+            this.trafficGeneratorPort.SendMode = TrafficSendMode.STREAM_BASED;
         }
 
         public string GetDescription()
@@ -442,6 +565,7 @@ namespace Selvorio.Comm.EthernetSwitch
 
         public void ResetCounters()
         {
+            rxFrameCountOffset = ethSwitch.Commands.GetRxFrames(ethPortDevice);
         }
 
         public void ResetCounters(int delay)
@@ -478,9 +602,8 @@ namespace Selvorio.Comm.EthernetSwitch
         {
             get
             {
-                // The receive count is what the switch counts on the device port, less an offset.
-                // ResetCounters does not change the offset, so the value is cumulative on the
-                // switch.
+                // The receive count is what the switch counts on the device port, less the count
+                // taken by the last ResetCounters.
                 return ethSwitch.Commands.GetRxFrames(ethPortDevice) - rxFrameCountOffset;
             }
         }

@@ -1,5 +1,4 @@
 using System;
-using Selvorio.Utils.Internal.PortMap;
 using Utilities;
 
 namespace Selvorio.Comm.Traffic

@@ -1,4 +1,3 @@
-using Selvorio.Utils.Internal.PortMap;
 using Utilities;
 
 namespace Selvorio.Comm.Traffic

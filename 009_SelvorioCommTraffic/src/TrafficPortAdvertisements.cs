@@ -15,10 +15,9 @@ namespace Selvorio.Comm.Traffic
         Mb100FullDuplex = 1 << 2,
         Mb100HalfDuplex = 1 << 3,
         /// <summary>
-        /// Mb1000FullDuplex is 1 &lt;&lt; 3, the same bit as Mb100HalfDuplex. Setting either flag
-        /// therefore also sets the other, and HasFlag cannot tell them apart.
+        /// Its own bit, the next free one, so Mb1000HalfDuplex keeps its value.
         /// </summary>
-        Mb1000FullDuplex = 1 << 3,
+        Mb1000FullDuplex = 1 << 5,
         Mb1000HalfDuplex = 1 << 4,
     }
 

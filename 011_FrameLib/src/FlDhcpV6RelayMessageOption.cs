@@ -11,7 +11,7 @@ namespace FrameLib
         public FlLayer Message { get; set; }
 
         public FlDhcpV6RelayMessageOption()
-            : this(null) { }
+            : this((FlLayer)null) { }
 
         public FlDhcpV6RelayMessageOption(FlLayer msgLayer)
         {

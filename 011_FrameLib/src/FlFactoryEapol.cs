@@ -1,5 +1,4 @@
 using System;
-using FrameLib.Layers;
 using System.Linq;
 using Utilities;
 

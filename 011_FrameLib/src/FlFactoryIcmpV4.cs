@@ -1,5 +1,4 @@
 using System.Linq;
-using FrameLib.Layers;
 using Utilities;
 
 namespace FrameLib

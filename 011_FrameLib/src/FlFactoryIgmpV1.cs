@@ -1,4 +1,3 @@
-using FrameLib.Layers;
 using Utilities;
 
 namespace FrameLib

@@ -1,5 +1,4 @@
 using System;
-using FrameLib.Layers;
 using Utilities;
 
 namespace FrameLib

@@ -1,4 +1,3 @@
-using FrameLib.Layers;
 using Utilities;
 
 namespace FrameLib
@@ -53,6 +52,8 @@ namespace FrameLib
             frame.Llc = new FlFrameLlc(llc);
             // The BPDU sits inside LLC with STP service access points on both sides.
             frame.Llc.Stp = new FlFrameStp(stp);
+            // The 802.3 length covers LLC and BPDU, measured before the padding is added.
+            eth.Type = (EthTypes)(ushort)frame.GetPayload().ToBytes().Length;
 
             // Pad out the frame to make it the minimum ethernet size.
             frame.FixPadding();

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using FrameLib.Layers;
 using Utilities;
 
 namespace FrameLib

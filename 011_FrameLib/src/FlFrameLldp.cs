@@ -3,8 +3,7 @@ using Utilities;
 namespace FrameLib
 {
     /// <summary>
-    /// Frame whose single layer is an LLDP layer; it overrides no Pack here, so packing goes
-    /// through the base class.
+    /// Frame whose single layer is an LLDP layer.
     /// </summary>
     public class FlFrameLldp : FlFrameBase
     {
@@ -37,6 +36,11 @@ namespace FrameLib
         public override string ToString()
         {
             return Lldp.ToString() + "\n";
+        }
+
+        internal override void Pack(IEndianBinaryWriter b)
+        {
+            Lldp.Pack(b);
         }
 
         internal override void Unpack(IEndianBinaryReader b)

@@ -81,8 +81,7 @@ namespace FrameLib
 
                 case (FlUdpPorts.DhcpV6Server):
                 case (FlUdpPorts.DhcpV6Client):
-                    // Peeks the DHCPv6 message type; any other value leaves the byte consumed and
-                    // no payload.
+                    // Peeks the DHCPv6 message type; any other value leaves no payload.
                     var dhcpPeekByte = (FlDhcpV6MessageTypes)b.ReadByte();
                     switch (dhcpPeekByte)
                     {
@@ -105,6 +104,10 @@ namespace FrameLib
                         case (FlDhcpV6MessageTypes.RelayReplyMessage):
                             b.BaseStream.Position -= 1;
                             DhcpV6RelayAgent = new FlFrameDhcpV6Relay(b);
+                            break;
+                        default:
+                            // Not DHCPv6: give the byte back so it stays with the unparsed rest.
+                            b.BaseStream.Position -= 1;
                             break;
                     }
                     break;

@@ -62,8 +62,8 @@ namespace FrameLib
             {
                 // AddRange is a helper from Utilities; only its result, reassigned to TypeValues,
                 // is used here.
-                TypeValues.AddRange(new byte[] { (byte)typeValue.Type });
-                TypeValues.AddRange(typeValue.TypeValue);
+                TypeValues = TypeValues.AddRange(new byte[] { (byte)typeValue.Type });
+                TypeValues = TypeValues.AddRange(typeValue.TypeValue);
             }
             Length += (ushort)TypeValues.Length;
         }

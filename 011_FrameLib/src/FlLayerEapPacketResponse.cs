@@ -58,8 +58,8 @@ namespace FrameLib
 
             foreach (FlLayerEapTypeValue typeValue in typeValues)
             {
-                TypeValues.AddRange(new byte[] { (byte)typeValue.Type });
-                TypeValues.AddRange(typeValue.TypeValue);
+                TypeValues = TypeValues.AddRange(new byte[] { (byte)typeValue.Type });
+                TypeValues = TypeValues.AddRange(typeValue.TypeValue);
             }
             Length += (ushort)TypeValues.Length;
         }

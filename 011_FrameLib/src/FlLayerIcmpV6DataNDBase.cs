@@ -79,9 +79,9 @@ namespace FrameLib
             // parsed as an option.
             while (b.BaseStream.Position + 4 < b.BaseStream.Length)
             {
-                // PeekChar goes through the reader's text decoding, so a byte value above 127 may
-                // not come back as is.
-                FlIcmpV6NdOptionType type = (FlIcmpV6NdOptionType)(byte)b.PeekChar();
+                // Read the type byte and step back, so the option reads its whole header itself.
+                FlIcmpV6NdOptionType type = (FlIcmpV6NdOptionType)b.ReadByte();
+                b.BaseStream.Position -= 1;
                 if (this.IsNdOption(type))
                 {
                     this.AddOption(FlIcmpV6NdOptionBase.UnpackOption(b, type));

@@ -1,7 +1,7 @@
 namespace FrameLib
 {
     using System;
-    using Selvorio.Comm.Traffic.Utilities;
+    using Utilities;
 
     /// <summary>
     /// Router advertisement body: a hop limit byte, a flags byte, a 16-bit lifetime and two 32-bit

@@ -1,7 +1,7 @@
 namespace FrameLib
 {
     using System;
-    using Selvorio.Comm.Traffic.Utilities;
+    using Utilities;
 
     /// <summary>
     /// Router solicitation body: a 32-bit reserved word followed by options.

@@ -2,7 +2,7 @@ namespace FrameLib
 {
     using System.IO;
     using System.Linq;
-    using Selvorio.Comm.Traffic.Utilities;
+    using Utilities;
 
     /// <summary>
     /// A fixed 8-byte message: type byte(s) from Vat, a reserved byte, a checksum and a group

@@ -3,7 +3,7 @@ namespace FrameLib
     using System;
     using System.IO;
     using System.Linq;
-    using Selvorio.Comm.Traffic.Utilities;
+    using Utilities;
 
     /// <summary>
     /// Same 8-byte layout as version 1, except the second byte carries the maximum response time.

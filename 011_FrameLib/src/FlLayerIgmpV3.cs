@@ -2,7 +2,7 @@ namespace FrameLib
 {
     using System;
     using System.IO;
-    using Selvorio.Comm.Traffic.Utilities;
+    using Utilities;
 
     /// <summary>
     /// Everything after the type byte. Query and report share only the checksum field, which the

@@ -1,7 +1,7 @@
 namespace FrameLib
 {
     using System.Collections.Generic;
-    using Selvorio.Comm.Traffic.Utilities;
+    using Utilities;
 
     /// <summary>
     /// Query body following the type byte. SourceCount is written as given and is not kept equal to
@@ -39,7 +39,7 @@ namespace FrameLib
             this.Unpack(b);
         }
 
-        public FlLayerIgmpV3Query(IpAddress grp, IpAddress[] sources)
+        public FlLayerIgmpV3Query(IpAddress grp, params IpAddress[] sources)
         {
             // A new query defaults to a maximum response time of 127.
             MaxResponseTime = 127;

@@ -1,7 +1,7 @@
 namespace FrameLib
 {
     using System.Collections.Generic;
-    using Selvorio.Comm.Traffic.Utilities;
+    using Utilities;
 
     /// <summary>
     /// Report body following the type byte. RecordCount is kept in step with Records only by the

@@ -279,7 +279,8 @@ namespace FrameLib
     {
         public static FlIpv6ExtHdrOption GetFlIpv6ExtHdrOption(IEndianBinaryReader b)
 		{
-			FlIpv6ExtHdrOptionType type = (FlIpv6ExtHdrOptionType) (byte) b.PeekChar ();
+			FlIpv6ExtHdrOptionType type = (FlIpv6ExtHdrOptionType) b.ReadByte ();
+			b.BaseStream.Position -= 1;
 			switch (type) 
 			{
                 case FlIpv6ExtHdrOptionType.Pad1:

@@ -1,6 +1,6 @@
 namespace FrameLib
 {
-    using Selvorio.Comm.Traffic.Utilities;
+    using Utilities;
 
     /// <summary>
     /// LLC header: destination and source access point bytes followed by a one- or two-byte control

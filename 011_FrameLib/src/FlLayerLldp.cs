@@ -45,6 +45,8 @@ namespace FrameLib
        #region Methods
        public override void Pack(IEndianBinaryWriter b)
        {
+           foreach (FlLldpTlv tlv in Tlvs)
+               tlv.Pack(b);
        }
 
        /// <summary>

@@ -1,4 +1,3 @@
-using FrameLib.Xml;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,3 @@
-using FrameLib.Xml;
 using System.Linq;
 using Utilities;
 

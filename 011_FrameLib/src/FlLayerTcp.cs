@@ -4,7 +4,7 @@ namespace FrameLib
     using System.Collections.Generic;
     using System.IO;
     using System.Linq;
-    using Selvorio.Comm.Traffic.Utilities;
+    using Utilities;
 
     /// <summary>
     /// TCP segment header: 20 fixed bytes, then options and padding up to DataOffset times 4 bytes.

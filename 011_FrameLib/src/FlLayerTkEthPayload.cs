@@ -2,7 +2,7 @@ namespace FrameLib
 {
     using System.Collections.Generic;
     using System.Linq;
-    using Selvorio.Comm.Traffic.Utilities;
+    using Utilities;
 
     /// <summary>
     /// A 16-bit count followed by that many raw bytes. The count is stored separately and must be

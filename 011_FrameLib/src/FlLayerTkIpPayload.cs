@@ -2,7 +2,7 @@ namespace FrameLib
 {
     using System.Collections.Generic;
     using System.Linq;
-    using Selvorio.Comm.Traffic.Utilities;
+    using Utilities;
 
     /// <summary>
     /// Same layout as the Ethernet payload layer: a 16-bit count, then the bytes. Keep DataCount in

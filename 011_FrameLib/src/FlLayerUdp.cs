@@ -1,4 +1,3 @@
-using FrameLib.Xml;
 using System.IO;
 using System.Linq;
 using Utilities;

@@ -53,6 +53,12 @@ namespace FrameLib
         #endregion
 
         #region Methods
+        public override void Pack(IEndianBinaryWriter b)
+        {
+            b.Write((byte)Subtype);
+            b.Write(ChassisID.ToBytes());
+        }
+
         /// <summary>
         /// Always reads a subtype byte and six bytes as a MAC address, whatever the subtype says or
         /// the TLV length holds.

@@ -55,6 +55,13 @@ namespace FrameLib
         #endregion
 
         #region Methods
+        public override void Pack(IEndianBinaryWriter b)
+        {
+            b.Write(BridgeSubtype);
+            b.Write(STag);
+            b.Write(CTag);
+        }
+
         /// <summary>
         ///  Unpacks the given EndianBinaryReader, parsing this object
         /// </summary>

@@ -14,5 +14,7 @@ namespace FrameLib
         /// </summary>
         public abstract void Unpack(IEndianBinaryReader b);
 
+        public abstract void Pack(IEndianBinaryWriter b);
+
     }
 }

@@ -44,6 +44,12 @@ namespace FrameLib
         #endregion
 
         #region Methods
+        public override void Pack(IEndianBinaryWriter b)
+        {
+            b.Write(Major);
+            b.Write(Minor);
+        }
+
         /// <summary>
         ///  Unpacks the given EndianBinaryReader, parsing this object
         /// </summary>

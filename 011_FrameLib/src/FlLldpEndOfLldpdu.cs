@@ -36,6 +36,11 @@ namespace FrameLib
         #endregion
 
         #region Methods
+        public override void Pack(IEndianBinaryWriter b)
+        {
+            b.Write(Value);
+        }
+
         public override void Unpack(IEndianBinaryReader b)
         {
         }

@@ -51,6 +51,14 @@ namespace FrameLib
         #endregion
 
         #region Methods
+        public override void Pack(IEndianBinaryWriter b)
+        {
+            TlvOui.Pack(b);
+            b.Write((byte)Subtype);
+            if (Value != null)
+                Value.Pack(b);
+        }
+
         /// <summary>
         ///  Unpacks the given EndianBinaryReader, parsing this object
         /// </summary>

@@ -51,6 +51,12 @@ namespace FrameLib
         #endregion
 
         #region Methods
+        public override void Pack(IEndianBinaryWriter b)
+        {
+            b.Write((byte)Subtype);
+            b.Write(PortID.ToBytes());
+        }
+
         /// <summary>
         ///  Unpacks the given EndianBinaryReader, parsing this object
         /// </summary>

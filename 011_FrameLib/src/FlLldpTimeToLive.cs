@@ -42,6 +42,11 @@ namespace FrameLib
         #endregion
 
         #region Methods
+        public override void Pack(IEndianBinaryWriter b)
+        {
+            b.Write(TimeToLive);
+        }
+
         /// <summary>
         ///  Unpacks the given EndianBinaryReader, parsing this object
         /// </summary>

@@ -90,6 +90,16 @@ namespace FrameLib
         #region Methods
 
         /// <summary>
+        /// Writes the 7-bit type and 9-bit Length, then the value. Length is written as set.
+        /// </summary>
+        public void Pack(IEndianBinaryWriter b)
+        {
+            b.Write((UInt16)(((byte)this.Type << 9) | this.Length));
+            if (this.Value != null)
+                this.Value.Pack(b);
+        }
+
+        /// <summary>
         /// Unpack method, equivalent to the pack method. Parse the given
         /// packet and store the value in this object
         /// </summary>

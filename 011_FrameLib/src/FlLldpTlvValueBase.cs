@@ -8,6 +8,8 @@ namespace FrameLib
     /// </summary>
     public abstract class FlLldpTlvValueBase
     {
+        public abstract void Pack(IEndianBinaryWriter b);
+
         public abstract void Unpack(IEndianBinaryReader b);
     }
 }

@@ -3,7 +3,7 @@ namespace FrameLib
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using Selvorio.Comm.Traffic.Utilities;
+    using Utilities;
 
     [TypeDisplayInfoAbstract("TCP Option", typeof(FlTcpOptionUnknown), typeof(FlTcpOptionEndOfOptionList), typeof(FlTcpOptionMaximumSegmentSize), typeof(FlTcpOptionMaximumSegmentSize))]
     public abstract class FlTcpOptionBase : IEndianPackable

@@ -189,8 +189,15 @@ namespace FrameLib
 
         private static void FillLayer4DynamicFields(FlFrame frame)
         {
-            // Only UDP gets its length and checksum here. TCP and ICMP keep whatever
-            // FillDynamicFields left.
+            // UDP gets its length and checksum here, and TCP over IPv4 its checksum: the IPv4
+            // length counts the zero padding, so the TCP segment the receiver checks includes it.
+            // ICMP keeps what FillDynamicFields left (zero padding does not change its sum).
+            if (frame.Ipv4 != null && frame.Ipv4.Tcp != null)
+            {
+                var tcp = frame.Ipv4.Tcp.Tcp;
+                int padding = frame.Ipv4.Ipv4.TotalLength - frame.Ipv4.Ipv4.GetLength() - tcp.GetLength();
+                tcp.Checksum = tcp.CalculateV4Checksum(frame.Ipv4.Ipv4, new FlLayerZeroPadding(padding));
+            }
             if (frame.HasLayers(typeof(FlLayerUdp)))
             {
                 if (frame.HasLayers(typeof(FlLayerIpv4)))
@@ -211,6 +218,24 @@ namespace FrameLib
                     
                     frame.Ipv6.Udp.Udp.Checksum = frame.Ipv6.Udp.Udp.CalculateV6Checksum(frame.Ipv6.Ipv6);
                 }
+            }
+        }
+
+        /// <summary>
+        /// Zero bytes after the TCP header that the IP length counts as segment data.
+        /// </summary>
+        private class FlLayerZeroPadding : FlLayer
+        {
+            private readonly int count;
+
+            public FlLayerZeroPadding(int count)
+            {
+                this.count = count;
+            }
+
+            public override void Pack(IEndianBinaryWriter b)
+            {
+                b.Write(new byte[count]);
             }
         }
     }

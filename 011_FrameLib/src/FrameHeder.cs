@@ -36,7 +36,9 @@ namespace FrameLib
     {
         AuthenticationRequest = 0x01,
         AuthenticationAck = 0x02,
-        AuthenticationNak = 0x03
+        AuthenticationNak = 0x03,
+        AuthenticationAccept = AuthenticationAck,
+        AuthenticationReject = AuthenticationNak
     }
 
     public enum PppoeType: byte

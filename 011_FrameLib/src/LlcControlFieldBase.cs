@@ -1,7 +1,7 @@
 namespace FrameLib
 {
     using System;
-    using Selvorio.Comm.Traffic.Utilities;
+    using Utilities;
 
     [TypeDisplayInfoAbstract("LLC Control Field", typeof(LlcControlFieldIFormat), typeof(LlcControlFieldSFormat), typeof(LlcControlFieldUFormat))]
     public abstract class LlcControlFieldBase : FlLayer

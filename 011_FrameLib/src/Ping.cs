@@ -108,20 +108,27 @@ namespace FrameLib
                     sock.Bind(hostEp);
 
                     sock.SendTo(payload, remoteEp);
-                    int recdBytes = sock.ReceiveFrom(recd, 2056, SocketFlags.None, ref ep);
+                    FlLayerIpv4 ipv4;
+                    FlLayerIcmpV4 icmpIn;
+                    // On loopback the socket also receives its own echo request, so read on past
+                    // requests until something else arrives or the receive times out.
+                    do
+                    {
+                        int recdBytes = sock.ReceiveFrom(recd, 2056, SocketFlags.None, ref ep);
 
-                    byte[] response = new byte[recdBytes];
-                    Array.Copy(recd, response, recdBytes);
+                        byte[] response = new byte[recdBytes];
+                        Array.Copy(recd, response, recdBytes);
 
-                    ms = new MemoryStream(response);
+                        ms = new MemoryStream(response);
 
-                    IEndianBinaryReader br = new EndianBinaryReader(ms, Endianness.BigEndian);
+                        IEndianBinaryReader br = new EndianBinaryReader(ms, Endianness.BigEndian);
 
-                    // A raw ICMP socket receives the IPv4 header too, so it is parsed first.
-                    FlLayerIpv4 ipv4 = new FlLayerIpv4();
-                    ipv4.Unpack(br);
+                        // A raw ICMP socket receives the IPv4 header too, so it is parsed first.
+                        ipv4 = new FlLayerIpv4();
+                        ipv4.Unpack(br);
 
-                    FlLayerIcmpV4 icmpIn = new FlLayerIcmpV4(br, ipv4);
+                        icmpIn = new FlLayerIcmpV4(br, ipv4);
+                    } while (icmpIn.Data is FlLayerIcmpV4DataEcho);
 
                     // The source check rejects replies from other hosts arriving on the same
                     // socket.
