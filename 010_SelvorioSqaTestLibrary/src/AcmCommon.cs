@@ -29,7 +29,7 @@ namespace Selvorio.Sqa.TestLibrary
         }
 
         /// <summary>
-        /// The leaf argument is never read; success always means ConfirmationLeaf.MessageReceived.
+        /// The leaf argument is never read; success always means ConfirmationLeaf.ValidMessage.
         /// A null response fails, and a response that needs no confirmation passes without adding a
         /// report entry.
         /// </summary>
@@ -51,7 +51,7 @@ namespace Selvorio.Sqa.TestLibrary
                 report.Add(TestOutcome.Failed, "No Confirmation message received");
                 return false;
             }
-            if (GetConfirmationType(resp.Confirmation) == ConfirmationLeaf.MessageReceived)
+            if (GetConfirmationType(resp.Confirmation) == ConfirmationLeaf.ValidMessage)
             {
                 report.Add(TestOutcome.Passed, "Get the Confirmation message with valid", resp.Confirmation.GetDescription());
             }
@@ -166,7 +166,7 @@ namespace Selvorio.Sqa.TestLibrary
             try
             {
                 var resp = sender.SendMessage(request, timeout);
-                if (!CheckConfirmation(resp, ConfirmationLeaf.MessageReceived, report))
+                if (!CheckConfirmation(resp, ConfirmationLeaf.ValidMessage, report))
                 {
                     result = false;
                 }

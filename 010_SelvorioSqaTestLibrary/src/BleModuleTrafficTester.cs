@@ -72,7 +72,7 @@ namespace Selvorio.Sqa.TestLibrary
                         try
                         {
                             SendDataRsp senDataRsp = Module.Host.Ble.SendData(stream.DestinationMac, stream.Payload);
-                            if (senDataRsp.ReturnCode == AcmReturnCode.SUCCESS)
+                            if (senDataRsp.ReturnCode == AcmReturnCode.Success)
                             {
                                 stream.TxBytes += (ulong)stream.Length;  //统计
                                 stream.TxDataBlocks++;

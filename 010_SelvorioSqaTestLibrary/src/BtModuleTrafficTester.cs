@@ -5,7 +5,6 @@ using Selvorio.Host.Messages.ACM;
 using Selvorio.Sqa.Product;
 using Selvorio.Sqa.Product.Structure;
 using Utilities;
-using Selvorio.Sqa.TestEngineUtilities;
 using TestingInterfaces;
 
 namespace Selvorio.Sqa.TestLibrary
@@ -49,7 +48,7 @@ namespace Selvorio.Sqa.TestLibrary
                         // 3000u is passed as the SendData argument after the payload for each
                         // block.
                         SendDataRsp senDataRsp = Module.Host.Bt.SendData(stream.DestinationMac, stream.Payload, 3000u);
-                        if (senDataRsp.ReturnCode == AcmReturnCode.SUCCESS)
+                        if (senDataRsp.ReturnCode == AcmReturnCode.Success)
                         {
                             stream.TxBytes += (ulong)stream.Length;  //统计
                             stream.TxDataBlocks++;

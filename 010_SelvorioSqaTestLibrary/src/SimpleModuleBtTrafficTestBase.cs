@@ -28,9 +28,9 @@ namespace Selvorio.Sqa.TestLibrary
         {
             base.Setup();
 
-            // Random.Next's upper bound is exclusive, so the last listed index is never drawn. The
-            // value goes through GetModuleIndex, which maps a deviceIndex to a list position.
-            module = TestModules[GetModuleIndex(Random.Next(0, TestModules.Count - 1))];
+            // Random.Next's upper bound is exclusive, so Count lets every module be drawn. The value
+            // is a list position already, not a deviceIndex for GetModuleIndex.
+            module = TestModules[Random.Next(0, TestModules.Count)];
 
             // Kept so the rate can be put back after the test.
             baudrate = module.Host.SystemInformation.GetBaudRate();

@@ -27,8 +27,8 @@ namespace Selvorio.Sqa.TestLibrary
         {
             base.Setup();
 
-            // The upper bound is exclusive, so the last index is never drawn.
-            module = TestModules[GetModuleIndex(Random.Next(0, TestModules.Count - 1))];
+            // The upper bound is exclusive, so Count lets every module be drawn.
+            module = TestModules[Random.Next(0, TestModules.Count)];
 
             // The original rate is saved first so Finally can restore it on both the module and
             // the host port.

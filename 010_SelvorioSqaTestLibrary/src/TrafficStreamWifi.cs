@@ -1,6 +1,6 @@
 using System;
 using System.Text;
-using Selvorio.Sqa.Product.Structure;
+using Selvorio.Host.Messages.ACM;
 
 namespace Selvorio.Sqa.TestLibrary
 {
@@ -9,14 +9,14 @@ namespace Selvorio.Sqa.TestLibrary
     /// </summary>
     public abstract class TrafficStreamWifi : TrafficStream
     {
-        public SocketType Socket { get; protected set; }
+        public AcmSocketType Socket { get; protected set; }
         public Byte SocketId { get; set; }
         public TrafficStreamWifi()
         {
             this.Type = TrafficStreamType.Wifi;
         }
 
-        public TrafficStreamWifi(SocketType socketType, Byte socketId)
+        public TrafficStreamWifi(AcmSocketType socketType, Byte socketId)
             : this()
         {
             Socket = socketType;

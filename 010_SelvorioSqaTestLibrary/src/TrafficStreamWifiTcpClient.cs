@@ -1,5 +1,5 @@
 using System;
-using Selvorio.Sqa.Product.Structure;
+using Selvorio.Host.Messages.ACM;
 
 namespace Selvorio.Sqa.TestLibrary
 {
@@ -10,7 +10,7 @@ namespace Selvorio.Sqa.TestLibrary
     {
         public TrafficStreamWifiTcpClient()
         {
-            Socket = SocketType.Tcp_Client;
+            Socket = AcmSocketType.TcpClient;
         }
 
         public TrafficStreamWifiTcpClient(Byte socketId)

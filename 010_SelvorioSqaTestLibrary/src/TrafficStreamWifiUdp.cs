@@ -1,7 +1,7 @@
 using System;
 using System.Text;
 using Utilities;
-using Selvorio.Sqa.Product.Structure;
+using Selvorio.Host.Messages.ACM;
 
 namespace Selvorio.Sqa.TestLibrary
 {
@@ -16,7 +16,7 @@ namespace Selvorio.Sqa.TestLibrary
 
         public TrafficStreamWifiUdp()
         {
-            Socket = SocketType.Udp;
+            Socket = AcmSocketType.Udp;
         }
 
         public TrafficStreamWifiUdp(Byte socketId, IpAddress remoteIp, UInt16 port)

@@ -33,7 +33,7 @@ namespace Selvorio.Sqa.TestLibrary
             // Any state other than OFF, including JOINED, is forced off first so the join starts
             // from a known state; a failure to turn off is only logged by SetWifiStatus, and the
             // method goes on.
-            if (host.Wifi.GetStationStatus() != WifiStaStatusCode.OFF)
+            if (host.Wifi.GetStationStatus() != AcmStaStatusCode.WifiOff)
             {
                 report.Add(TestingInterfaces.TestOutcome.Warning, "the module is not WiFi off, OFF first");
 
@@ -53,15 +53,15 @@ namespace Selvorio.Sqa.TestLibrary
             Thread.Sleep(3000);
             // A successful Join call alone is not trusted; the station status is read back below
             // and must be JOINED.
-            if (!host.Wifi.Join(ssid, security, password, 0, WifiBssType.Irrelevant,
-                                                           WifiBand.Auto, null))
+            if (!host.Wifi.Join(ssid, security, password, 0, WifiBssType.Any,
+                                                           WifiBand.Default, null))
             {
                 report.Add(TestingInterfaces.TestOutcome.Failed, "Failed to join AP");
                 report.PopNode();
                 return false;
             }
 
-            if (WifiStaStatusCode.JOINED != host.Wifi.GetStationStatus())
+            if (AcmStaStatusCode.APJoined != host.Wifi.GetStationStatus())
             {
                 report.Add(TestingInterfaces.TestOutcome.Failed, "Failed to join AP");
                 report.PopNode();
@@ -138,7 +138,7 @@ namespace Selvorio.Sqa.TestLibrary
 
             // The interface type is read back to confirm AP mode, since a true return from
             // SetupApMode is not taken as proof.
-            if (WifiInterfaceType.Ap != host.Wifi.GetWifiInterface())
+            if (AcmWifiInterface.Ap != host.Wifi.GetWifiInterface())
             {
                 report.Add(TestingInterfaces.TestOutcome.Failed, "Failed to Setup Soft AP");
                 report.PopNode();
@@ -204,7 +204,7 @@ namespace Selvorio.Sqa.TestLibrary
             report.PushNode("Make sure Leave AP");
 
             // Any state other than JOINED counts as already left and returns true.
-            if (host.Wifi.GetStationStatus() != WifiStaStatusCode.JOINED)
+            if (host.Wifi.GetStationStatus() != AcmStaStatusCode.APJoined)
             {
                 report.Add(TestingInterfaces.TestOutcome.Warning, "Module is not in AP Joined Status");
                 report.PopNode();
@@ -217,7 +217,7 @@ namespace Selvorio.Sqa.TestLibrary
                 return false;
             }
             // After Leave, the module must be back in ON; any other state is treated as failure.
-            if (host.Wifi.GetStationStatus() != WifiStaStatusCode.ON)
+            if (host.Wifi.GetStationStatus() != AcmStaStatusCode.WifiOn)
             {
                 report.Add(TestingInterfaces.TestOutcome.Warning, "Leave AP Failed...");
                 report.PopNode();

@@ -3,7 +3,6 @@ using System.Linq;
 using Selvorio.Comm.Module;
 using Selvorio.Host.Messages.ACM;
 using Selvorio.Sqa.Product;
-using Selvorio.Sqa.Product.Structure;
 using Utilities;
 using TestingInterfaces;
 namespace Selvorio.Sqa.TestLibrary
@@ -48,8 +47,8 @@ namespace Selvorio.Sqa.TestLibrary
                     // value sends nothing, but the loop still sleeps for it.
                     switch (stream.Socket)
                     {
-                        case SocketType.TcpClient:  //TCP
-                        case SocketType.TcpAccept:
+                        case AcmSocketType.TcpClient:  //TCP
+                        case AcmSocketType.TcpAcceptClient:
                             #region TCP IO
                             // A false return counts as an error and a response timeout counts as a
                             // timeout; every other exception is swallowed and leaves all counters
@@ -78,11 +77,11 @@ namespace Selvorio.Sqa.TestLibrary
                             }
                             #endregion
                             break;
-                        case SocketType.Udp:     //UDP
+                        case AcmSocketType.Udp:     //UDP
                             #region UDP IO
                             try
                             {
-                                // The cast assumes every stream with SocketType.Udp is a
+                                // The cast assumes every stream with AcmSocketType.Udp is a
                                 // TrafficStreamWifiUdp; otherwise udpStream is null, and the
                                 // catch-all hides the resulting exception without counting it.
                                 TrafficStreamWifiUdp udpStream = stream as TrafficStreamWifiUdp;
@@ -145,7 +144,7 @@ namespace Selvorio.Sqa.TestLibrary
         /// <param name="socketType"></param>
         /// <param name="socketId"></param>
         /// <returns></returns>
-        public TrafficStreamWifi[] GetTcpStreams(SocketType socketType, byte socketId)
+        public TrafficStreamWifi[] GetTcpStreams(AcmSocketType socketType, byte socketId)
         {
             // A public lookup that never creates a stream; with no match it returns an empty
             // array.
@@ -191,18 +190,18 @@ namespace Selvorio.Sqa.TestLibrary
         /// Looks up by socket type and id; if none exists it creates the matching TCP stream type
         /// and adds it to Streams.
         /// </summary>
-        private TrafficStreamWifi GetTcpStream(SocketType socketType, byte socketId)
+        private TrafficStreamWifi GetTcpStream(AcmSocketType socketType, byte socketId)
         {
             TrafficStreamWifi stream = Streams.OfType<TrafficStreamWifi>().FirstOrDefault(r => r.Socket == socketType &&
                                                                                                r.SocketId == socketId);
             if (stream == null)
             {
-                if (socketType == SocketType.TcpClient)
+                if (socketType == AcmSocketType.TcpClient)
                 {
                     stream = new TrafficStreamWifiTcpClient(socketId);
                     Streams.Add(stream);
                 }
-                else if (socketType == SocketType.TcpAccept)
+                else if (socketType == AcmSocketType.TcpAcceptClient)
                 {
                     stream = new TrafficStreamWifiTcpAccept(socketId);
                     Streams.Add(stream);
@@ -214,7 +213,7 @@ namespace Selvorio.Sqa.TestLibrary
         {
             // UDP streams are keyed by socket id, remote IP and remote port together, so one
             // socket talking to two peers is tracked as two streams.
-            TrafficStreamWifiUdp stream = Streams.OfType<TrafficStreamWifiUdp>().FirstOrDefault(r => r.Socket == SocketType.Udp &&
+            TrafficStreamWifiUdp stream = Streams.OfType<TrafficStreamWifiUdp>().FirstOrDefault(r => r.Socket == AcmSocketType.Udp &&
                                                                                                     r.SocketId == socketId &&
                                                                                                     r.RemoteIp == remoteIp &&
                                                                                                     r.RemotePort == remotePort);

@@ -12,7 +12,7 @@ namespace Selvorio.Sqa.TestLibrary.TestSystem
         SelvorioControllerModule module;
         private BlueToothType Type { get; set; }
 
-        public SelvorioBtBlePort(SelvorioControllerModule module, BlueToothType type = BlueToothType.BtBle)
+        public SelvorioBtBlePort(SelvorioControllerModule module, BlueToothType type = BlueToothType.Both)
         {
             this.module = module;
             this.Type = type;

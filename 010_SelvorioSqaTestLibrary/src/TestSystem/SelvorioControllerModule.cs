@@ -121,12 +121,12 @@ namespace Selvorio.Sqa.TestLibrary.TestSystem
         /// <param name="isOn">true: Power On, false: Power Off</param>
         public void SetPower(bool isOn)
         {
-            // Only checks that a power device exists; with none connected it throws, and otherwise
-            // isOn has no effect here.
+            // With no power device connected it throws; otherwise the relay is switched to isOn.
             if (this.power == null)
             {
                 throw new SelvorioInvalidOperationException("No Power Supply Device Connected");
             }
+            this.power.SetPower(isOn);
         }
         #endregion
 

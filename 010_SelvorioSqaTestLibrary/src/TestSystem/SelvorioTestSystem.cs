@@ -62,8 +62,8 @@ namespace Selvorio.Sqa.TestLibrary.TestSystem
                 SerialPortBase acmConnectedPort = GetUartPorts(resource, AlxPortType.Acm).FirstOrDefault();
                 IEnumerable<SerialPortBase> acuConnectedPorts = GetUartPorts(resource, AlxPortType.Acu);
 
-                // Devices whose control mode is neither Ac nor Dc are skipped and get no module.
-                if (resource.Device.ControlMode==SelvorioControlMode.Ac)
+                // Devices whose control mode is neither ACM nor Transparent are skipped and get no module.
+                if (resource.Device.ControlMode==SelvorioControlMode.ACM)
                 {
 
                     SelvorioControllerModule module = new SelvorioControllerModule(deviceIndex, productId,
@@ -79,7 +79,7 @@ namespace Selvorio.Sqa.TestLibrary.TestSystem
                     module.ApConnected.AddRange(ConstructAp(resource, module));
                 }
 
-                if (resource.Device.ControlMode==SelvorioControlMode.Dc)
+                if (resource.Device.ControlMode==SelvorioControlMode.Transparent)
                 {
                     
                     SelvorioControllerModule module = new SelvorioControllerModule(deviceIndex, productId,
