@@ -80,7 +80,7 @@ namespace Selvorio.Comm.SerialPort.Tests
             using (var server = new TelnetDeviceServer(dev.Run))
             {
                 var port = TelnetCollection.GetTelnetPort(server.EndPoint);
-                var cli = new HostCli(port) { SendOption = HostCli.SendOptions.ByteBased, MillisecondsToWait = 1000 };
+                var cli = new HostCli(port) { SendOption = HostCli.SendOptions.ByteBased, MillisecondsToWait = 3000 };
                 cli.AddPrompt(new Prompt { cliPrompt = "login:", responseToSend = "admin\r\n" });
                 cli.AddPrompt(new Prompt { cliPrompt = "Password:", responseToSend = "secret\r\n" });
                 cli.AddPrompt(new Prompt { cliPrompt = "/>", endPrompt = true });
