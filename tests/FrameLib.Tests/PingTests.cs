@@ -1,6 +1,11 @@
+using System.Threading;
 using FrameLib;
 using Utilities;
 using Xunit;
+
+// FindLocal leaves the pings from the other local addresses running after it returns; their
+// fallback starts a process, which must not overlap other tests or the test host's exit.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace FrameLib.Tests
 {
@@ -17,6 +22,8 @@ namespace FrameLib.Tests
 
             Assert.True(Ping.TryPing(loopback, loopback));
             Assert.NotNull(Ping.FindLocal(loopback));
+            // The other addresses' pings time out after 3 s, then try the fallback; let them end.
+            Thread.Sleep(4000);
         }
     }
 }
