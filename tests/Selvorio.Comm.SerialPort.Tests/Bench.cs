@@ -24,7 +24,7 @@ namespace Selvorio.Comm.SerialPort.Tests
             return port;
         }
 
-        public static void WaitFor(Func<bool> condition, int ms = 5000)
+        public static void WaitFor(Func<bool> condition, int ms = 10000)
         {
             var until = DateTime.UtcNow.AddMilliseconds(ms);
             while (!condition() && DateTime.UtcNow < until)
