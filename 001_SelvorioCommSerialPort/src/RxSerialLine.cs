@@ -22,9 +22,9 @@ namespace Selvorio.Comm.SerialPort
         public long TimeStamp { get; set; }
 
         /// <summary>
-        /// Worked out from TimeStart and TimeStamp, since no producer sets it. TimeStamp is read on
-        /// the stopwatch's monotonic clock, which read Timer_us - Ticks_us when the stopwatch
-        /// started: a line stamped 1,500,000 us after that start at 12:00:00 came in at 12:00:01.5.
+        /// Worked out from TimeStart and TimeStamp. TimeStamp is read on the stopwatch's monotonic
+        /// clock, which read Timer_us - Ticks_us when the stopwatch started: a line stamped
+        /// 1,500,000 us after that start at 12:00:00 came in at 12:00:01.5.
         /// </summary>
         public DateTime TimeRecieved
         {

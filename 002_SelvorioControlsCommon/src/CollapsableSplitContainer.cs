@@ -47,11 +47,6 @@ namespace Selvorio.Controls.Common
 
         private SplitterPanel StayingPanel { get { return FoldsPanel1 ? Panel2 : Panel1; } }
 
-        /// <summary>
-        /// The panel that folds away.
-        /// </summary>
-        public SplitterPanel CollapsingPanel { get { return FoldsPanel1 ? Panel1 : Panel2; } }
-
         public bool IsCollapsed
         {
             get { return FoldsPanel1 ? Panel1Collapsed : Panel2Collapsed; }

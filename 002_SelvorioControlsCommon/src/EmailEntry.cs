@@ -7,20 +7,5 @@ namespace Selvorio.Controls.Common
     {
         public string DisplayName { get; set; }
         public string EmailAddress { get; set; }
-
-        public EmailEntry()
-        {
-        }
-
-        public EmailEntry(string displayName, string emailAddress)
-        {
-            DisplayName = displayName;
-            EmailAddress = emailAddress;
-        }
-
-        public override string ToString()
-        {
-            return DisplayName + " <" + EmailAddress + ">";
-        }
     }
 }

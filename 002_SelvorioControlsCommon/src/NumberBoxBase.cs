@@ -19,7 +19,7 @@ namespace Selvorio.Controls.Common
         /// <summary>
         /// How long typing must pause before a delayed text change handler runs.
         /// </summary>
-        public static readonly TimeSpan TextChangeDelay = TimeSpan.FromMilliseconds(300);
+        private static readonly TimeSpan TextChangeDelay = TimeSpan.FromMilliseconds(300);
 
         private ValidationResult numberValidationResult = ValidationResult.ValidResult;
         private readonly Brush normalBorderBrush;

@@ -19,12 +19,6 @@ namespace Selvorio.Controls.Common
             Children = new List<SelectionTreeNode<T>>();
         }
 
-        public SelectionTreeNode(string name, IEnumerable<SelectionTreeNode<T>> children)
-            : this(name, default(T))
-        {
-            Children.AddRange(children);
-        }
-
         public bool HasChildren { get { return Children.Count > 0; } }
     }
 }

@@ -93,11 +93,6 @@ namespace Selvorio.MetaStructure.Framework
         }
 
         /// <summary>
-        /// 初始化无描述的字段描述器。
-        /// </summary>
-        public FieldDescriptor(string shortName, string longName) : this(shortName, longName, string.Empty) { }
-
-        /// <summary>
         /// 返回列描述器。
         /// </summary>
         /// <returns>列描述器。</returns>
@@ -233,7 +228,6 @@ namespace Selvorio.MetaStructure.Framework
         /// <param name="longName">长名称。</param>
         /// <param name="description">描述。</param>
         public FieldDescriptor(string shortName, string longName, string description) : base(shortName, longName, description) { }
-        public FieldDescriptor(string shortName, string longName) : base(shortName, longName, string.Empty) { }
 
         /// <summary>
         /// TParent1 is tested before TParent2, so a parent matching both is always handled by the

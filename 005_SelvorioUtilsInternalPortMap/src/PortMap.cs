@@ -47,7 +47,7 @@ namespace Selvorio.Utils.Internal.PortMap {
         /// Only assemblies marked with PortMapAssemblyAttribute are searched; every public
         /// IPortMapInitializer with a parameterless constructor in them gives its providers.
         /// </summary>
-        public static IEnumerable<IPortMapDeviceProvider> FindProviders(IEnumerable<Assembly> assemblies) {
+        private static IEnumerable<IPortMapDeviceProvider> FindProviders(IEnumerable<Assembly> assemblies) {
             foreach (Assembly assembly in assemblies.Distinct()) {
                 if (!assembly.IsDefined(typeof(PortMapAssemblyAttribute), false)) {
                     continue;

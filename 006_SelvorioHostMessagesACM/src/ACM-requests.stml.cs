@@ -153,8 +153,8 @@ namespace Selvorio.Host.Messages.ACM
 								// Pack and unpacking can index it straight away.
 								topicTopicFilter =  new BoundedList<byte>(typeof(byte), 128, 128);
 								qOS =  (byte) 0;
-				                // Setting the classifier goes through the override below, which
-				                // only accepts this one value.
+				                // The classifier is stored through the base setter; the override
+				                // below only checks that it is this one value.
 				                base.Leaf = MqttManagementLeaf.MqttSubscribe;
                 
             }

@@ -407,7 +407,7 @@ public class BluetoothManagementRequestLeafAttributeDefault : BluetoothManagemen
   public BluetoothManagementRequestLeafAttributeDefault() {
     // Unlike the other leaf classes here, this one does not override Leaf. Nothing in this class
     // keeps the classifier at BtOn after construction.
-    base.Leaf = BluetoothManagementLeaf.BtOn;
+    Leaf = BluetoothManagementLeaf.BtOn;
   }
 
   //  ----------------------------------------------------------------------------------------------------------------

@@ -54,8 +54,8 @@ namespace Selvorio.Host.Messages.ACM
             this.ble4Id = default(byte);
             this.ble4Ssid = new BoundedList<byte>(typeof(byte), 32, 32);
 
-            // Goes through the overriding Leaf setter, which throws for anything but
-            // SetBleBroadcastNameSearch.
+            // Goes to the base setter; the overriding Leaf setter only checks the value and throws
+            // for anything but SetBleBroadcastNameSearch.
             base.Leaf = BluetoothLowEnergyManagementLeaf.SetBleBroadcastNameSearch;
         }
            

@@ -23,7 +23,8 @@ namespace Selvorio.Host.Messages.ACM
             returnCode = AcmReturnCode.Success;
 			gpioNumber = 0;
 
-            // The guarded setter accepts only this leaf. Any other value throws.
+            // Stored through the base setter; the guarded override only checks the value and
+            // throws for any other leaf.
             base.Leaf = BluetoothManagementLeaf.AcmTmSwitchGpioGet;
         }
 

@@ -21,7 +21,7 @@ namespace Selvorio.Host.Messages.ACM
             /// </summary>
             public BluetoothManagementResponseLeafAttributeDefault()
             {
-                base.Leaf = BluetoothManagementLeaf.BtOn;
+                this.Leaf = BluetoothManagementLeaf.BtOn;
             }
 
         #endregion

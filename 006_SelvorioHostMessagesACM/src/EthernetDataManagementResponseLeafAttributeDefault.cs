@@ -17,7 +17,7 @@ namespace Selvorio.Host.Messages.ACM
         {
             // This is the value the base constructor already stored, so the setter returns early
             // and no event fires.
-            base.Leaf = EthernetDataManagementLeaf.SendDataToWifi;
+            this.Leaf = EthernetDataManagementLeaf.SendDataToWifi;
         }
         
         public virtual bool Equals(EthernetDataManagementResponseLeafAttributeDefault other)

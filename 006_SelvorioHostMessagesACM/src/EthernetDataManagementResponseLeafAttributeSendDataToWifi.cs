@@ -20,7 +20,7 @@ namespace Selvorio.Host.Messages.ACM
             this.returnCode = AcmReturnCode.Success;
             // Passes the override's check and changes nothing, because the base constructor
             // already stored SendDataToWifi.
-            base.Leaf = EthernetDataManagementLeaf.SendDataToWifi;
+            this.Leaf = EthernetDataManagementLeaf.SendDataToWifi;
         }
         
         public EthernetDataManagementResponseLeafAttributeSendDataToWifi(AcmReturnCode returnCode) : 

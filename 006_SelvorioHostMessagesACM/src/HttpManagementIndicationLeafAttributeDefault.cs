@@ -17,7 +17,7 @@ namespace Selvorio.Host.Messages.ACM
         {
             // This is the value the base constructor already set, so the setter returns early and
             // no event fires.
-            base.Leaf = HttpManagementLeaf.HttpGet;
+            this.Leaf = HttpManagementLeaf.HttpGet;
         }
         
         public virtual bool Equals(HttpManagementIndicationLeafAttributeDefault other)

@@ -17,7 +17,7 @@ public class HttpManagementResponseLeafAttributeDefault : HttpManagementResponse
 	/// the byte it read.
 	/// </summary>
 	public HttpManagementResponseLeafAttributeDefault() {
-		base.Leaf = HttpManagementLeaf.HttpGet;
+		Leaf = HttpManagementLeaf.HttpGet;
 	}
 	/// <summary>
 	/// Only Leaf is compared, so two Default responses with different classifier bytes are unequal.

@@ -17,7 +17,7 @@ namespace Selvorio.Host.Messages.ACM
         public MqttManagementRequestLeafAttributeDefault()
         {
             // StaticUnpack overwrites this with the code it actually read.
-            base.Leaf = MqttManagementLeaf.MqttConnect;
+            this.Leaf = MqttManagementLeaf.MqttConnect;
         }
 
         public virtual bool Equals(MqttManagementRequestLeafAttributeDefault other)

@@ -17,7 +17,7 @@ namespace Selvorio.Host.Messages.ACM
         {
             // Assigned through the property, which this class does not override, so the base
             // setter handles it.
-            base.Leaf = OssAliyunManagementLeaf.OssInitialization;
+            Leaf = OssAliyunManagementLeaf.OssInitialization;
         }
 
         

@@ -17,7 +17,7 @@ namespace Selvorio.Host.Messages.ACM
         {
 
             // This class does not override Leaf, so the base setter decides what it accepts.
-            base.Leaf = OssAliyunManagementLeaf.OssInitialization;
+            this.Leaf = OssAliyunManagementLeaf.OssInitialization;
         }
 
 

@@ -419,7 +419,7 @@ namespace Selvorio.Host.Messages.ACM
         public SystemManagementRequestLeafAttributeDefault()
         {
             // StaticUnpack replaces this with the code actually read.
-            base.Leaf = SystemManagementLeaf.PowerUp;
+            Leaf = SystemManagementLeaf.PowerUp;
         }
         // 默认方法
         public virtual bool Equals(SystemManagementRequestLeafAttributeDefault other)

@@ -262,7 +262,7 @@ namespace Selvorio.Host.Messages.ACM
         /// </summary>
         public SystemManagementIndicationLeafAttributeDefault()
         {
-            base.Leaf = SystemManagementLeaf.PowerUp;
+            this.Leaf = SystemManagementLeaf.PowerUp;
         }
         
         /// <summary>

@@ -22,7 +22,8 @@ namespace Selvorio.Host.Messages.ACM
             // Assigned to the field so construction raises no PropertyChanged; None stays the
             // level until one is given.
             this.level = AcmLogLevel.None;
-            // Runs the Leaf override, which accepts only SetLogLevel.
+            // Stored through the base setter; the Leaf override only checks that the value is
+            // SetLogLevel.
             base.Leaf = SystemManagementLeaf.SetLogLevel;
         }
 

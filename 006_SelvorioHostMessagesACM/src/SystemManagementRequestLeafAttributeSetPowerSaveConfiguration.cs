@@ -25,7 +25,8 @@ namespace Selvorio.Host.Messages.ACM
             this.timeToSleep = 0;
             this.statusGpio = 0;
             this.setGpio = 0;
-            // Runs the Leaf override, which accepts only SetPowerSaveConfiguration.
+            // Stored through the base setter; the Leaf override only checks that the value is
+            // SetPowerSaveConfiguration.
             base.Leaf = SystemManagementLeaf.SetPowerSaveConfiguration;
         }
 

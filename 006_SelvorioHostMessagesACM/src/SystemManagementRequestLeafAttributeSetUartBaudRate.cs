@@ -22,7 +22,8 @@ namespace Selvorio.Host.Messages.ACM
             // Set on the field so construction raises no PropertyChanged; 0 is only a default and
             // nothing rejects it.
             this.uartBaudRate = 0;
-            // Runs the Leaf override, which accepts only SetUartBaudRate.
+            // Stored through the base setter; the Leaf override only checks that the value is
+            // SetUartBaudRate.
             base.Leaf = SystemManagementLeaf.SetUartBaudRate;
         }
 

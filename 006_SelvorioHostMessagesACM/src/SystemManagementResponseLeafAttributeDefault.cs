@@ -22,7 +22,7 @@ namespace Selvorio.Host.Messages.ACM
         {
             // Unlike the specific subclasses, the leaf is not locked here. StaticUnpack overwrites
             // this PowerUp default with the byte it actually read.
-            base.Leaf = SystemManagementLeaf.PowerUp;
+            Leaf = SystemManagementLeaf.PowerUp;
         }
 
         public virtual bool Equals(SystemManagementResponseLeafAttributeDefault other)

@@ -16,7 +16,7 @@ namespace Selvorio.Host.Messages.ACM
         {
             // Leaf is not overridden here, so any classifier value is accepted. StaticUnpack
             // replaces this WifiOn with the byte it read.
-            base.Leaf = WifiManagementLeaf.WifiOn;
+            this.Leaf = WifiManagementLeaf.WifiOn;
         }
     
         public virtual bool Equals(WifiManagementIndicationLeafAttributeDefault other)

@@ -12,7 +12,7 @@ namespace Selvorio.Comm.EthernetSwitch
     /// </summary>
     public class EthSwitchConnection
     {
-        public const int SnmpTimeout_ms = 2000;
+        private const int SnmpTimeout_ms = 2000;
         private const string SysDescrOid = "1.3.6.1.2.1.1.1.0";
 
         private SnmpSession session;
@@ -145,7 +145,7 @@ namespace Selvorio.Comm.EthernetSwitch
             this.getIfIndex = getIfIndex;
         }
 
-        public string GetOid(MibLeaf leaf, EthSwitchPortBase port)
+        private string GetOid(MibLeaf leaf, EthSwitchPortBase port)
         {
             return LeafOids[leaf] + getIfIndex(port);
         }

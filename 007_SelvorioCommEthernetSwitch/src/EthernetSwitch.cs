@@ -488,7 +488,7 @@ namespace Selvorio.Comm.EthernetSwitch
             // Set up vlans
             this.ethSwitch.Commands.AddAndAssignVlanToPorts(this.ethPortTrafficGenerator, this.ethPortDevice, vlanId);
 
-            // Force manual send for SendFrames()
+            // SendFrames sends through streams of the generator port.
             this.trafficGeneratorPort.SendMode = TrafficSendMode.STREAM_BASED;
         }
 

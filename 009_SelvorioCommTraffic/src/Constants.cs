@@ -1,4 +1,5 @@
 using System;
+using Selvorio.Utils.Internal.PortMap;
 using Utilities;
 
 namespace Selvorio.Comm.Traffic

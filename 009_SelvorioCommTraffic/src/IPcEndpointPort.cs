@@ -1,3 +1,4 @@
+using Selvorio.Utils.Internal.PortMap;
 using Utilities;
 
 namespace Selvorio.Comm.Traffic

@@ -28,8 +28,7 @@ namespace Selvorio.Sqa.TestLibrary
         {
             base.Setup();
 
-            // Random.Next's upper bound is exclusive, so Count lets every module be drawn. The value
-            // is a list position already, not a deviceIndex for GetModuleIndex.
+            // The upper bound is exclusive, so Count lets every module be drawn.
             module = TestModules[Random.Next(0, TestModules.Count)];
 
             // Kept so the rate can be put back after the test.

@@ -163,7 +163,7 @@ namespace Selvorio.Sqa.TestLibrary
         {
             report.PushNode("Set WiFi " + (bEnable ? "On" : "Off"));
             // Compares the raw enum value with 1 for on and 0 for off; this relies on
-            // WifiStaStatusCode numbering. A JOINED module asked to turn on fails this test and
+            // AcmStaStatusCode numbering. A JOINED module asked to turn on fails this test and
             // gets SetWifiStatus(true) sent again.
             if ((int)host.Wifi.GetStationStatus() == (bEnable ? 1 : 0))
             {

@@ -180,7 +180,7 @@ namespace Selvorio.Sqa.TestLibrary
         }
         private void NetworkTcpDataReceived(object sender, SelvorioModuleNetworkReceiveTcpDataEventArgs e)
         {
-            // GetTcpStream returns null for a SocketType other than TcpClient or TcpAccept, so the
+            // GetTcpStream returns null for a SocketType other than TcpClient or TcpAcceptClient, so the
             // next line depends on the event only carrying TCP types.
             TrafficStreamWifi stream = GetTcpStream(e.SocketType, e.SocketId);
             stream.RxBytes += (ulong)e.Data.Length;  //统计

@@ -10,15 +10,6 @@ namespace Utilities
     [Serializable]
     public class ByteString : List<byte>
     {
-        public ByteString()
-        {
-        }
-
-        public ByteString(IEnumerable<byte> bytes)
-            : base(bytes)
-        {
-        }
-
         /// <summary>
         /// Hex bytes separated by dashes, e.g. "00-1B-FF"; empty when there are no bytes.
         /// </summary>

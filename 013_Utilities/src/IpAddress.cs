@@ -62,9 +62,9 @@ namespace Utilities
         public static IpAddressFactory Factory { get { return factory; } }
 
         /// <summary>
-        /// 0.0.0.0; a new instance on each call.
+        /// 0.0.0.0 (Factory.Unspecified); a new instance on each call.
         /// </summary>
-        public static IpAddress Default { get { return new IpAddress(0); } }
+        public static IpAddress Default { get { return factory.Unspecified; } }
 
         /// <summary>
         /// 255.255.255.255

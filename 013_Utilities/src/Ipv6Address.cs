@@ -52,9 +52,9 @@ namespace Utilities
         public static Ipv6AddressFactory Factory { get { return factory; } }
 
         /// <summary>
-        /// The unspecified address ::, a new instance on each call.
+        /// The unspecified address :: (Factory.Unspecified), a new instance on each call.
         /// </summary>
-        public static Ipv6Address Default { get { return new Ipv6Address(); } }
+        public static Ipv6Address Default { get { return factory.Unspecified; } }
 
         public static Ipv6Address Parse(string s)
         {

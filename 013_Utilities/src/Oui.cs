@@ -10,17 +10,13 @@ namespace Utilities
     [Serializable, FixedByteLength(3)]
     public class Oui : IEndianPackable, ICloneable, IHasByteLength, IEquatable<Oui>
     {
-        private byte[] bytes = new byte[3];
+        private byte[] bytes;
 
         /// <summary>
         /// The maker's OUI. This is a placeholder value from the locally administered range, not a
         /// registered one.
         /// </summary>
         public static Oui Beltara { get { return new Oui(new byte[] { 0x02, 0xBE, 0x17 }); } }
-
-        public Oui()
-        {
-        }
 
         /// <exception cref="ArgumentException">The array is null or not 3 bytes long.</exception>
         public Oui(byte[] bytes)
@@ -35,11 +31,6 @@ namespace Utilities
         public Oui(IEndianBinaryReader reader)
         {
             Unpack(reader);
-        }
-
-        public byte[] ToArray()
-        {
-            return (byte[])bytes.Clone();
         }
 
         public override string ToString()

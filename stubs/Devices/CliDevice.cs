@@ -19,8 +19,7 @@ namespace Stubs.Devices
 {
     public class CliDevice
     {
-        public string Prompt { get; set; } = "/> ";
-        public bool Echo { get; set; } = true;
+        const string Prompt = "/> ";
         public bool Ansi { get; set; }
         public int PageLines { get; set; } = 4;
         public string User { get; set; }
@@ -79,7 +78,7 @@ namespace Stubs.Devices
 
             string PromptText
             {
-                get { return dev.Ansi ? "\x1b[1;32m" + dev.Prompt.TrimEnd() + "\x1b[0m " : dev.Prompt; }
+                get { return dev.Ansi ? "\x1b[1;32m" + Prompt.TrimEnd() + "\x1b[0m " : Prompt; }
             }
 
             /// <summary>Next input byte, or -1 when the link closed.</summary>
@@ -130,7 +129,7 @@ namespace Stubs.Devices
                 while (true)
                 {
                     Write("login: ");
-                    var user = ReadLine(dev.Echo);
+                    var user = ReadLine(true);
                     if (user == null) return false;
                     if (user.Trim().Length == 0) continue;
                     Write("Password: ");
@@ -152,7 +151,7 @@ namespace Stubs.Devices
                 Write(PromptText);
                 while (true)
                 {
-                    var line = ReadLine(dev.Echo);
+                    var line = ReadLine(true);
                     if (line == null) return;
                     var words = line.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                     if (words.Length > 0)

@@ -18,7 +18,7 @@ namespace Stubs.Devices
 {
     public class ComtrolDeviceServer : IDisposable
     {
-        public static readonly int[] BaudRates = { 9600, 19200, 38400, 57600, 115200, 230400, 460800, 921600 };
+        static readonly int[] BaudRates = { 9600, 19200, 38400, 57600, 115200, 230400, 460800, 921600 };
 
         class Port
         {

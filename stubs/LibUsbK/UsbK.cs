@@ -7,18 +7,13 @@ using System.Linq;
 
 namespace Selvorio.Comm.SerialPort
 {
-    [Flags]
     public enum KLST_FLAG
     {
-        NONE = 0,
-        INCLUDE_RAWGUID = 1,
-        INCLUDE_DISCONNECT = 2
+        NONE = 0
     }
 
     public struct KLST_DEV_COMMON_INFO
     {
-        public int Vid;
-        public int Pid;
         public string InstanceID;
     }
 
@@ -74,31 +69,12 @@ namespace Selvorio.Comm.SerialPort
 
     public struct USB_INTERFACE_DESCRIPTOR
     {
-        public byte bLength;
-        public byte bDescriptorType;
-        public byte bInterfaceNumber;
-        public byte bAlternateSetting;
         public byte bNumEndpoints;
-        public byte bInterfaceClass;
-        public byte bInterfaceSubClass;
-        public byte bInterfaceProtocol;
-        public byte iInterface;
-    }
-
-    public enum USBD_PIPE_TYPE
-    {
-        UsbdPipeTypeControl,
-        UsbdPipeTypeIsochronous,
-        UsbdPipeTypeBulk,
-        UsbdPipeTypeInterrupt
     }
 
     public struct WINUSB_PIPE_INFORMATION
     {
-        public USBD_PIPE_TYPE PipeType;
         public byte PipeId;
-        public ushort MaximumPacketSize;
-        public byte Interval;
     }
 
     /// <summary>
@@ -109,8 +85,6 @@ namespace Selvorio.Comm.SerialPort
         internal readonly UsbKEmulator.Device Device;
         readonly IntPtr handle;
         bool freed;
-
-        public IntPtr Handle { get { return handle; } }
 
         public UsbK(KLST_DEVINFO_HANDLE DevInfo)
         {
@@ -128,10 +102,7 @@ namespace Selvorio.Comm.SerialPort
         {
             UsbAltInterfaceDescriptor = default(USB_INTERFACE_DESCRIPTOR);
             if (freed || AltSettingIndex != 0) return false;
-            UsbAltInterfaceDescriptor.bLength = 9;
-            UsbAltInterfaceDescriptor.bDescriptorType = 4;
             UsbAltInterfaceDescriptor.bNumEndpoints = (byte)Device.PipeIds.Length;
-            UsbAltInterfaceDescriptor.bInterfaceClass = 0xFF;
             return true;
         }
 
@@ -142,9 +113,7 @@ namespace Selvorio.Comm.SerialPort
         {
             PipeInformation = default(WINUSB_PIPE_INFORMATION);
             if (freed || AltSettingNumber != 0 || PipeIndex >= Device.PipeIds.Length) return false;
-            PipeInformation.PipeType = USBD_PIPE_TYPE.UsbdPipeTypeBulk;
             PipeInformation.PipeId = Device.PipeIds[PipeIndex];
-            PipeInformation.MaximumPacketSize = 64;
             return true;
         }
 

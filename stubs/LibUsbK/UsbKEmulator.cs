@@ -71,7 +71,7 @@ namespace Selvorio.Comm.SerialPort
                 Handle = NewHandle(),
                 Address = address,
                 Description = DongleDescription,
-                Common = new KLST_DEV_COMMON_INFO { Vid = 0x1FC9, Pid = 0x0100, InstanceID = "USB\\VID_1FC9&PID_0100\\" + address }
+                Common = new KLST_DEV_COMMON_INFO { InstanceID = "USB\\VID_1FC9&PID_0100\\" + address }
             };
             if (controlFirmware != null)
             {
@@ -91,15 +91,6 @@ namespace Selvorio.Comm.SerialPort
                     d.Remove();
                     devices.Remove(d);
                 }
-            }
-        }
-
-        public static void UnplugAll()
-        {
-            lock (devices)
-            {
-                foreach (var d in devices) d.Remove();
-                devices.Clear();
             }
         }
 

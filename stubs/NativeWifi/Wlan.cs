@@ -12,32 +12,21 @@ namespace NativeWifi
         public enum WlanGetAvailableNetworkFlags
         {
             None = 0,
-            IncludeAllAdhocProfiles = 1,
-            IncludeAllManualHiddenProfiles = 2,
         }
 
         [Flags]
         public enum WlanProfileFlags
         {
             AllUser = 0,
-            GroupPolicy = 1,
-            User = 2,
         }
 
         public enum WlanConnectionMode
         {
             Profile = 0,
-            TemporaryProfile,
-            DiscoverySecure,
-            DiscoveryUnsecure,
-            Auto,
-            Invalid,
         }
 
         public enum Dot11BssType
         {
-            Infrastructure = 1,
-            Independent = 2,
             Any = 3,
         }
 
@@ -81,7 +70,6 @@ namespace NativeWifi
         public struct WlanAvailableNetwork
         {
             public Dot11Ssid dot11Ssid;
-            public Dot11BssType dot11BssType;
             /// <summary>
             /// 0-100, from the strongest access point with this SSID.
             /// </summary>
@@ -94,7 +82,6 @@ namespace NativeWifi
         {
             public Dot11Ssid dot11Ssid;
             public byte[] dot11Bssid;
-            public Dot11BssType dot11BssType;
             public int rssi;
             public uint linkQuality;
         }

@@ -1,6 +1,6 @@
 // Stand-in for the WlanClient type of the ManagedWifi "NativeWifi" wrapper over the Windows WLAN
 // API (wlanapi.dll). It has one wireless interface; what it sees is computed from the access points
-// a test puts in WlanClient.AccessPoints, and it remembers profiles and the connection it makes.
+// a test puts in WlanClient.AccessPoints, and it remembers the profiles it is given.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -30,11 +30,6 @@ namespace NativeWifi
             private readonly Dictionary<string, string> profiles = new Dictionary<string, string>();
 
             /// <summary>
-            /// SSID of the network the last Connect joined, or null.
-            /// </summary>
-            public string ConnectedSsid { get; private set; }
-
-            /// <summary>
             /// One entry per SSID heard, with the quality of its strongest access point.
             /// </summary>
             public Wlan.WlanAvailableNetwork[] GetAvailableNetworkList(Wlan.WlanGetAvailableNetworkFlags flags)
@@ -46,7 +41,6 @@ namespace NativeWifi
                         .Select(ap => new Wlan.WlanAvailableNetwork
                         {
                             dot11Ssid = Wlan.Dot11Ssid.From(ap.Ssid),
-                            dot11BssType = Wlan.Dot11BssType.Infrastructure,
                             wlanSignalQuality = ap.Quality,
                             dot11DefaultAuthAlgorithm = ap.Auth,
                             dot11DefaultCipherAlgorithm = ap.Cipher,
@@ -65,7 +59,6 @@ namespace NativeWifi
                     {
                         dot11Ssid = Wlan.Dot11Ssid.From(ap.Ssid),
                         dot11Bssid = (byte[])ap.Bssid.Clone(),
-                        dot11BssType = Wlan.Dot11BssType.Infrastructure,
                         rssi = ap.Rssi,
                         linkQuality = ap.Quality,
                     }).ToArray();
@@ -109,7 +102,6 @@ namespace NativeWifi
                         throw new InvalidOperationException("Network " + ssid + " is not in range");
                     }
                 }
-                ConnectedSsid = ssid;
             }
         }
     }

@@ -37,8 +37,6 @@ namespace Stubs.SelvorioModule
         public uint BaudRate { get; private set; }
         /// <summary>The PC end of the module's ACM UART; wrap it in a BuiltInSerialPort.</summary>
         public ModuleUart Uart { get; private set; }
-        /// <summary>ACM requests the module has parsed so far.</summary>
-        public int RequestsHandled { get; private set; }
 
         // Wi-Fi state
         AcmStaStatusCode staStatus = AcmStaStatusCode.WifiOff;
@@ -137,7 +135,6 @@ namespace Stubs.SelvorioModule
                 if (confirm) Confirm(id, new ConfirmationLeafAttributeInvalidMessage());
                 return;
             }
-            RequestsHandled++;
 
             var after = new List<Action>();
             BranchResponse response = Handle(request.Value, after);

@@ -176,7 +176,6 @@ namespace SnmpSwitch
             {
                 long status = Convert.ToInt64(value);
                 if (status == 4 && !vlans.ContainsKey(index) && index >= 1 && index <= 4094) vlans[index] = new VlanRow();  // createAndGo
-                else if (status == 6 && index != 1 && vlans.Remove(index)) return Wire.Format(6);                          // destroy
                 else throw new InvalidOperationException("inconsistentValue " + oid);
             }
             else if (Index(oid, VlanEgress, out index)) Vlan(index).Egress = FromPortList((byte[])value);

@@ -1,6 +1,6 @@
 // Stand-in for the PC TCP/UDP tester (Selvorio.Sqa.TcpUdpTester) that sits on an AP's LAN port: a
 // real TCP listener and UDP socket on 127.0.0.1. It tells when a TCP client connects, counts what
-// it receives, and (with Echo on) sends every TCP segment and UDP datagram back to its sender.
+// it receives, and sends every TCP segment and UDP datagram back to its sender.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -50,7 +50,6 @@ namespace Selvorio.Sqa.TcpUdpTester
         public IpAddress Ip { get { return new IpAddress("127.0.0.1"); } }
         public ushort TcpPort { get; private set; }
         public ushort UdpPort { get; private set; }
-        public bool Echo { get; set; }
 
         public ulong TcpBytesReceived { get { return (ulong)Interlocked.Read(ref tcpBytes); } }
         public ulong UdpBytesReceived { get { return (ulong)Interlocked.Read(ref udpBytes); } }
@@ -63,7 +62,6 @@ namespace Selvorio.Sqa.TcpUdpTester
         /// <summary>Listens on 127.0.0.1: TCP on tcpPort and UDP on udpPort (0 picks free ports).</summary>
         public SocketHost(ushort tcpPort = 0, ushort udpPort = 0)
         {
-            Echo = true;
             listener = new TcpListener(IPAddress.Loopback, tcpPort);
             listener.Start();
             TcpPort = (ushort)((IPEndPoint)listener.LocalEndpoint).Port;
@@ -108,10 +106,7 @@ namespace Selvorio.Sqa.TcpUdpTester
                 while ((n = stream.Read(buffer, 0, buffer.Length)) > 0)
                 {
                     Interlocked.Add(ref tcpBytes, n);
-                    if (Echo)
-                    {
-                        stream.Write(buffer, 0, n);
-                    }
+                    stream.Write(buffer, 0, n);
                 }
             }
             catch (Exception) { }
@@ -128,10 +123,7 @@ namespace Selvorio.Sqa.TcpUdpTester
                     var from = new IPEndPoint(IPAddress.Any, 0);
                     byte[] data = udp.Receive(ref from);
                     Interlocked.Add(ref udpBytes, data.Length);
-                    if (Echo)
-                    {
-                        udp.Send(data, data.Length, from);
-                    }
+                    udp.Send(data, data.Length, from);
                 }
             }
             catch (Exception) { }

@@ -19,31 +19,22 @@ namespace Selvorio.Sqa.TestEngine.TestResourceCollector
     public partial class ResourceNetworkDump
     {
         /// <summary>
-        /// A module whose ACM UART is cabled to acmUart (none when null), with ACU UARTs cabled to
-        /// acuUarts and its supply on a power relay output when power is given.
+        /// A module whose ACM UART is cabled to acmUart (none when null), with its supply on a power
+        /// relay output when power is given.
         /// </summary>
-        public TrDeviceModule AddModule(string name, AlxDevice device, SerialPortBase acmUart, SelvorioPowerPort power = null, params SerialPortBase[] acuUarts)
+        public TrDeviceModule AddModule(string name, AlxDevice device, SerialPortBase acmUart, SelvorioPowerPort power = null)
         {
             var module = Add(new TrDeviceModule { Name = name, Device = device });
-            AddUart(module, name + ".ACM", AlxPortType.Acm, acmUart);
-            for (int i = 0; i < acuUarts.Length; i++)
+            var uart = Add(new TrPortSerial { Name = name + ".ACM", PortMapPort = new AlxUartPort { PortUsage = AlxPortType.Acm } }, module);
+            if (acmUart != null)
             {
-                AddUart(module, name + ".ACU" + i, AlxPortType.Acu, acuUarts[i]);
+                Link(uart, Add(new TrPortHostedSerial { Name = "PC." + uart.Name, Serial = acmUart }));
             }
             if (power != null)
             {
                 Link(module, Add(new TrPortSelvorioPowerRelay { Name = power.Name, Port = power }));
             }
             return module;
-        }
-
-        void AddUart(TrDeviceModule module, string name, AlxPortType usage, SerialPortBase pcPort)
-        {
-            var uart = Add(new TrPortSerial { Name = name, PortMapPort = new AlxUartPort { PortUsage = usage } }, module);
-            if (pcPort != null)
-            {
-                Link(uart, Add(new TrPortHostedSerial { Name = "PC." + name, Serial = pcPort }));
-            }
         }
 
         /// <summary>

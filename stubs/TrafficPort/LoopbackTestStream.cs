@@ -50,8 +50,6 @@ namespace Selvorio.Comm.Traffic.Stubs
         /// </summary>
         public ITrafficPort[] DestPorts { get; set; }
 
-        public bool IsRunning { get { return timer != null; } }
-
         internal bool IsBursting { get { return bursting > 0; } }
 
         public FrameMods StreamMods { get; set; }
@@ -239,7 +237,7 @@ namespace Selvorio.Comm.Traffic.Stubs
         {
             byte[] bytes = (byte[])packet.ToBytes().Clone();
             var receivedAt = port.Transmit(bytes);
-            bool counted = receivedAt != null && (DestPorts.Length == 0 || DestPorts.Contains(receivedAt));
+            bool counted = DestPorts.Length == 0 || DestPorts.Contains(receivedAt);
             lock (sync)
             {
                 txFrames++;

@@ -16,8 +16,6 @@ namespace Selvorio.Comm.Traffic.Stubs
 
         public string Name { get; private set; }
 
-        public IEnumerable<LoopbackTrafficPort> Ports { get { lock (ports) return ports.ToArray(); } }
-
         public LoopbackTrafficGenerator(string name = "loopback")
         {
             Name = name;

@@ -46,12 +46,7 @@ namespace Selvorio.Comm.Traffic.Stubs
         /// <summary>
         /// The port at the other end of the cable; this port itself when looped back.
         /// </summary>
-        public LoopbackTrafficPort Peer { get; set; }
-
-        /// <summary>
-        /// Link state of this port. Frames sent to a port whose link is down are lost.
-        /// </summary>
-        public bool LinkUp { get; set; }
+        public LoopbackTrafficPort Peer { get; internal set; }
 
         /// <summary>
         /// Raised for every frame that leaves this port, with its bytes.
@@ -67,7 +62,6 @@ namespace Selvorio.Comm.Traffic.Stubs
             Generator = generator;
             Address = address;
             Peer = this;
-            LinkUp = true;
             this.capabilities = capabilities;
             speedMbps = HighestSpeed(capabilities);
             lastUpdateTicks = clock.ElapsedTicks;
@@ -77,7 +71,7 @@ namespace Selvorio.Comm.Traffic.Stubs
 
         /// <summary>
         /// Sends one frame out of this port to the peer and counts it on both ends. Returns the
-        /// port that received it, or null when it was lost on a link that is down.
+        /// port that received it.
         /// </summary>
         internal LoopbackTrafficPort Transmit(byte[] bytes)
         {
@@ -90,15 +84,14 @@ namespace Selvorio.Comm.Traffic.Stubs
             if (handler != null)
                 handler(this, bytes);
             var peer = Peer;
-            return peer != null && LinkUp && peer.Receive(bytes) ? peer : null;
+            peer.Receive(bytes);
+            return peer;
         }
 
-        private bool Receive(byte[] bytes)
+        private void Receive(byte[] bytes)
         {
             lock (sync)
             {
-                if (!LinkUp)
-                    return false;
                 rxFrames++;
                 rxBytes += (ulong)bytes.Length;
                 // Without the 4 FCS bytes the legal sizes are 60 to 1518 (with one tag).
@@ -120,7 +113,6 @@ namespace Selvorio.Comm.Traffic.Stubs
                     lastCaptureNs = ns;
                     captured.Add(frame);
                 }
-                return true;
             }
         }
 
@@ -359,8 +351,8 @@ namespace Selvorio.Comm.Traffic.Stubs
 
         public bool IsLinked()
         {
-            var peer = Peer;
-            bool linked = LinkUp && peer != null && peer.LinkUp;
+            // A port always has a cable: to its peer, or looped back to itself.
+            bool linked = Peer != null;
             TrafficPortEventSink.LogIsLinked(this, linked);
             return linked;
         }

@@ -59,8 +59,6 @@ namespace Selvorio.Comm.Module
         /// </summary>
         public bool NeedConfirmation { get; set; }
 
-        public SerialPortBase Port { get { return port; } }
-
         public bool IsConnected { get { return port.IsOpen; } }
         #endregion
 
@@ -105,8 +103,7 @@ namespace Selvorio.Comm.Module
             {
                 IsNeedConfirm = p.NeedConfirm,
                 Confirmation = p.Confirmation,
-                Response = p.Response,
-                ResponseBytes = p.ResponseBytes
+                Response = p.Response
             };
         }
 

@@ -12,9 +12,5 @@ namespace Selvorio.Comm.Module
         public bool IsNeedConfirm { get; internal set; }
         public SelvorioControllerMessageConfirmation Confirmation { get; internal set; }
         public SelvorioControllerMessageResponse Response { get; internal set; }
-        /// <summary>
-        /// The raw bytes of the response, as received.
-        /// </summary>
-        public byte[] ResponseBytes { get; internal set; }
     }
 }
