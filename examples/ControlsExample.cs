@@ -22,7 +22,6 @@ static class ControlsExample
 
         var split = new CollapsableRightSplitContainer { Dock = DockStyle.Fill, SplitterDistance = 300 };
         split.Panel2.Controls.Add(log);
-        split.CollapsedChanged += (s, e) => say("log panel " + (split.IsCollapsed ? "folded" : "shown"));
 
         var ip = new CompactIpV4Control { Location = new Point(12, 30), Width = 120 };
         ip.ValueChanged += (s, e) => say("address " + ip.Value);
@@ -48,9 +47,10 @@ static class ControlsExample
             }
             if (!splash.IsDisposed) { say("progress " + splash.CurrentValue + " / 5"); splash.Close(); }
         });
+        CompactIpV4Control editor = null;
         file.DropDownItems.Add("&Edit address...", null, (s, e) =>
         {
-            var editor = new CompactIpV4Control { Value = ip.Value, Width = 120 };
+            editor = new CompactIpV4Control { Value = ip.Value, Width = 120 };
             var dlg = new OKCancelDialog("Edit Value", editor) { ValidateInput = () => editor.Value.ToString() == "0.0.0.0" ? "0.0.0.0 is not a host" : null };
             if (dlg.ShowDialog(form) == DialogResult.OK) ip.Value = editor.Value;
         });
@@ -72,7 +72,7 @@ static class ControlsExample
                 Answer<DropDownInputDialog>(d => { ((ComboBox)d.Controls.Find("_dropDownMain", true)[0]).SelectedIndex = 2; d.DialogResult = DialogResult.OK; });
                 file.DropDownItems[0].PerformClick();
                 file.DropDownItems[1].PerformClick();
-                Answer<OKCancelDialog>(d => { ((CompactIpV4Control)d.Editor).Value = IpAddress.Parse("127.0.0.2"); ((Button)d.Controls.Find("btnOk", true)[0]).PerformClick(); });
+                Answer<OKCancelDialog>(d => { editor.Value = IpAddress.Parse("127.0.0.2"); ((Button)d.Controls.Find("btnOk", true)[0]).PerformClick(); });
                 file.DropDownItems[2].PerformClick();
                 box.Collapse();
                 split.IsCollapsed = true;

@@ -1,4 +1,3 @@
-using System;
 using System.Windows.Forms;
 
 namespace Selvorio.Controls.Common
@@ -19,8 +18,6 @@ namespace Selvorio.Controls.Common
         /// The side the collapsing panel folds toward.
         /// </summary>
         protected abstract DockStyle Orientation { get; }
-
-        public event EventHandler CollapsedChanged;
 
         protected CollapsableSplitContainer()
         {
@@ -59,14 +56,7 @@ namespace Selvorio.Controls.Common
                 else
                     Panel2Collapsed = value;
                 UpdateButton();
-                OnCollapsedChanged(EventArgs.Empty);
             }
-        }
-
-        protected virtual void OnCollapsedChanged(EventArgs e)
-        {
-            if (CollapsedChanged != null)
-                CollapsedChanged(this, e);
         }
 
         /// <summary>

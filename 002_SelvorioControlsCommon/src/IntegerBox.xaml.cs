@@ -69,8 +69,8 @@ namespace Selvorio.Controls.Common
 
 		protected override string DecimalToString(decimal value)
 		{
-			// Hex output formats the magnitude, e.g. 255 shows as "0xFF" and -255 as "-0xFF".
-			return DisplayMode == IntegerBoxDisplayMode.Hex ? string.Format("{0}0x{1}", value < 0 ? "-" : "", ((ulong)Math.Abs(value)).ToString("X")) : base.DecimalToString(value);
+			// Hex output casts Value to ulong, e.g. 255 shows as "0xFF".
+			return DisplayMode == IntegerBoxDisplayMode.Hex ? string.Format("0x{0}", ((ulong)Value).ToString("X")) : base.DecimalToString(value);
 		}
 
 		/// <summary>

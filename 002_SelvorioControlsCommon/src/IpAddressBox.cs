@@ -109,14 +109,15 @@ namespace Selvorio.Controls.Common
 		}
 
 		/// <summary>
-		/// Shares IpAddressBox's Value property; the XAML binds the inner box's Value to this one.
+		/// Shares IpAddressBox's Value property, and the accessors read and write it on the inner
+		/// box.
 		/// </summary>
 		public static readonly DependencyProperty ValueProperty = IpAddressBox.ValueProperty.AddOwner(typeof(IpAddressEditor));
 
 		public IpAddress Value
 		{
-			get { return (IpAddress)GetValue(ValueProperty); }
-			set { SetValue(ValueProperty, value); }
+			get { return (IpAddress)ipv4Box.GetValue(ValueProperty); }
+			set { ipv4Box.SetValue(ValueProperty, value); }
 		}
 
 		public event EventHandler ValueChanged;

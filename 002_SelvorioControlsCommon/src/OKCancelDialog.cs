@@ -20,11 +20,8 @@ namespace Selvorio.Controls.Common
         /// </summary>
         public Func<string> ValidateInput { get; set; }
 
-        public Control Editor { get; private set; }
-
         public OKCancelDialog(string title, Control editor)
         {
-            Editor = editor;
             Text = title;
             FormBorderStyle = FormBorderStyle.SizableToolWindow;
             StartPosition = FormStartPosition.CenterParent;
@@ -58,11 +55,6 @@ namespace Selvorio.Controls.Common
             AcceptButton = btnOk;
             CancelButton = btnCancel;
         }
-
-        /// <summary>
-        /// The message ValidateInput gave for the last refused OK, or empty.
-        /// </summary>
-        public string ErrorText { get { return lblError.Text; } }
 
         private void OkClicked(object sender, EventArgs e)
         {

@@ -51,8 +51,8 @@ namespace Selvorio.Controls.Common
 
         protected override void MoveItem(int oldIndex, int newIndex)
         {
-            // Same move as the collection's: take the item out and insert it at newIndex, so
-            // the items between the two indexes shift by one instead of being swapped.
+            // Takes the item out and inserts it at newIndex, as the collection does, so the
+            // items between the two indexes shift by one.
             object item = SourceList[oldIndex];
             SourceList.RemoveAt(oldIndex);
             SourceList.Insert(newIndex, item);

@@ -32,11 +32,11 @@ namespace Selvorio.Controls.Common
     public partial class Ipv6AddressEditor : UserControl
     {
         /// <summary>
-        /// The property is shared with Ipv6AddressBox; the XAML binds the inner ipv6Box's value to
-        /// this control's.
+        /// The property is shared with Ipv6AddressBox, and this accessor reads and writes the value
+        /// on the inner ipv6Box rather than on this control.
         /// </summary>
         public static readonly DependencyProperty ValueProperty = Ipv6AddressBox.ValueProperty.AddOwner(typeof(Ipv6AddressEditor));
-        public Ipv6Address Value { get { return (Ipv6Address)GetValue(ValueProperty); } set { SetValue(ValueProperty, value); } }
+        public Ipv6Address Value { get { return (Ipv6Address)ipv6Box.GetValue(ValueProperty); } set { ipv6Box.SetValue(ValueProperty, value); } }
         public event EventHandler ValueChanged;
 
         private ValueGetter<IEnumerable<SelectionTreeNode<Ipv6Address>>> selectionGenerator = null;

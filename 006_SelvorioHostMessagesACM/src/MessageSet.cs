@@ -566,16 +566,17 @@ namespace Selvorio.Host.Messages.ACM
         }
 
         /// <summary>
-        /// One message per request leaf that GetCustomTypes declares (Default leaves aside). Its ID
-        /// is the branch byte followed by the leaf byte, e.g. Wi-Fi (2) WifiJoin (2) is 0x0202, and
-        /// its response type is the response leaf of the same name, or null if there is none.
+        /// One message per request or indication leaf that GetCustomTypes declares (Default leaves
+        /// aside). Its ID is the branch byte followed by the leaf byte, e.g. Wi-Fi (2) WifiJoin (2) is
+        /// 0x0202. A request's response type is the response leaf of the same name, or null if there
+        /// is none; an indication has none.
         /// </summary>
         public IEnumerable<IMessageDescriptor> GetMessages()
         {
             var types = GetCustomTypes().ToDictionary(d => d.Type.Name);
             return types.Values
-                .Where(d => d.Type.Name.Contains("RequestLeafAttribute") && !d.Type.IsAbstract && !d.Type.Name.EndsWith("Default"))
-                .Select(d => (IMessageDescriptor)new AcmMessageDescriptor(d, types.TryGetValue(d.Type.Name.Replace("RequestLeafAttribute", "ResponseLeafAttribute"), out var response) ? response.Type : null))
+                .Where(d => (d.Type.Name.Contains("RequestLeafAttribute") || d.Type.Name.Contains("IndicationLeafAttribute")) && !d.Type.IsAbstract && !d.Type.Name.EndsWith("Default"))
+                .Select(d => (IMessageDescriptor)new AcmMessageDescriptor(d, d.Type.Name.Contains("RequestLeafAttribute") && types.TryGetValue(d.Type.Name.Replace("RequestLeafAttribute", "ResponseLeafAttribute"), out var response) ? response.Type : null))
                 .ToArray();
         }
 
@@ -589,7 +590,7 @@ namespace Selvorio.Host.Messages.ACM
             private static ushort GetMessageId(System.Type requestType)
             {
                 // The area prefix of the leaf name (e.g. WifiManagement) is the AcmBranch name.
-                var area = requestType.Name.Substring(0, requestType.Name.IndexOf("RequestLeafAttribute"));
+                var area = System.Text.RegularExpressions.Regex.Replace(requestType.Name, "(Request|Indication)LeafAttribute.*", "");
                 var branch = (byte)(AcmBranch)System.Enum.Parse(typeof(AcmBranch), area);
                 var leaf = System.Convert.ToByte(requestType.GetProperty("Leaf").GetValue(System.Activator.CreateInstance(requestType)));
                 return (ushort)((branch << 8) | leaf);

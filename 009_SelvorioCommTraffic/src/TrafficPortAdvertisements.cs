@@ -14,9 +14,6 @@ namespace Selvorio.Comm.Traffic
         Mb10HalfDuplex = 1 << 1,
         Mb100FullDuplex = 1 << 2,
         Mb100HalfDuplex = 1 << 3,
-        /// <summary>
-        /// Its own bit, the next free one, so Mb1000HalfDuplex keeps its value.
-        /// </summary>
         Mb1000FullDuplex = 1 << 5,
         Mb1000HalfDuplex = 1 << 4,
     }

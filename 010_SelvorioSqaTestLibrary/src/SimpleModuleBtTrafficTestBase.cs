@@ -28,7 +28,7 @@ namespace Selvorio.Sqa.TestLibrary
         {
             base.Setup();
 
-            // The upper bound is exclusive, so Count lets every module be drawn.
+            // Any one of the test modules, drawn at random.
             module = TestModules[Random.Next(0, TestModules.Count)];
 
             // Kept so the rate can be put back after the test.

@@ -27,7 +27,7 @@ namespace Selvorio.Sqa.TestLibrary
         {
             base.Setup();
 
-            // The upper bound is exclusive, so Count lets every module be drawn.
+            // Any one of the test modules, drawn at random.
             module = TestModules[Random.Next(0, TestModules.Count)];
 
             // The original rate is saved first so Finally can restore it on both the module and

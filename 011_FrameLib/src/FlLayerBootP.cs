@@ -233,7 +233,7 @@ namespace FrameLib
             ServerName = b.ReadBytes(64);
             FileName = b.ReadBytes(128);
             Options.Clear();
-            while (b.BaseStream.Position + 4 < b.BaseStream.Length)
+            while (b.BaseStream.Position < b.BaseStream.Length)
             {
                 FlBootpOptionType type = (FlBootpOptionType)b.ReadByte();
                 b.BaseStream.Position -= 1;

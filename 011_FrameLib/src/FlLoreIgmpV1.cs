@@ -21,11 +21,11 @@ namespace FrameLib
       return IsIgmpV1(f) && f.Ipv4.IgmpV1.IgmpV1.Vat.Type == IgmpV1Type.Query;
     }
     /// <summary>
-    /// Reads the group from the IgmpV2 layer, not the IgmpV1 layer checked by IsQuery.
+    /// True for an IGMPv1 query whose group is unspecified (0.0.0.0).
     /// </summary>
     public Boolean IsGeneralQuery(FlFrame f)
     {
-      return IsQuery(f) && f.Ipv4.IgmpV2.IgmpV2.Group == IpAddress.Factory.Unspecified;
+      return IsQuery(f) && f.Ipv4.IgmpV1.IgmpV1.Group == IpAddress.Factory.Unspecified;
     }
     public Boolean IsReport(FlFrame f)
     {

@@ -251,7 +251,7 @@ namespace Utilities
                     Wlan.WlanBssEntry axWifiNetworkList = (Wlan.WlanBssEntry)entry;
                     WIFIBSSID bss = new WIFIBSSID();
                     bss.ssid = System.Text.Encoding.UTF8.GetString(axWifiNetworkList.dot11Ssid.SSID, 0, (int)axWifiNetworkList.dot11Ssid.SSIDLength);
-                    bss.bssid = System.Text.Encoding.UTF8.GetString(axWifiNetworkList.dot11Bssid.ToArray());
+                    bss.bssid = new MacAddress(axWifiNetworkList.dot11Bssid).ToString();
 
                     bss.rssi = axWifiNetworkList.rssi;
                     bss.linkQuality = axWifiNetworkList.linkQuality;

@@ -6,7 +6,7 @@ using Xunit;
 namespace FrameLib.Tests
 {
     /// <summary>
-    /// Bytes written by hand, parsed into FlFrame layers.
+    /// Bytes written by hand or built by the factories, parsed into FlFrame layers.
     /// </summary>
     public class ParseTests
     {
@@ -119,6 +119,33 @@ namespace FrameLib.Tests
             Assert.True(lore.MldV2.HasSrc(mld, new FlUtilSourceIpv6(A, new Ipv6Address("fe80::1"))));
         }
 
+        [Fact]
+        public void DhcpV4FromFactory_EveryOptionIsRead()
+        {
+            var factory = new FlFactory();
+            var discover = new FlFrame(factory.DhcpV4.Discovery(A, 0x12345678).ToBytes());
+            var option = (FlBootpDhcpOption)discover.Ipv4.Udp.BootP.BootP.Options[1];
+            Assert.Equal(FlDhcpMessageType.Discover, option.MessageType);
+            Assert.Equal(FlBootpOptionType.End, discover.Ipv4.Udp.BootP.BootP.Options.Last().Type);
+            Assert.Empty(discover.Trailer);
+
+            var built = factory.DhcpV4.RenewRequest(A, B, new IpAddress("10.0.0.2"), new IpAddress("10.0.0.1"), 7);
+            var request = new FlFrame(built.ToBytes());
+            Assert.Equal(built.Ipv4.Udp.BootP.BootP.Options.Select(o => o.Type), request.Ipv4.Udp.BootP.BootP.Options.Select(o => o.Type));
+            Assert.Empty(request.Trailer);
+        }
+
+        [Fact]
+        public void IgmpV1Query_GeneralOnlyForGroupZero()
+        {
+            var lore = new FlLore();
+            var server = new FlUtilSourceIpv4(A, new IpAddress("10.0.0.1"));
+            var factory = new FlFactory();
+            Assert.True(lore.IgmpV1.IsGeneralQuery(new FlFrame(factory.IgmpV1.Query(server).ToBytes())));
+            Assert.False(lore.IgmpV1.IsGeneralQuery(new FlFrame(factory.IgmpV1.GsQuery(server, new IpAddress("239.1.2.3")).ToBytes())));
+        }
+
         static readonly MacAddress A = new MacAddress("00:11:22:33:44:55");
+        static readonly MacAddress B = new MacAddress("66:77:88:99:aa:bb");
     }
 }

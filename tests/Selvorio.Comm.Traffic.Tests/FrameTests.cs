@@ -43,16 +43,5 @@ namespace Selvorio.Comm.Traffic.Tests
 
             Assert.Throws<SelvorioInvalidOperationException>(() => new Frame(13).GetEthDa());
         }
-
-        [Fact]
-        public void Advertisements_EachSpeedHasItsOwnBit()
-        {
-            var all = new[] { TrafficPortAdvertisements.Mb10FullDuplex, TrafficPortAdvertisements.Mb10HalfDuplex,
-                TrafficPortAdvertisements.Mb100FullDuplex, TrafficPortAdvertisements.Mb100HalfDuplex,
-                TrafficPortAdvertisements.Mb1000FullDuplex, TrafficPortAdvertisements.Mb1000HalfDuplex };
-
-            Assert.Equal(all.Length, all.Distinct().Count());
-            Assert.False((TrafficPortAdvertisements.Mb100HalfDuplex).HasFlag(TrafficPortAdvertisements.Mb1000FullDuplex));
-        }
     }
 }

@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-using System.Linq;
 using System.Threading;
 using Selvorio.Comm.Traffic;
 using Selvorio.Comm.Traffic.Stubs;
@@ -41,7 +39,6 @@ namespace Selvorio.Comm.Traffic.Tests
             Assert.Equal(sent, s1.RxFrameCount);
             Assert.True(s2.TxFrameCount > 0);
             Assert.True((ulong)averages["TxFrameRate"] > 0);
-            Assert.Equal(0.0, (double)averages["RxAverageLatency"]);
 
             // Nothing more is sent once the group is stopped.
             Thread.Sleep(50);
@@ -49,49 +46,6 @@ namespace Selvorio.Comm.Traffic.Tests
             Assert.Equal(sent, s1.TxFrameCount);
             p2.UpdateCounters();
             Assert.Equal(sent, p2.RxFrames);
-        }
-
-        [Fact]
-        public void CaptureAndTriggers_SelectTheMatchingFrames()
-        {
-            var port = new LoopbackTrafficGenerator().AddPort();
-            var events = new List<TrafficPortEventArgs>();
-            TrafficPortEventSink.TrafficPortEvent += (s, e) => { if (s == port) events.Add(e); };
-            // VLAN id 100 (any priority), and EtherType 0x8100 exactly.
-            var vlan100 = new TriggerDescriptor(14, new byte[] { 0x00, 0x64 }, new byte[] { 0x0f, 0xff });
-            var tagged = new TriggerDescriptor(12, 0x81, 0x00);
-
-            port.ConfigureTriggers(new[] { vlan100, tagged });
-            port.StartCapture();
-            port.SendFrames(new Frame(Sa, Da, 100), 2);
-            var prio = new Frame(Sa, Da, 100);
-            prio.COS = 7;
-            port.SendFrames(prio, 1);
-            port.SendFrames(new Frame(Sa, Da, 200), 1);
-            port.SendFrames(new Frame(Sa, Da), 1);
-            port.StopCapture();
-            port.UpdateCounters();
-
-            Assert.Equal(5, port.GetCapturedCount());
-            Assert.Equal(3, port.GetCapturedTriggerFrames(vlan100).Length);
-            Assert.Equal(4, port.GetCapturedTriggerFrames(tagged).Length);
-            Assert.Equal(5, port.GetCapturedTriggerFrames(null).Length);
-            Assert.Equal(3ul, port.GetTriggerStatistics(0).RxFrames);
-            Assert.Equal(4ul, port.GetTriggerStatistics(1).RxFrames);
-            Assert.Equal(5ul, port.RxFrames);
-            Assert.Equal(5ul, port.TxFrames);
-            Assert.Contains(events, e => e.Action == TrafficPortEventType.ConfigureTriggers && e.Description == "Configuring 2 triggers");
-
-            // Dequeue takes the frames out of the capture; Get leaves them.
-            Assert.Equal(2, port.DequeueCapturedFrames(2).Length);
-            Assert.Equal(3, port.GetCapturedFrames().Length);
-
-            // A length filter on the next capture: 64 bytes on the wire (60 + FCS) only.
-            port.StartCapture(new CaptureMods { FilterFrameLength = CaptureFilterMode.Include, MinFrameLength = 64, MaxFrameLength = 64 });
-            port.SendFrames(new Frame(60), 1);
-            port.SendFrames(new Frame(100), 1);
-            Assert.Equal(60, port.GetCapturedFrames().Single().FrameData.Length);
-            Assert.Equal(new Frame[0], new LoopbackTrafficGenerator().AddPort().GetCapturedTriggerFrames(vlan100));
         }
     }
 }

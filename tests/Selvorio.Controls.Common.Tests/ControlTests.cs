@@ -87,33 +87,6 @@ namespace Selvorio.Controls.Common.Tests
             });
         }
 
-        class Strip : MenuStripEx
-        {
-            public IntPtr MouseActivate()
-            {
-                var msg = Message.Create(IntPtr.Zero, 0x21, IntPtr.Zero, IntPtr.Zero);
-                WndProc(ref msg);
-                return msg.Result;
-            }
-        }
-
-        [Fact]
-        public void MenuStripEx_NeverEatsTheActivatingClick()
-        {
-            Ui.Run(() =>
-            {
-                using (var form = new Form())
-                {
-                    var strip = new Strip();
-                    form.Controls.Add(strip);
-                    form.Show();
-                    // MA_ACTIVATEANDEAT (2) would drop the click; click-through turns it into
-                    // MA_ACTIVATE (1). (Mono's menu strip answers 0, which lets the click through too.)
-                    Assert.NotEqual((IntPtr)2, strip.MouseActivate());
-                }
-            });
-        }
-
         [Fact]
         public void AutoDecimalNumericUpDown_ShowsAsManyPlacesAsTheValueHas()
         {

@@ -77,7 +77,7 @@ namespace Selvorio.Controls.Common.Tests
                 {
                     editor.Text = "70000";
                     Ui.Find<Button>(d, "btnOk").PerformClick();
-                    refused = d.ErrorText;
+                    refused = Ui.Find<Label>(d, "lblError").Text;
                     openAfterRefusal = d.DialogResult == DialogResult.None && d.Visible;
                     editor.Text = "8080";
                     Ui.Find<Button>(d, "btnOk").PerformClick();

@@ -151,6 +151,12 @@ namespace Selvorio.Host.Messages.ACM.Tests
             Assert.True(dispatcher.DispatchMessage(new Header(0x010C), message));
             Assert.False(dispatcher.DispatchMessage(new Header(0xFFFF), message));
             Assert.Same(message, Assert.Single(received));
+
+            // BT receive indication: Bluetooth (4) BtReceiveIndicate (0x15), address, data length 2, data.
+            var indication = Assert.IsType<SelvorioControllerMessageIndication>(Parse(0x20, 0x00, 0x10, 0x00, 0x0F, 0x04, 0x15, 0x01, 0x02, 0x03, 0x04, 0x05, 0x06, 0x00, 0x02, 0xAB, 0xCD, 0x00));
+            Assert.IsType<BluetoothManagementIndicationLeafAttributeBtReceiveIndicate>(Assert.IsType<BranchIndicationBluetoothManagement>(indication.Value).Leaf);
+            Assert.True(dispatcher.DispatchMessage(new Header(0x0415), indication));
+            Assert.Same(indication, received[1]);
         }
 
         private class Header : IMessageHeader

@@ -32,14 +32,14 @@ namespace Utilities.Tests
             lock (WlanClient.AccessPoints)
             {
                 WlanClient.AccessPoints.Clear();
-                WlanClient.AccessPoints.Add(new Wlan.AccessPoint { Ssid = "bench-ap", Rssi = -55, Bssid = new byte[] { 0x41, 0x42, 0x43, 0x44, 0x45, 0x46 } });
+                WlanClient.AccessPoints.Add(new Wlan.AccessPoint { Ssid = "bench-ap", Rssi = -55, Bssid = new byte[] { 0x00, 0x1b, 0x7f, 0x80, 0xc4, 0xff } });
                 WlanClient.AccessPoints.Add(new Wlan.AccessPoint { Ssid = "other", Rssi = -80 });
             }
             var list = new List<WIFIBSSID> { new WIFIBSSID { ssid = "kept" } };
             myWlan.GetBSSList(ref list);
             Assert.Equal(new[] { "kept", "bench-ap", "other" }, list.ConvertAll(b => b.ssid));
             Assert.Equal(-55, list[1].rssi);
-            Assert.Equal("ABCDEF", list[1].bssid);
+            Assert.Equal("001B7F80C4FF", list[1].bssid);
         }
     }
 }

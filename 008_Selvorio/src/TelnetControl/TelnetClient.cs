@@ -177,8 +177,7 @@ namespace TelnetControl
 
             private void Run()
             {
-                // The socket this thread serves; a reconnect may replace the field before the
-                // finally below runs, and the new socket must stay open.
+                // The socket this thread serves, closed by the finally below.
                 Socket runSoc = soc;
 
                 bool captured = false;

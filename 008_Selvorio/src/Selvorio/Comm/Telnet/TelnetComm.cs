@@ -90,8 +90,8 @@ namespace Selvorio.Comm.Telnet
 
         public void Close()
         {
-            // connected, not IsOpen: after a dropped link IsOpen is already false, and the wrapper
-            // must still reset so the next Send reconnects.
+            // Resets whenever this wrapper was connected, also after a dropped link, so the next
+            // Send reconnects.
             if (connected)
             {
                 Client.Disconnect();
@@ -112,7 +112,6 @@ namespace Selvorio.Comm.Telnet
             {
                 try
                 {
-                    Client.Connect();
                     // connected is false here on every path that reaches Connect after Close or a
                     // failure, so the handler is added exactly once per open.
                     if (!connected)
@@ -120,6 +119,7 @@ namespace Selvorio.Comm.Telnet
                         //If client reconnection, need to only add events once.
                         Client.DataReceived += OnRxBytes;
                     }
+                    Client.Connect();
                     connected = true;
                 }
                 catch

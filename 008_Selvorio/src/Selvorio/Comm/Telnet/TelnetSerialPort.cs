@@ -5,8 +5,7 @@ using Selvorio.Comm.SerialPort;
 namespace Selvorio.Comm.Telnet
 {
     /// <summary>
-    /// The serial-port view of a TelnetComm. It saves and reloads itself as a telnet port, so a
-    /// reloaded port reconnects over telnet instead of as a raw device-server port.
+    /// The serial-port view of a TelnetComm. It saves and reloads itself as a telnet port.
     /// </summary>
     public class TelnetSerialPort : ComtrolSerialPort
     {
