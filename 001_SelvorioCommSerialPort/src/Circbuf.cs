@@ -5,7 +5,7 @@ namespace Selvorio.Comm.SerialPort {
         byte[] lineBuf;
         int lineBufStart = 0;
         /// <summary>
-        /// Start and end only grow; the physical slot is their sum modulo the buffer length.
+        /// Start stays below the buffer length and end follows it; the physical slot is their sum modulo the buffer length.
         /// </summary>
         int lineBufEnd = 0; // past-the-end position of the last record
 
@@ -28,12 +28,13 @@ namespace Selvorio.Comm.SerialPort {
 
         /// <summary>
         /// The byte is written before the size check, so the exception fires once Count reaches
-        /// MaxSize and that byte stays counted; usable capacity is MaxSize minus one.
+        /// MaxSize and that byte is dropped again; usable capacity is MaxSize minus one.
         /// </summary>
         public void Add(byte b) {
             this[this.Count] = b;
             lineBufEnd = lineBufEnd + 1;
             if (this.Count == MaxSize) {
+                lineBufEnd = lineBufEnd - 1;
                 throw new IndexOutOfRangeException(" > " + MaxSize + " added");
             }
         }
@@ -45,6 +46,10 @@ namespace Selvorio.Comm.SerialPort {
         public byte Out() {
             var b = this[0];
             lineBufStart = lineBufStart + 1;
+            if (lineBufStart >= lineBuf.Length) {
+                lineBufStart -= lineBuf.Length;
+                lineBufEnd -= lineBuf.Length;
+            }
             return b;
         }
     }
