@@ -104,7 +104,7 @@ namespace Selvorio.Comm.SerialPort
             {
                 if (socket != null)
                 {
-                    socket.Shutdown(SocketShutdown.Both);
+                    try { socket.Shutdown(SocketShutdown.Both); } catch (SocketException) { }
                     socket.Close();
                     socket = null;
                 }
@@ -163,14 +163,16 @@ namespace Selvorio.Comm.SerialPort
                         try
                         {
                             numReceived = socket.EndReceive(result);
+                            if (numReceived == 0) Close();
                         }
                         catch (SocketException)
                         {
                         }
                     }
                 }
-                // A count of zero, or a swallowed SocketException, raises nothing, and the loop
-                // still rearms while socket is set.
+                // A count of zero means the remote closed, so the socket was closed above. A
+                // swallowed SocketException raises nothing, and the loop still rearms while
+                // socket is set.
                 if (numReceived > 0)
                 {
                     byte[] receivedBytes = new byte[numReceived];
