@@ -823,9 +823,14 @@ namespace Selvorio.Comm.SerialPort
             * Triggers... VERYYYY important... 
             */
 
-            for (int counter = 0; counter < triggersList.Count; counter++)
+            object[] triggers;
+            lock (triggersList)
             {
-                var triggerCall = (TriggerCallHolder)triggersList[counter];
+                triggers = triggersList.ToArray();
+            }
+            for (int counter = 0; counter < triggers.Length; counter++)
+            {
+                var triggerCall = (TriggerCallHolder)triggers[counter];
                 // Invoked through reflection, so an exception thrown by a callback arrives wrapped
                 // in TargetInvocationException.
                 if ((bool)(triggerCall.CallOrNot.Method.Invoke(triggerCall.CallOrNot.Target, new object[] { rxLine, this })))
@@ -1043,6 +1048,7 @@ namespace Selvorio.Comm.SerialPort
                             }
                         }
                         Thread.Sleep(300);
+                        toTriggerLength = GetTriggerCount();
                     }
 
                 }
