@@ -41,8 +41,8 @@ namespace Selvorio.Comm.SerialPort
                     // Dispose managed ressources
                     ControlPort.Dispose();
                     DataPort.Dispose();
-                    // Usb may be null after Unplug, in which case this throws.
-                    Usb.Free();
+                    // Usb may be null after Unplug, in which case there is nothing to free.
+                    Usb?.Free();
                 }
 
                 disposed = true;
@@ -57,12 +57,14 @@ namespace Selvorio.Comm.SerialPort
 
         internal override void Plug(KLST_DEVINFO_HANDLE deviceInfo)
         {
-            // The control channel is closed before the handle is swapped so its streams never use
+            // The control and data channels are closed before the handle is swapped so their streams never use
             // the freed handle.
             ControlPort.Close();
+            DataPort.Close();
             base.Plug(deviceInfo);
-            // Only ControlPort is re-parented; DataPort keeps its previous state after a replug.
+            // Both ports are re-parented after a replug.
             ControlPort.UpdateParent(this);
+            DataPort.UpdateParent(this);
         }
 
         ~UsbDevicePortWifiDongle()
