@@ -96,6 +96,20 @@ namespace Selvorio.Controls.Common
             return e.IsEnabled;
         }
 
+        private static ulong ToBits(object value)
+        {
+            switch (Convert.GetTypeCode(value))
+            {
+                case TypeCode.SByte:
+                case TypeCode.Int16:
+                case TypeCode.Int32:
+                case TypeCode.Int64:
+                    return unchecked((ulong)Convert.ToInt64(value));
+                default:
+                    return Convert.ToUInt64(value);
+            }
+        }
+
         private static void ValuePropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             var editor = (BitmapEditor)d;
@@ -169,8 +183,8 @@ namespace Selvorio.Controls.Common
             {
                 get
                 {
-                    var mask = Convert.ToUInt64(Value);
-                    var actual = Convert.ToUInt64(Editor.Value);
+                    var mask = ToBits(Value);
+                    var actual = ToBits(Editor.Value);
                     if ((mask & actual) == mask)
                         return true;
                     else if ((mask & actual) != 0)
@@ -184,15 +198,15 @@ namespace Selvorio.Controls.Common
                     // rejected.
                     if (!value.HasValue)
                         throw new NotSupportedException();
-                    var mask = Convert.ToUInt64(Value);
-                    var actual = Convert.ToUInt64(Editor.Value);
+                    var mask = ToBits(Value);
+                    var actual = ToBits(Editor.Value);
                     if (value.Value)
                         actual |= mask;
                     else
                         actual &= ~mask;
                     // This rebuilds a value of the same enum type from the combined bits. Setting
                     // Value raises ValueChanged, which resets the list.
-                    Editor.Value = Enum.Parse(Editor.Value.GetType(), actual.ToString());
+                    Editor.Value = Enum.ToObject(Editor.Value.GetType(), actual);
                 }
             }
 
@@ -206,7 +220,7 @@ namespace Selvorio.Controls.Common
                 int idx = 0;
                 foreach (var val in Enum.GetValues(type))
                 {
-                    if (Convert.ToUInt64(val) == 0)
+                    if (ToBits(val) == 0)
                         continue;
                     if (idx == targetIdx)
                         return val;
@@ -220,7 +234,7 @@ namespace Selvorio.Controls.Common
                 int idx = 0;
                 foreach (var val in Enum.GetNames(type))
                 {
-                    if (Convert.ToUInt64(Enum.Parse(type, val)) == 0)
+                    if (ToBits(Enum.Parse(type, val)) == 0)
                         continue;
                     if (idx == targetIdx)
                     {
@@ -263,7 +277,7 @@ namespace Selvorio.Controls.Common
                 if (Editor.Value == null)
                     return 0;
                 Type type = Editor.Value.GetType();
-                return Enum.GetNames(type).Where(n => Convert.ToUInt64(Enum.Parse(type, n)) != 0).Count();
+                return Enum.GetNames(type).Where(n => ToBits(Enum.Parse(type, n)) != 0).Count();
             }
 
             protected override BitmapEditorValueStructure GetItem(int idx)
