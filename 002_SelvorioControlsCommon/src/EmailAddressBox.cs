@@ -76,9 +76,9 @@ namespace Selvorio.Controls.Common
 
         void TextBoxKeyDown(object sender, KeyEventArgs e)
         {
-            // Keys are intercepted only while there are matches; otherwise the TextBox handles
-            // them normally.
-            if (matches.Any())
+            // Keys are intercepted only while the popup is open with matches; otherwise the
+            // TextBox handles them normally.
+            if (Popup.IsOpen && matches.Any())
             {
                 e.Handled = true;
 
@@ -93,6 +93,7 @@ namespace Selvorio.Controls.Common
                 else if (e.Key == Key.Return || e.Key == Key.Tab)
                 {
                     ApplySelectedAddress();
+                    Popup.IsOpen = false;
                 }
                 else if (e.Key == Key.Back && Keyboard.Modifiers == ModifierKeys.Control)
                 {
