@@ -97,7 +97,7 @@ namespace Selvorio.Controls.Common
 
 		protected override void Increment(int howMuch)
 		{
-			Value += howMuch;
+			Value = Math.Min(MaxValue, Math.Max(MinValue, Value + howMuch));
 		}
 
 		#region event handlers
