@@ -69,8 +69,9 @@ namespace Selvorio.Controls.Common
 
 		protected override string DecimalToString(decimal value)
 		{
-			// Hex output casts Value to ulong, e.g. 255 shows as "0xFF".
-			return DisplayMode == IntegerBoxDisplayMode.Hex ? string.Format("0x{0}", ((ulong)Value).ToString("X")) : base.DecimalToString(value);
+			// Hex output casts the magnitude to ulong and keeps the sign, e.g. 255 shows as "0xFF"
+			// and -255 as "-0xFF", so StringToDecimal reads it back as the same number.
+			return DisplayMode == IntegerBoxDisplayMode.Hex ? string.Format(Value < 0 ? "-0x{0}" : "0x{0}", ((ulong)Math.Abs(Value)).ToString("X")) : base.DecimalToString(value);
 		}
 
 		/// <summary>
@@ -80,6 +81,8 @@ namespace Selvorio.Controls.Common
 		protected override decimal StringToDecimal(string str)
 		{
 			bool hex = DisplayMode == IntegerBoxDisplayMode.Hex;
+			if(hex && str.StartsWith("-", StringComparison.Ordinal))
+				return -StringToDecimal(str.Substring(1));
 			if(str.StartsWith("0x", StringComparison.CurrentCultureIgnoreCase))
 			{
 				str = str.Substring(2);
