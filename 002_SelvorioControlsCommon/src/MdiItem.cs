@@ -303,7 +303,10 @@ namespace Selvorio.Controls.Common
         {
             // Only detaches the visual from its panel; the item stays in MdiControl.Items, so it
             // still counts for canvas size and focus.
-            this.mdiControl.RemoveItem(this,this.State);
+            if (this.mdiControl != null)
+            {
+                this.mdiControl.RemoveItem(this,this.State);
+            }
         }
 
         /// <summary>
