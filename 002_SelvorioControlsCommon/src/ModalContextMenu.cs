@@ -23,6 +23,7 @@ namespace Selvorio.Controls.Common
 
 			// wire up our click event to get information back
 			AttachClickEvents( );
+			AddHandler( MenuItem.ClickEvent, new RoutedEventHandler( ContainerItemClicked ) );
 
 			// this window is used to help us show a context
 			// menu modally. a transparent window of size 0x0
@@ -42,6 +43,7 @@ namespace Selvorio.Controls.Common
 			// Handlers are added on every call, so they are removed each time to keep repeated
 			// calls from stacking them.
 			DetachClickEvents( );
+			RemoveHandler( MenuItem.ClickEvent, new RoutedEventHandler( ContainerItemClicked ) );
 			return ret;
 		}
 
@@ -137,6 +139,16 @@ namespace Selvorio.Controls.Common
 			// If more than one leaf fires, the last one wins.
 			if( sender is MenuItem )
 				result = sender as MenuItem;
+		}
+
+		/// <summary>
+		/// Called when a click bubbles up to the menu, including from generated containers.
+		/// </summary>
+		void ContainerItemClicked( object sender, RoutedEventArgs e )
+		{
+			MenuItem item = e.OriginalSource as MenuItem;
+			if( item != null && item.Items.Count == 0 )
+				result = item;
 		}
 
 		// stores which item was selected
