@@ -267,8 +267,9 @@ namespace Selvorio.Controls.Common
 			if( droppedObj == null || droppedObj == dropOnObj ) return;
 
 			IList list = GetList( );
-			int idxSrc = list.IndexOf( droppedObj ); // should never be -1
-			int idxDst = list.IndexOf( dropOnObj ); //'' ''
+			int idxSrc = list.IndexOf( droppedObj ); // -1 if dragged from another control
+			int idxDst = list.IndexOf( dropOnObj ); // should never be -1
+			if( idxSrc < 0 ) return;
 			
 			// move the dragged item to the position of the tab it is over
 			list.RemoveAt( idxSrc );
