@@ -192,6 +192,7 @@ namespace Selvorio.Controls.Common
                 TObject val = dataSource.CreateDefault();
                 int newInd = dataSource.Add(val);
                 RepopulateList(newInd);
+                OnValueChanged(EventArgs.Empty);
                 return newInd;
             }
             return -1;
