@@ -119,9 +119,9 @@ namespace Selvorio.Controls.Common
             }
             else
             {
-                // Cancelling before the task starts means it never runs, so the dialog is not
-                // closed by this code.
-                Task.Factory.StartNew(task, cancelTokenSource.Token);
+                // The task is started without the token so it always runs and restores the owner,
+                // cursor and final action; the work observes cancellation itself.
+                Task.Factory.StartNew(task);
             }
         }
 
