@@ -87,9 +87,15 @@ namespace Selvorio.Controls.Common
 					}
 					else if ((!node.HasChildren || !node.IsExpanded) && node.Depth != 0 && e.Key == Key.Left)
 					{
-						// In the flattened list the row above a collapsed or leaf node is treated
-						// as its parent; a root node (depth 0) does not move.
-						this.SelectedIndex -= 1;
+						// In the flattened list the parent of a collapsed or leaf node is the nearest
+						// row above it with a smaller depth; a root node (depth 0) does not move.
+						int parentIndex = this.SelectedIndex - 1;
+						while (parentIndex > 0 && ((VirtualizingTreeViewNodeInformation)this.Items[parentIndex]).Depth >= node.Depth)
+						{
+							parentIndex--;
+						}
+
+						this.SelectedIndex = parentIndex;
 					}
 					else if (node.HasChildren && node.IsExpanded && e.Key == Key.Right)
 					{
