@@ -146,9 +146,9 @@ namespace Selvorio.Controls.Common
 
         public static object ItemFromContainer(this TreeView treeView, TreeViewItem container)
         {
-            TreeViewItem itemThatMightExist = (TreeViewItem)treeView.ItemContainerGenerator.ItemFromContainer(container);
+            object itemThatMightExist = treeView.ItemContainerGenerator.ItemFromContainer(container);
 
-            if (itemThatMightExist != null)
+            if (itemThatMightExist != null && itemThatMightExist != DependencyProperty.UnsetValue)
             {
                 return itemThatMightExist;
             }
@@ -202,15 +202,15 @@ namespace Selvorio.Controls.Common
                     return null;
                 }
 
-                TreeViewItem itemThatMightExist = (TreeViewItem)parentContainer.ItemContainerGenerator.ItemFromContainer(container);
+                object itemThatMightExist = parentContainer.ItemContainerGenerator.ItemFromContainer(container);
 
-                if (itemThatMightExist != null)
+                if (itemThatMightExist != null && itemThatMightExist != DependencyProperty.UnsetValue)
                 {
                     return itemThatMightExist;
                 }
                 else
                 {
-                    TreeViewItem recursiveCheck = ItemFromContainer(parentContainer.ItemContainerGenerator, parentContainer.Items, container) as TreeViewItem;
+                    object recursiveCheck = ItemFromContainer(parentContainer.ItemContainerGenerator, parentContainer.Items, container);
 
                     if (recursiveCheck != null)
                     {
