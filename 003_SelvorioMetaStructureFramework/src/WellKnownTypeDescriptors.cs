@@ -14,10 +14,12 @@ namespace Selvorio.MetaStructure.Framework
     public static class WellKnownTypeDescriptors
     {
 		/// <summary>
-		/// Stays null until Initialize runs; the null check there is the only guard against filling
-		/// it twice.
+		/// Stays null until Initialize runs; the null check there, made under initLock, guards
+		/// against filling it twice.
 		/// </summary>
 		private static HashSet<IStructureDescriptor> descs = null;
+
+		private static readonly object initLock = new object ();
 
 		public static IEnumerable<Type> GetAllTypes ()
 		{
@@ -63,8 +65,10 @@ namespace Selvorio.MetaStructure.Framework
         /// </summary>
         private static void Initialize ()
         {
-            // The null check and the assignment below are not locked, so two threads arriving
-            // first could both fill the set.
+            // The null check and the filling below run under initLock, so a thread arriving
+            // while the set is filled waits until it is complete.
+            lock (initLock)
+            {
             if (descs != null)
             {
                 return;
@@ -81,6 +85,7 @@ namespace Selvorio.MetaStructure.Framework
             Register<Ipv6Address, Ipv6AddressDescriptor> ();
             Register<VlanTag, VlanTagDescriptor> ();
             Register<PortLabel, PortLabelDescriptor> ();
+            }
         }
 
         /// <summary>
