@@ -37,6 +37,7 @@ namespace Selvorio.Host.Messages.ACM
         public BluetoothLowEnergyManagementRequestLeafAttributeDefault CloneSpecific()
         {
             var result = new BluetoothLowEnergyManagementRequestLeafAttributeDefault();
+            result.Leaf = Leaf;
             return result;
         }
 
