@@ -58,6 +58,7 @@ namespace Selvorio.Host.Messages.ACM
         public BluetoothLowEnergyManagementResponseLeafAttributeDefault CloneSpecific()
         {
 			BluetoothLowEnergyManagementResponseLeafAttributeDefault clone = new BluetoothLowEnergyManagementResponseLeafAttributeDefault();
+			clone.Leaf = this.Leaf;
 
             return clone;
         }
