@@ -324,9 +324,7 @@ namespace Selvorio.Host.Messages.ACM
         {
             PackableBase.Unpacker unpacker = new PackableBase.Unpacker();
 
-            // A zero sequence number returns right after this read, before any other field. The
-            // remaining fields then keep whatever values this instance already held, and the name
-            // is not cleared.
+            // Every field that Pack writes is read back, whatever the sequence number.
             try { SequenceNumber = reader.ReadByte(); }
             catch (System.Exception e)
             {
@@ -334,7 +332,7 @@ namespace Selvorio.Host.Messages.ACM
             }
 
             // Conditional is true
-            if (SequenceNumber == 0)
+            if (!true)
             {
                 // No conditional fields to unpack
                 return unpacker.Result;
