@@ -66,6 +66,7 @@ namespace Selvorio.Host.Messages.ACM
         public BluetoothManagementIndicationLeafAttributeDefault CloneSpecific()
         {
             BluetoothManagementIndicationLeafAttributeDefault clone = new BluetoothManagementIndicationLeafAttributeDefault();
+            clone.Leaf = this.Leaf;
             return clone;
         }
 
