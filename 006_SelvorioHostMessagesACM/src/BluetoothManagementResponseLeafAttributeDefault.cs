@@ -83,6 +83,8 @@ namespace Selvorio.Host.Messages.ACM
             BluetoothManagementResponseLeafAttributeDefault r =
                 new BluetoothManagementResponseLeafAttributeDefault();
 
+            r.Leaf = this.Leaf;
+
             return r;
         }
 
