@@ -293,6 +293,7 @@ namespace Selvorio.Host.Messages.ACM
         public ConfirmationLeafAttributeDefault CloneSpecific()
         {
             ConfirmationLeafAttributeDefault result = new ConfirmationLeafAttributeDefault();
+            result.Leaf = this.Leaf;
             return result;
         }
 
