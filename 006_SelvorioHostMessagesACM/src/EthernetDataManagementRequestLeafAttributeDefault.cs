@@ -39,6 +39,7 @@ namespace Selvorio.Host.Messages.ACM {
     
     public EthernetDataManagementRequestLeafAttributeDefault CloneSpecific() {
       EthernetDataManagementRequestLeafAttributeDefault result = new EthernetDataManagementRequestLeafAttributeDefault();
+      result.Leaf = this.Leaf;
       return result;
     }
     
