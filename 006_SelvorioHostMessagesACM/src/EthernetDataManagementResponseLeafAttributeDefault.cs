@@ -55,6 +55,7 @@ namespace Selvorio.Host.Messages.ACM
         public EthernetDataManagementResponseLeafAttributeDefault CloneSpecific()
         {
             EthernetDataManagementResponseLeafAttributeDefault ret = new EthernetDataManagementResponseLeafAttributeDefault();
+            ret.Leaf = this.Leaf;
             return ret;
         }
         
