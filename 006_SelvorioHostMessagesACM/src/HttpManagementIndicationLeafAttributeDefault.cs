@@ -51,6 +51,7 @@ namespace Selvorio.Host.Messages.ACM
         public HttpManagementIndicationLeafAttributeDefault CloneSpecific()
         {
             HttpManagementIndicationLeafAttributeDefault ret = new HttpManagementIndicationLeafAttributeDefault();
+            ret.Leaf = this.Leaf;
             return ret;
         }
         
