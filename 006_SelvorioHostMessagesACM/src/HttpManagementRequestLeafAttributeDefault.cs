@@ -92,6 +92,7 @@ namespace Selvorio.Host.Messages.ACM
         public HttpManagementRequestLeafAttributeDefault CloneSpecific()
         {
             HttpManagementRequestLeafAttributeDefault instance = new HttpManagementRequestLeafAttributeDefault();
+            instance.Leaf = Leaf;
             return instance;
         }
 
