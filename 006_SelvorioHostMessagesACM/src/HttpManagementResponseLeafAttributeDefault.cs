@@ -41,6 +41,7 @@ public class HttpManagementResponseLeafAttributeDefault : HttpManagementResponse
 	public HttpManagementResponseLeafAttributeDefault CloneSpecific() {
 		return
 			new HttpManagementResponseLeafAttributeDefault {
+				Leaf = this.Leaf
 			};
 	}
 	
