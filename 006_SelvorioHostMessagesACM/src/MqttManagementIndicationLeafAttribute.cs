@@ -257,6 +257,7 @@ namespace Selvorio.Host.Messages.ACM
         public MqttManagementIndicationLeafAttributeDefault CloneSpecific()
         {
             MqttManagementIndicationLeafAttributeDefault clone = new MqttManagementIndicationLeafAttributeDefault();
+            clone.Leaf = Leaf;
             return clone;
         }
 
