@@ -53,6 +53,7 @@ namespace Selvorio.Host.Messages.ACM
         public MqttManagementRequestLeafAttributeDefault CloneSpecific()
         {
             MqttManagementRequestLeafAttributeDefault _Result = new MqttManagementRequestLeafAttributeDefault();
+            _Result.Leaf = this.Leaf;
             return _Result;
         }
 
