@@ -42,6 +42,7 @@ namespace Selvorio.Host.Messages.ACM
         public MqttManagementResponseLeafAttributeDefault CloneSpecific()
         {
             MqttManagementResponseLeafAttributeDefault copy = new MqttManagementResponseLeafAttributeDefault();
+            copy.Leaf = Leaf;
             return copy;
         }
 
