@@ -48,8 +48,9 @@ namespace Selvorio.Host.Messages.ACM
         }
         public OssAliyunManagementRequestLeafAttributeDefault CloneSpecific()
         {
-            // The constructor sets Leaf, so there is nothing else to copy.
+            // Leaf may differ from the value the constructor sets, so copy it across.
             OssAliyunManagementRequestLeafAttributeDefault result = new OssAliyunManagementRequestLeafAttributeDefault();
+            result.Leaf = Leaf;
             return result;
         }
         protected override int GetSpecificByteLength()
