@@ -446,6 +446,7 @@ namespace Selvorio.Host.Messages.ACM
         public SystemManagementRequestLeafAttributeDefault CloneSpecific()
         {
             SystemManagementRequestLeafAttributeDefault cloned = new SystemManagementRequestLeafAttributeDefault();
+            cloned.Leaf = this.Leaf;
             return cloned;
         }
         // 默认方法
