@@ -307,6 +307,7 @@ namespace Selvorio.Host.Messages.ACM
         public SystemManagementIndicationLeafAttributeDefault CloneSpecific()
         {
             SystemManagementIndicationLeafAttributeDefault result = new SystemManagementIndicationLeafAttributeDefault();
+            result.Leaf = this.Leaf;
             return result;
         }
 
