@@ -51,7 +51,9 @@ namespace Selvorio.Host.Messages.ACM
 
         public SystemManagementResponseLeafAttributeDefault CloneSpecific()
         {
-            return new SystemManagementResponseLeafAttributeDefault();
+            var clone = new SystemManagementResponseLeafAttributeDefault();
+            clone.Leaf = Leaf;
+            return clone;
         }
 
         protected override int GetSpecificByteLength()
