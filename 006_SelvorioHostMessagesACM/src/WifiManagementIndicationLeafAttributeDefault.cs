@@ -49,6 +49,7 @@ namespace Selvorio.Host.Messages.ACM
         public WifiManagementIndicationLeafAttributeDefault CloneSpecific()
         {
             WifiManagementIndicationLeafAttributeDefault newValue = new WifiManagementIndicationLeafAttributeDefault();
+            newValue.Leaf = this.Leaf;
             return newValue;
         }
 
