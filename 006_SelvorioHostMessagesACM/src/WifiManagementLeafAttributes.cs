@@ -527,6 +527,7 @@ namespace Selvorio.Host.Messages.ACM
         public WifiManagementResponseLeafAttributeDefault CloneSpecific()
         {
             var clone = new WifiManagementResponseLeafAttributeDefault();
+            clone.Leaf = this.Leaf;
             return clone;
         }
 
