@@ -49,6 +49,7 @@ namespace Selvorio.Host.Messages.ACM
     public WifiManagementRequestLeafAttributeDefault CloneSpecific()
     {
       WifiManagementRequestLeafAttributeDefault clone = new WifiManagementRequestLeafAttributeDefault();
+      clone.Leaf = Leaf;
       return clone;
     }
     /// <summary>
