@@ -193,14 +193,17 @@ namespace TelnetControl
 
                 int lostConnectionCount = 0;
 
+                // An IAC sequence cut off by the end of a read, completed by the next one.
+                byte[] held = new byte[0];
+
                 try
                 {
 
                     while (connected)
                     {
-                        // With one byte or less available, the loop keeps waiting, because a lone
-                        // IAC cannot be parsed without the bytes that follow it.
-                        if (soc.Available <= 1)
+                        // With no bytes available the loop keeps waiting; a lone IAC is held
+                        // below until the bytes that follow it arrive.
+                        if (soc.Available == 0)
                         {
                             Thread.Sleep(delay);
                             attemptsCount++;
@@ -230,9 +233,12 @@ namespace TelnetControl
 
                         attemptsCount = 0;
                         lostConnectionCount = 0;
-                        byte[] buf = new byte[soc.Available];
-                        soc.Receive(buf, 0, buf.Length, SocketFlags.None);
-                        var cmds = TelnetCommandBase.GetCommands(buf, 0, buf.Length);
+                        byte[] buf = new byte[held.Length + soc.Available];
+                        held.CopyTo(buf, 0);
+                        soc.Receive(buf, held.Length, buf.Length - held.Length, SocketFlags.None);
+                        int length = TelnetCommandBase.GetCompleteLength(buf, 0, buf.Length);
+                        held = buf.Skip(length).ToArray();
+                        var cmds = TelnetCommandBase.GetCommands(buf, 0, length);
 
                         List<TelnetCommandBase> respcmds = new List<TelnetCommandBase>();
                         // enumerate through all commands
@@ -284,7 +290,7 @@ namespace TelnetControl
                             SendCmds(respcmds);
                         }
                         // Negotiation bytes are removed, so listeners only ever see terminal text.
-                        byte[] bytes = TelnetCommandBase.GetData(buf, 0, buf.Length);
+                        byte[] bytes = TelnetCommandBase.GetData(buf, 0, length);
 
                       
 
