@@ -275,8 +275,7 @@ namespace TelnetControl
 
         /// <summary>
         /// Scans for IAC sequences; option verbs (WILL to DONT) take three bytes and other commands
-        /// take two. The bytes after an IAC are read unchecked, so an IAC near the end of the
-        /// buffer reaches past the given range.
+        /// take two. A sequence cut off by the end of the given range is not read.
         /// </summary>
         public static TelnetCommandBase[] GetCommands(byte[] bytes, int offset, int length)
         {
@@ -285,8 +284,10 @@ namespace TelnetControl
             {
                 if (bytes[i] == (byte)TelnetCommands.IAC)
                 {
+                    if (i + 1 >= offset + length) break;
                     if (IsOptionCommand((TelnetCommands)bytes[i + 1]))
                     {
+                        if (i + 2 >= offset + length) break;
                         ar.Add(new TelnetOptionCommand((OptionTypes)bytes[i + 1], (TelnetOptions)bytes[i + 2]));
                         i += 2;
                     }
@@ -302,6 +303,25 @@ namespace TelnetControl
         }
 
         /// <summary>
+        /// Length of the range up to an IAC sequence that its end cuts off, walking with the same
+        /// widths as GetCommands.
+        /// </summary>
+        public static int GetCompleteLength(byte[] bytes, int offset, int length)
+        {
+            for (int i = offset; i < offset + length; i++)
+            {
+                if (bytes[i] == (byte)TelnetCommands.IAC)
+                {
+                    int width = i + 1 < offset + length && IsOptionCommand((TelnetCommands)bytes[i + 1]) ? 3 : 2;
+                    if (i + width > offset + length)
+                        return i - offset;
+                    i += width - 1;
+                }
+            }
+            return length;
+        }
+
+        /// <summary>
         /// Returns the same range with every IAC sequence removed, skipping them with the same
         /// widths as GetCommands so the two stay aligned.
         /// </summary>
@@ -312,6 +332,7 @@ namespace TelnetControl
             {
                 if (rawTelnet[i] == (byte)TelnetCommands.IAC)
                 {
+                    if (i + 1 >= offset + length) break;
                     if (IsOptionCommand((TelnetCommands)rawTelnet[i + 1]))
                     {
                         i += 2;
