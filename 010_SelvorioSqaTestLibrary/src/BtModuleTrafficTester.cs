@@ -14,6 +14,8 @@ namespace Selvorio.Sqa.TestLibrary
     /// </summary>
     public class BtModuleTrafficTester : ModuleTrafficTester
     {
+        private readonly object btStreamsLock = new object();
+
         #region 构造函数
         /// <summary>
         /// BT通用流量测试
@@ -41,7 +43,12 @@ namespace Selvorio.Sqa.TestLibrary
 
             while (isSending)    //线程运行标志
             {
-                foreach (TrafficStreamBt stream in btStreams)
+                TrafficStreamBt[] streamSnapshot;
+                lock (btStreamsLock)
+                {
+                    streamSnapshot = btStreams.ToArray();
+                }
+                foreach (TrafficStreamBt stream in streamSnapshot)
                 {
                     try
                     {
@@ -111,13 +118,16 @@ namespace Selvorio.Sqa.TestLibrary
         #region 私有辅助
         private TrafficStreamBt GetBtStream(MacAddress mac)
         {
-            TrafficStreamBt stream = Streams.OfType<TrafficStreamBt>().FirstOrDefault(r => r.DestinationMac == mac);
-            if (stream == null)
+            lock (btStreamsLock)
             {
-                stream = new TrafficStreamBt(mac);
-                Streams.Add(stream);
+                TrafficStreamBt stream = Streams.OfType<TrafficStreamBt>().FirstOrDefault(r => r.DestinationMac == mac);
+                if (stream == null)
+                {
+                    stream = new TrafficStreamBt(mac);
+                    Streams.Add(stream);
+                }
+                return stream;
             }
-            return stream;
         }
         #endregion
         #endregion
