@@ -43,7 +43,7 @@ namespace Selvorio.Sqa.TestLibrary
                 }
                 length = value;
                 while (payload.Count > length) {
-                    payload.Remove(payload.Last());
+                    payload.RemoveAt(payload.Count - 1);
                 }
                 while (payload.Count < length)
                 {
