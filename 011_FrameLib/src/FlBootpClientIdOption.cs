@@ -81,8 +81,14 @@ namespace FrameLib
         public override void Unpack(IEndianBinaryReader b)
         {
             base.Unpack(b);
+            if (Length < 7)
+            {
+                b.ReadBytes(Length);
+                return;
+            }
             IdType = b.ReadByte();
             OptionValue = new MacAddress(b.ReadBytes(6));
+            b.ReadBytes(Length - 7);
         }
 
         #endregion //Methods
