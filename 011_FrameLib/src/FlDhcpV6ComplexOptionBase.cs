@@ -104,6 +104,11 @@ namespace FrameLib
                 {
                     Options.Add(FlDhcpV6OptionBase.UnpackOption(b, (FlDhcpV6OptCodes)code));
                 }
+                else
+                {
+                    ushort skipLength = b.ReadUInt16();
+                    b.BaseStream.Position += skipLength;
+                }
             }
         }
 
