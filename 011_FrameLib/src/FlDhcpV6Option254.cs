@@ -13,7 +13,7 @@ namespace FrameLib
         {
             OptionCode = FlDhcpV6OptCodes.Option254;
             // The default body is 12 zero bytes, but the length stays 0 until set, so the two can
-            // disagree until Unpack runs.
+            // disagree until Pack or Unpack runs.
             OptionValue = new byte[12];
         }
 
@@ -32,6 +32,7 @@ namespace FrameLib
 
         public override void Pack(IEndianBinaryWriter b)
         {
+            OptionLength = (ushort)OptionValue.Length;
             base.Pack(b);
             b.Write(OptionValue);
         }
