@@ -890,10 +890,10 @@ namespace FrameLib
             uint txId, uint clientTimeStamp, uint serverTimeStamp, 
             FlDhcpV6InterfaceIdOption ifidOpt, ushort hardwareType)
         {
-            // Outer IPv6 and UDP go from server to client on port 546, while the DHCPv6 payload is
+            // Outer IPv6 and UDP go from server to client on port 547, while the DHCPv6 payload is
             // a Relay-Reply.
             FlFrame frame = Common(serverMac, clientMac, serverIp, clientIp,
-                FlUdpPorts.Dhcpv6Server, FlUdpPorts.Dhcpv6Client);
+                FlUdpPorts.Dhcpv6Server, FlUdpPorts.Dhcpv6Server);
             FlLayerDhcpV6 layerDhcp = new FlLayerDhcpV6(FlDhcpV6MessageTypes.Reply, txId);
             FlDhcpV6ServerIdOption optSrv = new FlDhcpV6ServerIdOption(getDuid(serverTimeStamp, serverMac, hardwareType));
             layerDhcp.AddOption(optSrv);
@@ -934,7 +934,7 @@ namespace FrameLib
             FlDhcpV6InterfaceIdOption ifidOpt, ushort hardwareType)
         {
             FlFrame frame = Common(serverMac, clientMac, serverIp, clientIp,
-                FlUdpPorts.Dhcpv6Server, FlUdpPorts.Dhcpv6Client);
+                FlUdpPorts.Dhcpv6Server, FlUdpPorts.Dhcpv6Server);
             // serverTimeStamp is accepted but not used; the inner Reply holds only the Client
             // Identifier.
             FlLayerDhcpV6 layerDhcp = new FlLayerDhcpV6(FlDhcpV6MessageTypes.Reply, txId);
