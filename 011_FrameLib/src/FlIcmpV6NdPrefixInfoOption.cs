@@ -18,14 +18,14 @@ namespace FrameLib
         public FlIcmpV6OnOff OnLinkFlag
         {
             get { return (FlIcmpV6OnOff)((this.flags & 0x80) >> 7); }
-            // The flag setters only OR bits in; Off cannot clear a bit that is already set.
-            set { this.flags |= (byte)(((byte)value) << 7); }
+            // The flag setters clear the bit, then set it from the value.
+            set { this.flags = (byte)((this.flags & 0x7F) | (((byte)value) << 7)); }
         }
 
         public FlIcmpV6OnOff AutonomousConfigFlag
         {
             get { return (FlIcmpV6OnOff)((this.flags & 0x40) >> 6); }
-            set { this.flags |= (byte)(((byte)value) << 6); }
+            set { this.flags = (byte)((this.flags & 0xBF) | (((byte)value) << 6)); }
         }
 
         public uint ValidLifetime { get; set; }
