@@ -90,12 +90,17 @@ namespace FrameLib
             this.MessageType = (FlDhcpV6MessageTypes)b.ReadByte();
             byte[] tmp = b.ReadBytes(3);
             this.TransactionId = (uint)((tmp[0] << 16) | (tmp[1] << 8) | tmp[2]);
-            while (b.BaseStream.Position + 4 < b.BaseStream.Length)
+            while (b.BaseStream.Position + 4 <= b.BaseStream.Length)
             {
                 ushort opCode = b.ReadUInt16();
                 if (FlDhcpV6OptionBase.IsSupportedOption(opCode))
                 {
                     Options.Add(FlDhcpV6OptionBase.UnpackOption(b, (FlDhcpV6OptCodes)opCode));
+                }
+                else
+                {
+                    ushort temp = b.ReadUInt16();
+                    b.BaseStream.Position += temp;
                 }
             }
         }
