@@ -113,12 +113,17 @@ namespace FrameLib
             this.HopCount = b.ReadByte();
             LinkAddress = new Ipv6Address(b);
             PeerAddress = new Ipv6Address(b);
-            while (b.BaseStream.Position + 4 < b.BaseStream.Length)
+            while (b.BaseStream.Position + 4 <= b.BaseStream.Length)
             {
                 ushort opCode = b.ReadUInt16();
                 if (FlDhcpV6OptionBase.IsSupportedOption(opCode))
                 {
                     Options.Add(FlDhcpV6OptionBase.UnpackOption(b, (FlDhcpV6OptCodes)opCode));
+                }
+                else
+                {
+                    ushort temp = b.ReadUInt16();
+                    b.BaseStream.Position += temp;
                 }
             }
         }
