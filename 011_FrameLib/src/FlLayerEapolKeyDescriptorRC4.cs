@@ -3,7 +3,7 @@ using Utilities;
 namespace FrameLib
 {
     /// <summary>
-    /// RC4 key descriptor with a 16-byte IV, a 6-byte digest and a Key whose length comes from
+    /// RC4 key descriptor with a 16-byte IV, a 16-byte digest and a Key whose length comes from
     /// KeyLength. The default constructor starts with a 48-byte key.
     /// </summary>
     public class FlLayerEapolKeyDescriptorRC4 : FlLayerEapolKeyDescriptor
@@ -51,7 +51,7 @@ namespace FrameLib
         {
             KeyType = FlEapolKeyDescriptorType.Rc4;
             KeyIv = new byte[16];
-            KeyMessageDigest = new byte[6];
+            KeyMessageDigest = new byte[16];
             Key = new byte[48];
         }
 
@@ -92,7 +92,7 @@ namespace FrameLib
 
         /// <summary>
         /// KeyLength is written as 2 bytes even though the property is a uint; values above 65535
-        /// lose their high bits. The default packs to 1 + 2 + 8 + 16 + 1 + 6 + 48 = 82 bytes.
+        /// lose their high bits. The default packs to 1 + 2 + 8 + 16 + 1 + 16 + 48 = 92 bytes.
         /// </summary>
         protected override void InnerPack(IEndianBinaryWriter b)
         {
