@@ -40,8 +40,8 @@ namespace FrameLib
             base.Unpack(b);
             this.Identifier = b.ReadUInt16();
             this.SequenceNumber = b.ReadUInt16();
-            // The cast to byte wraps lengths above 255, so larger payloads are read short.
-            byte length = (byte)(ipv6.Header.PayloadLength - 8);
+            // The payload is whatever follows the 8 bytes of header, identifier and sequence.
+            int length = ipv6.Header.PayloadLength - 8;
             this.MessageData = new List<byte>(b.ReadBytes(length));
         }
 
