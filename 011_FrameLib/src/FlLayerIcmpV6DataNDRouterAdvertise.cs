@@ -12,8 +12,7 @@ namespace FrameLib
         public byte CurrentHopLimit { get; set; }
 
         /// <summary>
-        /// The setter ORs the bit in and never clears it, so assigning Off after On leaves the bit
-        /// set.
+        /// The setter replaces only this bit, so assigning Off after On clears it.
         /// </summary>
         public FlIcmpV6OnOff ManagedConfigFlag 
         { 
@@ -23,7 +22,7 @@ namespace FrameLib
             }
             set
             {
-                flags |= (byte)((byte)value << 7);
+                flags = (byte)((flags & ~0x80) | (((byte)value << 7) & 0x80));
             }
         }
 
@@ -35,7 +34,7 @@ namespace FrameLib
             }
             set
             {
-                flags |= (byte)((byte)value << 6);
+                flags = (byte)((flags & ~0x40) | (((byte)value << 6) & 0x40));
             }
         }
 
@@ -47,13 +46,13 @@ namespace FrameLib
             }
             set
             {
-                flags |= (byte)((byte)value << 5);
+                flags = (byte)((flags & ~0x20) | (((byte)value << 5) & 0x20));
             }
         }
 
         /// <summary>
-        /// Two bits at 0x18. The setter only ORs, so a value wider than two bits spills into
-        /// neighbouring flags.
+        /// Two bits at 0x18. The setter replaces only these two bits and leaves neighbouring
+        /// flags alone.
         /// </summary>
         public FLICMPv6NDRouterPrefValues PreferenceFlag 
         { 
@@ -63,7 +62,7 @@ namespace FrameLib
             }
             set
             {
-                flags |= (byte)((byte)value << 3);
+                flags = (byte)((flags & ~0x18) | (((byte)value << 3) & 0x18));
             }
         }
 
@@ -89,7 +88,7 @@ namespace FrameLib
         public FlLayerIcmpV6DataNDRouterAdvertise(byte hopLimit, FlIcmpV6OnOff mFlag, FlIcmpV6OnOff oFlag, ushort rLife,
             uint reachTime, uint reTxTime)
         {
-            // The mode bits are only ORed in, so they can be set here but not cleared.
+            // The mode bits are set here and can be changed later through their properties.
             this.Type = FlIcmpV6MessageType.RouterAdvertisement;
             this.CurrentHopLimit = hopLimit;
             this.ManagedConfigFlag = mFlag;
