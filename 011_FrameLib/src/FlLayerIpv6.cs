@@ -117,17 +117,17 @@ namespace FrameLib
 
     /// <summary>
 	/// Represents the fragment offset field of a fragment header:
-	/// the 13 bit offset in the upper bits, two reserved bits and the last fragment flag in the lowest bit.
+	/// the 13 bit offset in the upper bits, two reserved bits and the more fragments flag in the lowest bit.
 	/// </summary>
     public class FlIpv6ExtHdrFragmentOffset : IEndianPackable
     {
         private ushort fragmentOffset = 0;
         public bool IsLastFragment
         {
-            get { return (fragmentOffset & 1) != 0; }
+            get { return (fragmentOffset & 1) == 0; }
             set
             {
-                UInt16 val = (ushort)(value ? 1 : 0);
+                UInt16 val = (ushort)(value ? 0 : 1);
                 fragmentOffset = (ushort)((ushort)(fragmentOffset & ~0x01) | (ushort)(val & 0x01));
             }
         }
