@@ -161,13 +161,13 @@ namespace FrameLib
                 byte[] bytes = this.name;
 
                 // UTF-8 never gives more characters than bytes, so this buffer is large enough.
-                // Any unused space stays as trailing null characters in the result.
+                // Only the decoded characters are used, so unused space is left out of the result.
                 char[] chars = new char[bytes.Length];
 
                 System.Text.Decoder d = Encoding.UTF8.GetDecoder();
-                d.GetChars(bytes, 0, bytes.Length, chars, 0);
+                int count = d.GetChars(bytes, 0, bytes.Length, chars, 0);
 
-                return new string(chars);
+                return new string(chars, 0, count);
             }
             set
             {
@@ -220,9 +220,9 @@ namespace FrameLib
                 char[] chars = new char[bytes.Length];
 
                 System.Text.Decoder d = Encoding.UTF8.GetDecoder();
-                d.GetChars(bytes, 0, bytes.Length, chars, 0);
+                int count = d.GetChars(bytes, 0, bytes.Length, chars, 0);
 
-                return new string(chars);
+                return new string(chars, 0, count);
             }
             set
             {
@@ -476,9 +476,9 @@ namespace FrameLib
                 char[] chars = new char[bytes.Length];
 
                 System.Text.Decoder d = Encoding.UTF8.GetDecoder();
-                d.GetChars(bytes, 0, bytes.Length, chars, 0);
+                int count = d.GetChars(bytes, 0, bytes.Length, chars, 0);
 
-                return new string(chars);
+                return new string(chars, 0, count);
             }
             set
             {
@@ -527,9 +527,9 @@ namespace FrameLib
                 char[] chars = new char[bytes.Length];
 
                 System.Text.Decoder d = Encoding.UTF8.GetDecoder();
-                d.GetChars(bytes, 0, bytes.Length, chars, 0);
+                int count = d.GetChars(bytes, 0, bytes.Length, chars, 0);
 
-                return new string(chars);
+                return new string(chars, 0, count);
             }
             set
             {
@@ -577,9 +577,9 @@ namespace FrameLib
                 char[] chars = new char[bytes.Length];
 
                 System.Text.Decoder d = Encoding.UTF8.GetDecoder();
-                d.GetChars(bytes, 0, bytes.Length, chars, 0);
+                int count = d.GetChars(bytes, 0, bytes.Length, chars, 0);
 
-                return new string(chars);
+                return new string(chars, 0, count);
             }
             set
             {
