@@ -21,7 +21,7 @@ namespace FrameLib
             {
                 return new LlcControlFieldUFormat(b);
             }
-            else if (rightTwoBits == 0x2)
+            else if (rightTwoBits == 0x1)
             {
                 return new LlcControlFieldSFormat(b);
             }
@@ -51,13 +51,13 @@ namespace FrameLib
 
         public bool PollBit
         {
-            get { return (data & 0x10) != 0; }
+            get { return (data & 0x100) != 0; }
             set
             {
-                data &= 0xFFEF;
+                data &= 0xFEFF;
                 if (value)
                 {
-                    data |= 0x10;
+                    data |= 0x100;
                 }
             }
         }
@@ -96,13 +96,15 @@ namespace FrameLib
 
         public override void Pack(IEndianBinaryWriter b)
         {
-            b.Write(this.data);
+            // Low byte first, so N(S) leads and the poll bit starts the second byte (IEEE 802.2).
+            b.Write((byte)this.data);
+            b.Write((byte)(this.data >> 8));
         }
 
         public override void Unpack(IEndianBinaryReader b)
         {
             this.Type = LlcControlFieldType.IFormat;
-            this.data = b.ReadUInt16();
+            this.data = (ushort)(b.ReadByte() | (b.ReadByte() << 8));
         }
     }
 
@@ -152,7 +154,8 @@ namespace FrameLib
         private ushort data;
 
         /// <summary>
-        /// 0x100 sets bit 8 and leaves the low two bits 00.
+        /// 0x100 is written high byte first, so the field starts with 01, the S-format marker that
+        /// StaticUnpack checks.
         /// </summary>
         public LlcControlFieldSFormat()
             : this(0x100)
