@@ -63,6 +63,8 @@ namespace MetaStructureMessageSender
 
         string IRawMessageResponse.GetReturnCodeString()
         {
+            if (ReceivedHeader == null)
+                return string.Empty;
             return ReceivedHeader.ReturnCode.ToString();
         }
     }
