@@ -40,7 +40,7 @@ namespace Utilities.ExtensionsIEnumerable
 
 		public override int GetHashCode(T obj)
 		{
-			return obj.GetHashCode();
+			return 0;
 		}
 	}
 }
