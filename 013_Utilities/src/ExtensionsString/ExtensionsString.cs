@@ -178,6 +178,10 @@ namespace Utilities.ExtensionsString
 		public static string Replace(this string haystack, string needle, string replaceWith, StringComparison compare)
 		{
 			var indices = GetAllOccurrences(haystack, needle, compare);
+			var kept = new List<int>();
+			foreach (var ix in indices)
+				if (kept.Count == 0 || ix >= kept[kept.Count - 1] + needle.Length) kept.Add(ix);
+			indices = kept;
 
 			// we do this because the Replace() function by default operates on the current culture and we want finer control
 			if (indices.Count == 0) return haystack;
