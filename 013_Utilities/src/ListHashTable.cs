@@ -18,10 +18,16 @@ namespace Utilities
             {
                 if (p1 is IComparable && p2 is IComparable)
                 {
-                    if ((p1 as IComparable).CompareTo(p2) == 0) return true;
+                    try
+                    {
+                        if ((p1 as IComparable).CompareTo(p2) == 0) return true;
+                    }
+                    catch (ArgumentException)
+                    {
+                    }
                 }
 
-                // Reached when CompareTo is nonzero or either side is not IComparable. This is
+                // Reached when CompareTo is nonzero or rejects the type, or either side is not IComparable. This is
                 // reference equality, so equal boxed values that are not IComparable do not match.
                 if (p1 == p2) return true;
 
