@@ -524,12 +524,13 @@ namespace Utilities {
 		private string GetMacRandomString(int count)
 		{
 			string macString = string.Empty;
-			Random rnd = new Random();
+			Random rnd = macRandom;
 			for (int i = 0; i < count; i++)
 			{
 				// Codes run from 0x30 to 0x45. The seven codes between '9' and 'A' move down by
 				// ten, so every character is a hex digit.
-				int currCharInt = (rnd.Next() % (0x46 - 0x30) + 0x30);
+				int currCharInt;
+				lock (rnd) { currCharInt = (rnd.Next() % (0x46 - 0x30) + 0x30); }
 				if ((currCharInt > 0x39) && (currCharInt < 0x41))
 					currCharInt -= 0x0A;
 
@@ -541,6 +542,7 @@ namespace Utilities {
 		}
 
 		private static MacAddressFactory factory = new MacAddressFactory();
+		private static readonly Random macRandom = new Random();
 	}
 
 	/// <summary>
@@ -627,7 +629,11 @@ namespace Utilities {
 
 		public override object ConvertFrom(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value) {
 			if (value is string) {
-				string xString = value as string;
+				string xString = (value as string).Trim()
+				                                  .Replace("-", "")
+				                                  .Replace(":", "")
+				                                  .Replace("0x", "")
+				                                  .Replace("0X", "");
 				// The length is forced to 12 before parsing. Shorter text is padded with '0' on
 				// the right and longer text is cut, e.g. "001B2C" becomes "001B2C000000".
 				if (xString.Length < 12) {
