@@ -140,7 +140,7 @@ namespace Utilities {
 					// positions.
 					return new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Replace, oldArgs.NewItems, oldArgs.OldItems, oldArgs.OldStartingIndex + additionalStartIndex);
 				case NotifyCollectionChangedAction.Move:
-					return new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Move, oldArgs.OldItems, oldArgs.OldStartingIndex + additionalStartIndex, oldArgs.NewStartingIndex + additionalStartIndex);
+					return new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Move, oldArgs.OldItems, oldArgs.NewStartingIndex + additionalStartIndex, oldArgs.OldStartingIndex + additionalStartIndex);
 				case NotifyCollectionChangedAction.Reset:
 					// Ignore start index
 					return new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset);
