@@ -195,12 +195,15 @@ namespace Utilities
                 var newValue = properties[propertyName].GetValue(Object, new object[] { });
                 propertyValues[propertyName] = newValue;
 
-                // A child is rebuilt only if this name already had one, so a property that first
-                // held null or a plain value never gains a watcher later, and a new value that is
-                // null still gets one.
+                // Any old child is disposed, and a new one is made only for a change-raising value
+                // that is not already watched.
                 if (propertyWatchers.ContainsKey(propertyName))
                 {
                     propertyWatchers[propertyName].Dispose();
+                    propertyWatchers.Remove(propertyName);
+                }
+                if ((newValue is INotifyPropertyChanged || newValue is INotifyCollectionChanged) && !GraphWatcher.allWatchedObjects.Contains(newValue))
+                {
                     propertyWatchers[propertyName] = new NodeWatcher(GraphWatcher, newValue, propertyName);
                 }
 
@@ -218,7 +221,7 @@ namespace Utilities
                     elementWatchers[removedValue].Dispose();
                     elementWatchers.Remove(removedValue);
                 }
-                foreach (var addedValue in newElementValues.Except(elementWatchers.Keys).ToList())
+                foreach (var addedValue in newElementValues.Except(elementWatchers.Keys).Where(v => v != null).ToList())
                 {
                     elementWatchers[addedValue] = new NodeWatcher(GraphWatcher, addedValue, null);
                 }
