@@ -40,6 +40,8 @@ namespace Utilities
             CurProcessInfo.UseShellExecute = false;
 
             Process CurProcess = Process.Start(CurProcessInfo);
+            // Output is read while the program runs, so a full pipe buffer cannot hold it up.
+            var stdOutTask = CurProcess.StandardOutput.ReadToEndAsync();
 
             int counter = 0;
             // Polls once a second, so a run can take up to a second longer than needed to be
@@ -59,10 +61,8 @@ namespace Utilities
 
 
             string stdOutStr = "";
-            // Output is read only after exit, so a program that fills the pipe buffer blocks and
-            // ends in the timeout.
-            StreamReader myStreamReader = CurProcess.StandardOutput;
-            stdOutStr = myStreamReader.ReadToEnd();
+            // Output was read while the program ran; collect it now that the program has exited.
+            stdOutStr = stdOutTask.Result;
 
             if (RedirectOutput)
             {
@@ -97,6 +97,7 @@ namespace Utilities
             CurProcessInfo.UseShellExecute = false;
 
             Process CurProcess = Process.Start(CurProcessInfo);
+            var stdOutTask = CurProcess.StandardOutput.ReadToEndAsync();
 
             int counter = 0;
             for (; (counter < maxSecondsToWait) && (!CurProcess.HasExited); counter++)
@@ -112,8 +113,7 @@ namespace Utilities
 
 
             string stdOutStr = "";
-            StreamReader myStreamReader = CurProcess.StandardOutput;
-            stdOutStr = myStreamReader.ReadToEnd();
+            stdOutStr = stdOutTask.Result;
 
             if (RedirectOutput && Output != null)
             {
