@@ -23,9 +23,9 @@ namespace Utilities
 
         public int NextIntNoDuplicate(Random rand)
         {
-            // Counts the list, not the set, so duplicates added through other methods can make
-            // this throw early or let the loop below spin forever.
-            if (intList.Count == (Max - Min))
+            // Counts the set, not the list, so duplicates added through other methods are
+            // counted once.
+            if (intHashList.Count >= (Max - Min))
             {
                 throw new SelvorioInvalidOperationException("NextIntNoDuplicate - No free values !!!");
             }
