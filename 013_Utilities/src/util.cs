@@ -681,13 +681,13 @@ namespace Utilities
 
             var sb = new StringBuilder();
             //go up a directory
-            while (!pFileName.ToLower().StartsWith(p.FullName.ToLower()))
+            while (!f.FullName.ToLower().StartsWith(p.FullName.TrimEnd(Path.DirectorySeparatorChar).ToLower() + Path.DirectorySeparatorChar))
             {
                 sb.Append("..").Append(Path.DirectorySeparatorChar);
                 p = p.Parent;
             }
             //now removing the parent folders's name from the file's full name
-            var relativePath = pFileName.Substring(p.FullName.Length);
+            var relativePath = f.FullName.Substring(p.FullName.Length);
             if (relativePath[0] == Path.DirectorySeparatorChar)
                 relativePath = relativePath.Substring(1);
             //adding the reset to the return string
@@ -933,9 +933,9 @@ namespace Utilities
                 string progIdName = Application.ProductName;
                 string description = appName;
 
-                // Keys are created directly under the current user's root, named by the product
+                // Keys are created under the current user's Software\Classes, named by the product
                 // name and by each extension, so no administrator rights are needed.
-                RegistryKey rkApp = Registry.CurrentUser.CreateSubKey(progIdName);
+                RegistryKey rkApp = Registry.CurrentUser.CreateSubKey(@"Software\Classes\" + progIdName);
                 rkApp.SetValue("", description);
 
                 rkApp = rkApp.CreateSubKey("shell");
@@ -949,7 +949,7 @@ namespace Utilities
                 {
                     progIdName = ext;
                     description = Application.ProductName;
-                    rkApp = Registry.CurrentUser.CreateSubKey(progIdName);
+                    rkApp = Registry.CurrentUser.CreateSubKey(@"Software\Classes\" + progIdName);
                     // Each extension key's default value points at the product name key created
                     // above.
                     rkApp.SetValue("", description);
