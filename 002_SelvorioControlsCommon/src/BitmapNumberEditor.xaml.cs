@@ -92,9 +92,9 @@ namespace Selvorio.Controls.Common
 
             public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
             {
-                // The flags become a number through UInt64. For example, a value combining members
-                // 1 and 4 shows as 5.
-                return (decimal)System.Convert.ToUInt64(value);
+                // The flags become a number of the enum's underlying type, so a signed enum with a
+                // negative member shows a negative number. For example, members 1 and 4 show as 5.
+                return System.Convert.ToDecimal(value);
             }
 
             public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)

@@ -115,9 +115,9 @@ namespace Selvorio.Controls.Common
 
         private void TextBoxKeyDown(object sender, KeyEventArgs e)
         {
-            // Keys are intercepted only while there are matches. Without matches, every key goes
-            // to the text box unchanged.
-            if (matches.Any())
+            // Keys are intercepted only while the popup is open with matches. Otherwise every key
+            // goes to the text box unchanged.
+            if (this.Popup.IsOpen && matches.Any())
             {
                 e.Handled = true;
                 if (e.Key == Key.Down)
@@ -133,6 +133,7 @@ namespace Selvorio.Controls.Common
                         if (e.Key == Key.Return || e.Key == Key.Tab)
                         {
                             this.ApplySelectedValue();
+                            this.Popup.IsOpen = false;
                         }
                         else
                             if (e.Key == Key.Back && Keyboard.Modifiers == ModifierKeys.Control)
