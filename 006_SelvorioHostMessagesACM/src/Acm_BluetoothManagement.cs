@@ -451,8 +451,9 @@ public class BluetoothManagementRequestLeafAttributeDefault : BluetoothManagemen
    * PUBLIC - Returns a copy of this
    */
   public BluetoothManagementRequestLeafAttributeDefault CloneSpecific() {
-    // There are no fields to copy beyond the classifier that the constructor sets.
+    // There are no fields to copy beyond the classifier.
     BluetoothManagementRequestLeafAttributeDefault copy = new BluetoothManagementRequestLeafAttributeDefault();
+    copy.Leaf = this.Leaf;
 
     return copy;
   }

@@ -42,6 +42,7 @@ namespace Selvorio.Host.Messages.ACM {
 
         public BranchConfirmationDefault CloneSpecific() {
             var clone = new BranchConfirmationDefault();
+            clone.Branch = this.Branch;
             return clone;
         }
 

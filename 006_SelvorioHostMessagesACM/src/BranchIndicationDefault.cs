@@ -42,6 +42,7 @@ namespace Selvorio.Host.Messages.ACM {
 
         public BranchIndicationDefault CloneSpecific() {
             var clone = new BranchIndicationDefault();
+            clone.Branch = this.Branch;
             return clone;
         }
 

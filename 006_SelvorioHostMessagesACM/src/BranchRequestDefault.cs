@@ -42,6 +42,7 @@ namespace Selvorio.Host.Messages.ACM {
 
         public BranchRequestDefault CloneSpecific() {
             var clone = new BranchRequestDefault();
+            clone.Branch = this.Branch;
             return clone;
         }
 

@@ -42,6 +42,7 @@ namespace Selvorio.Host.Messages.ACM {
 
         public BranchResponseDefault CloneSpecific() {
             var clone = new BranchResponseDefault();
+            clone.Branch = this.Branch;
             return clone;
         }
 

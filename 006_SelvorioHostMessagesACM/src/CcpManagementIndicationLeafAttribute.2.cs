@@ -308,6 +308,7 @@ namespace Selvorio.Host.Messages.ACM
 		public CcpManagementIndicationLeafAttributeDefault CloneSpecific()
 		{
 			var copy = new CcpManagementIndicationLeafAttributeDefault();
+			copy.Leaf = this.Leaf;
 			
 			return copy;
 		}

@@ -44,6 +44,7 @@ namespace Selvorio.Host.Messages.ACM
         {
             var result = new CcpManagementRequestLeafAttributeDefault()
                              {
+                                 Leaf = this.Leaf
                              };
             return result;
         }

@@ -87,6 +87,7 @@ namespace Selvorio.Host.Messages.ACM
           {
               CcpManagementResponseLeafAttributeDefault result 
       = new CcpManagementResponseLeafAttributeDefault();
+              result.Leaf = this.Leaf;
 
               return result;
           }

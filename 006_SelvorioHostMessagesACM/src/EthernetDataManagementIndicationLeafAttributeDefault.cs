@@ -39,6 +39,7 @@ namespace Selvorio.Host.Messages.ACM {
     
     public EthernetDataManagementIndicationLeafAttributeDefault CloneSpecific() {
       EthernetDataManagementIndicationLeafAttributeDefault result = new EthernetDataManagementIndicationLeafAttributeDefault();
+      result.Leaf = this.Leaf;
       return result;
     }
     

@@ -48,12 +48,12 @@ namespace Selvorio.Host.Messages.ACM
 		}
 
 		/// <summary>
-		/// The copy gets IPConfigure from its constructor, whatever Leaf this instance currently
-		/// has.
+		/// The copy gets the Leaf this instance currently has.
 		/// </summary>
 		public NetworkManagementRequestLeafAttributeDefault CloneSpecific()
 		{
 			NetworkManagementRequestLeafAttributeDefault retVal = new NetworkManagementRequestLeafAttributeDefault();
+			retVal.Leaf = this.Leaf;
 
 			return retVal;
 		}

@@ -49,6 +49,7 @@ namespace Selvorio.Host.Messages.ACM
         {
             OssAliyunManagementResponseLeafAttributeDefault clone =
                 new OssAliyunManagementResponseLeafAttributeDefault();
+            clone.Leaf = this.Leaf;
 
             return clone;
         }
