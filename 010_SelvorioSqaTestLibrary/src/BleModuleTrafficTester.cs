@@ -13,6 +13,8 @@ namespace Selvorio.Sqa.TestLibrary
     /// </summary>
     public class BleModuleTrafficTester : ModuleTrafficTester
     {
+        private readonly object bleStreamsLock = new object();
+
         #region 构造函数
         /// <summary>
         /// BLE通用流量测试
@@ -40,7 +42,12 @@ namespace Selvorio.Sqa.TestLibrary
 
             while (isSending)    //线程运行标志
             {
-                foreach (TrafficStreamBle stream in bleStreams)
+                TrafficStreamBle[] streamSnapshot;
+                lock (bleStreamsLock)
+                {
+                    streamSnapshot = bleStreams.ToArray();
+                }
+                foreach (TrafficStreamBle stream in streamSnapshot)
                 {
                     // SendbyHandle picks the path: write by handle, which only reports true or
                     // false, or SendData, which can report a partial length.
@@ -148,14 +155,17 @@ namespace Selvorio.Sqa.TestLibrary
         {
             // Match ignores the stream's SendbyHandle flag, so the first stream with this MAC and
             // handle wins.
-            TrafficStreamBle stream = Streams.OfType<TrafficStreamBle>().FirstOrDefault(r => r.DestinationMac == mac &&
-                                                                                             r.Destinationhandle == handle);
-            if (stream == null)
+            lock (bleStreamsLock)
             {
-                stream = new TrafficStreamBle(mac, handle, byHandle);
-                Streams.Add(stream);
+                TrafficStreamBle stream = Streams.OfType<TrafficStreamBle>().FirstOrDefault(r => r.DestinationMac == mac &&
+                                                                                                 r.Destinationhandle == handle);
+                if (stream == null)
+                {
+                    stream = new TrafficStreamBle(mac, handle, byHandle);
+                    Streams.Add(stream);
+                }
+                return stream;
             }
-            return stream;
         }
         #endregion
         #endregion

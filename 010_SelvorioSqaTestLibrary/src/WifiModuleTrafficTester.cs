@@ -12,6 +12,8 @@ namespace Selvorio.Sqa.TestLibrary
     /// </summary>
     public class WifiModuleTrafficTester : ModuleTrafficTester
     {
+        private readonly object wifiStreamsLock = new object();
+
         #region 构造函数
         /// <summary>
         /// WIFI通用流量测试
@@ -41,7 +43,12 @@ namespace Selvorio.Sqa.TestLibrary
             // finishes, including its per-stream sleeps, before finishEvent is set.
             while (isSending)    //线程运行标志
             {
-                foreach (TrafficStreamWifi stream in wifiStreams)
+                TrafficStreamWifi[] streamSnapshot;
+                lock (wifiStreamsLock)
+                {
+                    streamSnapshot = wifiStreams.ToArray();
+                }
+                foreach (TrafficStreamWifi stream in streamSnapshot)
                 {
                     // Only TCP and UDP socket types are handled; a stream with any other Socket
                     // value sends nothing, but the loop still sleeps for it.
@@ -192,37 +199,43 @@ namespace Selvorio.Sqa.TestLibrary
         /// </summary>
         private TrafficStreamWifi GetTcpStream(AcmSocketType socketType, byte socketId)
         {
-            TrafficStreamWifi stream = Streams.OfType<TrafficStreamWifi>().FirstOrDefault(r => r.Socket == socketType &&
-                                                                                               r.SocketId == socketId);
-            if (stream == null)
+            lock (wifiStreamsLock)
             {
-                if (socketType == AcmSocketType.TcpClient)
+                TrafficStreamWifi stream = Streams.OfType<TrafficStreamWifi>().FirstOrDefault(r => r.Socket == socketType &&
+                                                                                                   r.SocketId == socketId);
+                if (stream == null)
                 {
-                    stream = new TrafficStreamWifiTcpClient(socketId);
-                    Streams.Add(stream);
+                    if (socketType == AcmSocketType.TcpClient)
+                    {
+                        stream = new TrafficStreamWifiTcpClient(socketId);
+                        Streams.Add(stream);
+                    }
+                    else if (socketType == AcmSocketType.TcpAcceptClient)
+                    {
+                        stream = new TrafficStreamWifiTcpAccept(socketId);
+                        Streams.Add(stream);
+                    }
                 }
-                else if (socketType == AcmSocketType.TcpAcceptClient)
-                {
-                    stream = new TrafficStreamWifiTcpAccept(socketId);
-                    Streams.Add(stream);
-                }
+                return stream;
             }
-            return stream;
         }
         private TrafficStreamWifi GetUdpStream(byte socketId, IpAddress remoteIp, ushort remotePort)
         {
             // UDP streams are keyed by socket id, remote IP and remote port together, so one
             // socket talking to two peers is tracked as two streams.
-            TrafficStreamWifiUdp stream = Streams.OfType<TrafficStreamWifiUdp>().FirstOrDefault(r => r.Socket == AcmSocketType.Udp &&
-                                                                                                    r.SocketId == socketId &&
-                                                                                                    r.RemoteIp == remoteIp &&
-                                                                                                    r.RemotePort == remotePort);
-            if (stream == null)
+            lock (wifiStreamsLock)
             {
-                stream = new TrafficStreamWifiUdp(socketId, remoteIp, remotePort);
-                Streams.Add(stream);
+                TrafficStreamWifiUdp stream = Streams.OfType<TrafficStreamWifiUdp>().FirstOrDefault(r => r.Socket == AcmSocketType.Udp &&
+                                                                                                        r.SocketId == socketId &&
+                                                                                                        r.RemoteIp == remoteIp &&
+                                                                                                        r.RemotePort == remotePort);
+                if (stream == null)
+                {
+                    stream = new TrafficStreamWifiUdp(socketId, remoteIp, remotePort);
+                    Streams.Add(stream);
+                }
+                return stream;
             }
-            return stream;
         }
         #endregion
         #endregion
