@@ -83,19 +83,17 @@ namespace FrameLib
                     return new FlDhcpV6IaPdOption(b);
                 case FlDhcpV6OptCodes.IaPrefix:
                     return new FlDhcpV6IaPrefixOption(b);
-                // Codes not handled here, including DnsServers and DomainSearchList, fall through
-                // to return null and are not consumed past the rewind.
-                case FlDhcpV6OptCodes.Option254:
-                    return new FlDhcpV6Option254(b);
+                // DnsServers and DomainSearchList have no class of their own, so they are kept as
+                // raw bytes.
                 case FlDhcpV6OptCodes.DnsServers: //There are more cases in the RFC but since I never saw them implemented I didn't include them.
                 case FlDhcpV6OptCodes.DomainSearchList: //If necessary we can include them
-                    break;
+                case FlDhcpV6OptCodes.Option254:
+                    return new FlDhcpV6Option254(b);
             }
             return null;
         }
 
-        // True only when the number is defined in FlDhcpV6OptCodes, which includes codes that
-        // UnpackOption returns null for.
+        // True only when the number is defined in FlDhcpV6OptCodes.
         public static bool IsSupportedOption(UInt16 optNum)
         {
             // The cast to UInt16[] requires FlDhcpV6OptCodes to have ushort as its underlying

@@ -4,7 +4,7 @@ namespace FrameLib
 {
     /// <summary>
     /// EAPOL-Key body: a 2-byte length, then a key descriptor. Length counts the descriptor bytes,
-    /// type byte included; the default RC4 descriptor gives 82.
+    /// type byte included; the default RC4 descriptor gives 92.
     /// </summary>
     public class FlLayerEapolDataKey : FlLayerEapolData
     {
