@@ -68,7 +68,13 @@ namespace Utilities
                 if (p1 is IComparable && p2 is IComparable)
                 {
 
-                    if ((p1 as IComparable).CompareTo(p2) == 0) return true;
+                    try
+                    {
+                        if ((p1 as IComparable).CompareTo(p2) == 0) return true;
+                    }
+                    catch (ArgumentException)
+                    {
+                    }
                 }
 
                 if (p1.Equals(p2)) return true;
