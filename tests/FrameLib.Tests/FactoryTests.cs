@@ -107,6 +107,17 @@ namespace FrameLib.Tests
         }
 
         [Fact]
+        public void DhcpV6RelayReplies_GoToTheServerPort()
+        {
+            var client = new Ipv6Address("fe80::2");
+            var server = new Ipv6Address("fe80::1");
+            Assert.Equal(FlUdpPorts.DhcpV6Server,
+                Factory.DhcpV6.RelayBasicReply(A, B, client, server, 7, 0, 0, null, 1).Ipv6.Udp.Udp.DestinationPort);
+            Assert.Equal(FlUdpPorts.DhcpV6Server,
+                Factory.DhcpV6.RelayBasicReplyOneOpt(A, B, client, server, 7, 0, 0, null, 1).Ipv6.Udp.Udp.DestinationPort);
+        }
+
+        [Fact]
         public void FiveTupleFrames_TcpAndUdpChecksumsCoverThePadding()
         {
             // 60-byte frames: the IPv4 length (46) counts the padding, so the TCP and UDP

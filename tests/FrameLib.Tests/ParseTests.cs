@@ -145,6 +145,69 @@ namespace FrameLib.Tests
             Assert.False(lore.IgmpV1.IsGeneralQuery(new FlFrame(factory.IgmpV1.GsQuery(server, new IpAddress("239.1.2.3")).ToBytes())));
         }
 
+        [Fact]
+        public void DhcpV6Reply_UnknownDnsAndEmptyLastOptionsAreRead()
+        {
+            // Client-Id, an FQDN option (39) that FrameLib has no code for, DNS servers and an
+            // empty Rapid Commit as the last four bytes.
+            var f = new FlFrame(Hex.Bytes(
+                "666666666666 001122334455 86dd",
+                "6000 0000 0039 11 40 fe800000000000000000000000000001 fe800000000000000000000000000002",
+                "0223 0222 0039 0000",
+                "07 123456 0001 000a 00030001001122334455 0027 0003 016100",
+                "0017 0010 20010db8000000000000000000000053 000e 0000"));
+
+            Assert.Equal(new[] { FlDhcpV6OptCodes.ClientId, FlDhcpV6OptCodes.DnsServers, FlDhcpV6OptCodes.RapidCommit },
+                f.Ipv6.Udp.DhcpV6.DhcpV6.Options.Select(o => o.OptionCode).ToArray());
+        }
+
+        [Fact]
+        public void EapolRc4Key_SignatureIs16Bytes()
+        {
+            // RC4 descriptor: key length 13, replay counter 1, zero IV, index 0x80, zero signature,
+            // then the 13-byte key.
+            byte[] bytes = Hex.Bytes(
+                "0180c2000003 001122334455 888e",
+                "01 03 0039 01 000d 0000000000000001", Hex.Zeros(16), "80", Hex.Zeros(16),
+                "33333333333333333333333333");
+
+            var f = new FlFrame(bytes);
+
+            var rc4 = (FlLayerEapolKeyDescriptorRC4)((FlLayerEapolDataKey)f.Eapol.Eapol.PacketData).KeyDescriptor;
+            Assert.Equal(Enumerable.Repeat((byte)0x33, 13), rc4.Key);
+            Assert.Equal(bytes, f.ToBytes());
+        }
+
+        [Fact]
+        public void LlcControlFields_AreReadAsIeee8022()
+        {
+            // S-format RR with N(R) 0, then an I-format with N(S) 9, the poll bit and N(R) 0.
+            var s = new FlFrame(Hex.Pad(60, "0180c2000000 001122334455 0004", "f0 f0 0100"));
+            byte[] iBytes = Hex.Pad(60, "0180c2000000 001122334455 0004", "f0 f0 1201");
+            var i = new FlFrame(iBytes);
+
+            Assert.IsType<LlcControlFieldSFormat>(s.Llc.Llc.ControlField);
+            var control = Assert.IsType<LlcControlFieldIFormat>(i.Llc.Llc.ControlField);
+            Assert.Equal(9, control.SenderSendSequenceNumber);
+            Assert.True(control.PollBit);
+            Assert.Equal(0, control.SenderReceiveSequenceNumber);
+            Assert.Equal(iBytes, i.ToBytes());
+        }
+
+        [Fact]
+        public void Ipv6Fragment_MoreFragmentsBitIsNotTheLast()
+        {
+            // Fragment header with offset 0 and M = 1, then the UDP header of the first fragment.
+            var f = new FlFrame(Hex.Bytes(
+                "66778899aabb 001122334455 86dd",
+                "6000 0000 0018 2c 40 20010db8000000000000000000000001 20010db8000000000000000000000002",
+                "11 00 0001 00001234",
+                "04d2 1389 0018 0000 0102030405060708"));
+
+            var fragment = (FlIpv6ExtHdrFragmentHeader)f.Ipv6.Ipv6.ExtHdrs.Single();
+            Assert.False(fragment.Offset.IsLastFragment);
+        }
+
         static readonly MacAddress A = new MacAddress("00:11:22:33:44:55");
         static readonly MacAddress B = new MacAddress("66:77:88:99:aa:bb");
     }

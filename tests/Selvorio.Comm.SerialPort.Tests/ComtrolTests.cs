@@ -69,5 +69,27 @@ namespace Selvorio.Comm.SerialPort.Tests
                 }
             }
         }
+
+        [Fact]
+        public void ComtrolPort_ClosesWhenTheDeviceServerEndsTheSession()
+        {
+            var dev = new CliDevice { DropOnNextCommand = true };
+            using (var server = new ComtrolDeviceServer(1, n => dev.Run))
+            {
+                ComtrolComm.WebPort = server.WebPort;
+                ComtrolComm.DataPortBase = server.DataPortBase;
+                var port = ComtrolServer.GetComtrolSerialPort(server.DataEndPoint(1));
+                try
+                {
+                    port.Open();
+                    port.WriteBytes(System.Text.Encoding.ASCII.GetBytes("add 1 1\r"));
+                    Bench.WaitFor(() => !port.IsOpen, 3000);
+                }
+                finally
+                {
+                    ComtrolServer.Remove(port);
+                }
+            }
+        }
     }
 }

@@ -123,6 +123,30 @@ namespace Selvorio.Comm.SerialPort.Tests
         }
 
         [Fact]
+        public void ShortWait_TimesOutOnTimeWhileALongerWaitIsStillQueued()
+        {
+            using (var port = Bench.OpenLocal(new CliDevice()))
+            {
+                // The answered wait stays queued for the time thread until its 5 s are up.
+                Assert.True(port.SendAndWaitForResponse("add 2 3\r", "5", 5000));
+                var started = DateTime.UtcNow;
+                Assert.False(port.SendAndWaitForResponse("add 1 1\r", "nothing", 300));
+                Assert.InRange((DateTime.UtcNow - started).TotalMilliseconds, 0, 2000);
+            }
+        }
+
+        [Fact]
+        public void LineLongerThanTheReceiveBuffer_ComesOutWhole()
+        {
+            var port = new BuiltInSerialPort(new LinkedSerialComm("COM92", s => { }));
+            var lines = new List<string>();
+            port.RxLine += l => lines.Add(l.Line);
+            var text = string.Concat(Enumerable.Range(0, 8000).Select(i => i.ToString("D4") + ","));
+            port.PrintToCli(text);
+            Assert.Equal(text, string.Concat(lines));
+        }
+
+        [Fact]
         public void AnsiEscapeHandler_DropsRecognisedSequencesAndPassesBrokenOnes()
         {
             var port = new BuiltInSerialPort(new LinkedSerialComm("COM91", s => { }));

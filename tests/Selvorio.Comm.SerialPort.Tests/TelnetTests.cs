@@ -105,5 +105,36 @@ namespace Selvorio.Comm.SerialPort.Tests
                 }
             }
         }
+
+        [Fact]
+        public void TelnetClient_DeliversALoneEchoedByteAtOnce()
+        {
+            using (var server = new TelnetDeviceServer(new CliDevice().Run))
+            {
+                var cli = new TelnetClient("127.0.0.1", server.EndPoint.Port);
+                var rx = new StringBuilder();
+                cli.DataReceived += b => { lock (rx) rx.Append(Encoding.ASCII.GetString(b)); };
+                cli.Connect();
+                try
+                {
+                    Bench.WaitFor(() => { lock (rx) return rx.ToString().EndsWith("/> "); });
+                    // The command line echoes the one typed character by itself.
+                    cli.SendString("x");
+                    Bench.WaitFor(() => { lock (rx) return rx.ToString().EndsWith("/> x"); }, 3000);
+                }
+                finally
+                {
+                    cli.Disconnect();
+                }
+            }
+        }
+
+        [Fact]
+        public void TelnetParsing_LeavesASequenceCutOffByTheEndOfTheChunk()
+        {
+            // "a", then IAC DO whose option byte is still to come, or a lone IAC.
+            Assert.Empty(TelnetCommandBase.GetCommands(new byte[] { (byte)'a', 255, 253 }, 0, 3));
+            Assert.Equal(new[] { (byte)'a' }, TelnetCommandBase.GetData(new byte[] { (byte)'a', 255 }, 0, 2));
+        }
     }
 }

@@ -89,6 +89,25 @@ namespace Selvorio.Host.Messages.ACM.Tests
         }
 
         [Fact]
+        public void CloneKeepsUnknownCodes()
+        {
+            var leafBytes = new byte[] { 0x20, 0x01, 0x30, 0x00, 0x05, 0x01, 0x63, 0x00 };
+            Assert.Equal(leafBytes, ((SelvorioControllerMessage)Parse(leafBytes).Clone()).Pack());
+            var branchBytes = new byte[] { 0x20, 0x00, 0x10, 0x00, 0x04, 0x42, 0x00 };
+            Assert.Equal(branchBytes, ((SelvorioControllerMessage)Parse(branchBytes).Clone()).Pack());
+        }
+
+        [Fact]
+        public void ScanResultWithSequenceZeroRoundTrips()
+        {
+            // BtScanResultIndication: sequence 0, address, 3-byte class, RSSI, name type, length, name.
+            var scan = new SelvorioControllerMessageIndication(new AcmVersion(), 7, new BranchIndicationBluetoothManagement(
+                new BluetoothManagementIndicationLeafAttributeBtScanResultIndication(0, new MacAddress(new byte[] { 1, 2, 3, 4, 5, 6 }),
+                    new UInt24(0x5A020C), -60, (AcmBtLocalNameType)0, Encoding.ASCII.GetBytes("pad"))), 0);
+            Assert.True(scan.Equals(Parse(scan.Pack())));
+        }
+
+        [Fact]
         public void DescribesMessage()
         {
             var text = Parse(BaudRateResponse).GetDescription();

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using Utilities;
 using Xunit;
@@ -82,6 +83,28 @@ namespace Utilities.Tests
 
             var e = Assert.Throws<Exception>(() => ProgramLauncher.LaunchApplication("sleep", "5", false, null, 1));
             Assert.Contains("failed to exit in 1 seconds", e.Message);
+        }
+
+        [Fact]
+        public void ProgramLauncher_ReadsOutputLargerThanThePipeBuffer()
+        {
+            string output = ProgramLauncher.LaunchApplication("seq", "1 100000", false, null, 5);
+            Assert.EndsWith("\n100000", output.TrimEnd());
+        }
+
+        [Fact]
+        public void GetRelativePath_HandlesSiblingFoldersAndRelativeNames()
+        {
+            string root = Path.GetTempPath();
+            char sep = Path.DirectorySeparatorChar;
+            Assert.Equal(".." + sep + "bc" + sep + "x.txt", util.GetRelativePath(Path.Combine(root, "a", "bc", "x.txt"), Path.Combine(root, "a", "b")));
+            Assert.Equal("x.txt", util.GetRelativePath("x.txt", Directory.GetCurrentDirectory()));
+        }
+
+        [Fact]
+        public void Replace_OverlappingNeedleIsReplacedOnce()
+        {
+            Assert.Equal("ba", ExtensionsString.ExtensionsString.Replace("aaa", "aa", "b", StringComparison.Ordinal));
         }
 
         [Fact]
