@@ -228,10 +228,10 @@ namespace Selvorio.Host.Messages.ACM
             // If the leaf byte cannot be read, this default stays in place, so an
             // OssInitialization instance is built. The read error is already recorded and is
             // thrown in the finally block.
-            OssAliyunManagementLeaf parent = OssAliyunManagementLeaf.OssInitialization;
+            OssAliyunManagementLeaf temp_Leaf = OssAliyunManagementLeaf.OssInitialization;
             try
             {
-                parent = (OssAliyunManagementLeaf)reader.ReadByte();
+                temp_Leaf = (OssAliyunManagementLeaf)reader.ReadByte();
             }
             catch (Exception ex)
             {
@@ -239,120 +239,107 @@ namespace Selvorio.Host.Messages.ACM
             }
             try
             {
-                if (parent == OssAliyunManagementLeaf.OssInitialization)
+                if (temp_Leaf == OssAliyunManagementLeaf.OssInitialization)
                 {
-                    OssAliyunManagementRequestLeafAttributeOssInitialization parentNotNull = new OssAliyunManagementRequestLeafAttributeOssInitialization();
+                    OssAliyunManagementRequestLeafAttributeOssInitialization result = new OssAliyunManagementRequestLeafAttributeOssInitialization();
                     // Each branch sets the same leaf it matched on. This keeps subclasses whose
                     // Leaf setter throws on a different value from failing here.
-                    parentNotNull.Leaf = parent;
-                    OssAliyunManagementRequestLeafAttributeOssInitialization result = parentNotNull;
-                    unpacker.Result.Append(parentNotNull.UnpackClassifiedFields(reader));
+                    result.Leaf = temp_Leaf;
+                    unpacker.Result.Append(result.UnpackClassifiedFields(reader));
                     return result;
                 }
 
-                if (parent == OssAliyunManagementLeaf.CreateBucket)
+                if (temp_Leaf == OssAliyunManagementLeaf.CreateBucket)
                 {
-                    OssAliyunManagementRequestLeafAttributeCreateBucket parentNotNull2 = new OssAliyunManagementRequestLeafAttributeCreateBucket();
-                    parentNotNull2.Leaf = parent;
-                    OssAliyunManagementRequestLeafAttributeCreateBucket result2 = parentNotNull2;
-                    unpacker.Result.Append(parentNotNull2.UnpackClassifiedFields(reader));
+                    OssAliyunManagementRequestLeafAttributeCreateBucket result2 = new OssAliyunManagementRequestLeafAttributeCreateBucket();
+                    result2.Leaf = temp_Leaf;
+                    unpacker.Result.Append(result2.UnpackClassifiedFields(reader));
                     return result2;
                 }
 
-                if (parent == OssAliyunManagementLeaf.GetBucketAcl)
+                if (temp_Leaf == OssAliyunManagementLeaf.GetBucketAcl)
                 {
-                    OssAliyunManagementRequestLeafAttributeGetBucketAcl parentNotNull3 = new OssAliyunManagementRequestLeafAttributeGetBucketAcl();
-                    parentNotNull3.Leaf = parent;
-                    OssAliyunManagementRequestLeafAttributeGetBucketAcl result3 = parentNotNull3;
-                    unpacker.Result.Append(parentNotNull3.UnpackClassifiedFields(reader));
+                    OssAliyunManagementRequestLeafAttributeGetBucketAcl result3 = new OssAliyunManagementRequestLeafAttributeGetBucketAcl();
+                    result3.Leaf = temp_Leaf;
+                    unpacker.Result.Append(result3.UnpackClassifiedFields(reader));
                     return result3;
                 }
 
-                if (parent == OssAliyunManagementLeaf.SetBucketAcl)
+                if (temp_Leaf == OssAliyunManagementLeaf.SetBucketAcl)
                 {
-                    OssAliyunManagementRequestLeafAttributeSetBucketAcl parentNotNull4 = new OssAliyunManagementRequestLeafAttributeSetBucketAcl();
-                    parentNotNull4.Leaf = parent;
-                    OssAliyunManagementRequestLeafAttributeSetBucketAcl result4 = parentNotNull4;
-                    unpacker.Result.Append(parentNotNull4.UnpackClassifiedFields(reader));
+                    OssAliyunManagementRequestLeafAttributeSetBucketAcl result4 = new OssAliyunManagementRequestLeafAttributeSetBucketAcl();
+                    result4.Leaf = temp_Leaf;
+                    unpacker.Result.Append(result4.UnpackClassifiedFields(reader));
                     return result4;
                 }
 
-                if (parent == OssAliyunManagementLeaf.DeleteBucket)
+                if (temp_Leaf == OssAliyunManagementLeaf.DeleteBucket)
                 {
-                    OssAliyunManagementRequestLeafAttributeDeleteBucket parentNotNull5 = new OssAliyunManagementRequestLeafAttributeDeleteBucket();
-                    parentNotNull5.Leaf = parent;
-                    OssAliyunManagementRequestLeafAttributeDeleteBucket result5 = parentNotNull5;
-                    unpacker.Result.Append(parentNotNull5.UnpackClassifiedFields(reader));
+                    OssAliyunManagementRequestLeafAttributeDeleteBucket result5 = new OssAliyunManagementRequestLeafAttributeDeleteBucket();
+                    result5.Leaf = temp_Leaf;
+                    unpacker.Result.Append(result5.UnpackClassifiedFields(reader));
                     return result5;
                 }
 
-                if (parent == OssAliyunManagementLeaf.GetObjectInformation)
+                if (temp_Leaf == OssAliyunManagementLeaf.GetObjectInformation)
                 {
-                    OssAliyunManagementRequestLeafAttributeGetObjectInformation parentNotNull6 = new OssAliyunManagementRequestLeafAttributeGetObjectInformation();
-                    parentNotNull6.Leaf = parent;
-                    OssAliyunManagementRequestLeafAttributeGetObjectInformation result6 = parentNotNull6;
-                    unpacker.Result.Append(parentNotNull6.UnpackClassifiedFields(reader));
+                    OssAliyunManagementRequestLeafAttributeGetObjectInformation result6 = new OssAliyunManagementRequestLeafAttributeGetObjectInformation();
+                    result6.Leaf = temp_Leaf;
+                    unpacker.Result.Append(result6.UnpackClassifiedFields(reader));
                     return result6;
                 }
 
-                if (parent == OssAliyunManagementLeaf.SetupStream)
+                if (temp_Leaf == OssAliyunManagementLeaf.SetupStream)
                 {
-                    OssAliyunManagementRequestLeafAttributeSetupStream parentNotNull7 = new OssAliyunManagementRequestLeafAttributeSetupStream();
-                    parentNotNull7.Leaf = parent;
-                    OssAliyunManagementRequestLeafAttributeSetupStream result7 = parentNotNull7;
-                    unpacker.Result.Append(parentNotNull7.UnpackClassifiedFields(reader));
+                    OssAliyunManagementRequestLeafAttributeSetupStream result7 = new OssAliyunManagementRequestLeafAttributeSetupStream();
+                    result7.Leaf = temp_Leaf;
+                    unpacker.Result.Append(result7.UnpackClassifiedFields(reader));
                     return result7;
                 }
 
-                if (parent == OssAliyunManagementLeaf.SendPacket)
+                if (temp_Leaf == OssAliyunManagementLeaf.SendPacket)
                 {
-                    OssAliyunManagementRequestLeafAttributeSendPacket parentNotNull8 = new OssAliyunManagementRequestLeafAttributeSendPacket();
-                    parentNotNull8.Leaf = parent;
-                    OssAliyunManagementRequestLeafAttributeSendPacket result8 = parentNotNull8;
-                    unpacker.Result.Append(parentNotNull8.UnpackClassifiedFields(reader));
+                    OssAliyunManagementRequestLeafAttributeSendPacket result8 = new OssAliyunManagementRequestLeafAttributeSendPacket();
+                    result8.Leaf = temp_Leaf;
+                    unpacker.Result.Append(result8.UnpackClassifiedFields(reader));
                     return result8;
                 }
 
-                if (parent == OssAliyunManagementLeaf.CloseStream)
+                if (temp_Leaf == OssAliyunManagementLeaf.CloseStream)
                 {
-                    OssAliyunManagementRequestLeafAttributeCloseStream parentNotNull9 = new OssAliyunManagementRequestLeafAttributeCloseStream();
-                    parentNotNull9.Leaf = parent;
-                    OssAliyunManagementRequestLeafAttributeCloseStream result9 = parentNotNull9;
-                    unpacker.Result.Append(parentNotNull9.UnpackClassifiedFields(reader));
+                    OssAliyunManagementRequestLeafAttributeCloseStream result9 = new OssAliyunManagementRequestLeafAttributeCloseStream();
+                    result9.Leaf = temp_Leaf;
+                    unpacker.Result.Append(result9.UnpackClassifiedFields(reader));
                     return result9;
                 }
 
-                if (parent == OssAliyunManagementLeaf.OssDeInitialization)
+                if (temp_Leaf == OssAliyunManagementLeaf.OssDeInitialization)
                 {
-                    OssAliyunManagementRequestLeafAttributeOssDeInitialization parentNotNull10 = new OssAliyunManagementRequestLeafAttributeOssDeInitialization();
-                    parentNotNull10.Leaf = parent;
-                    OssAliyunManagementRequestLeafAttributeOssDeInitialization result10 = parentNotNull10;
-                    unpacker.Result.Append(parentNotNull10.UnpackClassifiedFields(reader));
+                    OssAliyunManagementRequestLeafAttributeOssDeInitialization result10 = new OssAliyunManagementRequestLeafAttributeOssDeInitialization();
+                    result10.Leaf = temp_Leaf;
+                    unpacker.Result.Append(result10.UnpackClassifiedFields(reader));
                     return result10;
                 }
 
-                if (parent == OssAliyunManagementLeaf.DeleteObject)
+                if (temp_Leaf == OssAliyunManagementLeaf.DeleteObject)
                 {
-                    OssAliyunManagementRequestLeafAttributeDeleteObject parentNotNull11 = new OssAliyunManagementRequestLeafAttributeDeleteObject();
-                    parentNotNull11.Leaf = parent;
-                    OssAliyunManagementRequestLeafAttributeDeleteObject result11 = parentNotNull11;
-                    unpacker.Result.Append(parentNotNull11.UnpackClassifiedFields(reader));
+                    OssAliyunManagementRequestLeafAttributeDeleteObject result11 = new OssAliyunManagementRequestLeafAttributeDeleteObject();
+                    result11.Leaf = temp_Leaf;
+                    unpacker.Result.Append(result11.UnpackClassifiedFields(reader));
                     return result11;
                 }
 
-                if (parent == OssAliyunManagementLeaf.CreateJob)
+                if (temp_Leaf == OssAliyunManagementLeaf.CreateJob)
                 {
-                    OssAliyunManagementRequestLeafAttributeCreateJob parentNotNull12 = new OssAliyunManagementRequestLeafAttributeCreateJob();
-                    parentNotNull12.Leaf = parent;
-                    OssAliyunManagementRequestLeafAttributeCreateJob result12 = parentNotNull12;
-                    unpacker.Result.Append(parentNotNull12.UnpackClassifiedFields(reader));
+                    OssAliyunManagementRequestLeafAttributeCreateJob result12 = new OssAliyunManagementRequestLeafAttributeCreateJob();
+                    result12.Leaf = temp_Leaf;
+                    unpacker.Result.Append(result12.UnpackClassifiedFields(reader));
                     return result12;
                 }
 
-                OssAliyunManagementRequestLeafAttributeDefault parentNotNull13 = new OssAliyunManagementRequestLeafAttributeDefault();
-                parentNotNull13.Leaf = parent;
-                OssAliyunManagementRequestLeafAttributeDefault result13 = parentNotNull13;
-                unpacker.Result.Append(parentNotNull13.UnpackClassifiedFields(reader));
+                OssAliyunManagementRequestLeafAttributeDefault result13 = new OssAliyunManagementRequestLeafAttributeDefault();
+                result13.Leaf = temp_Leaf;
+                unpacker.Result.Append(result13.UnpackClassifiedFields(reader));
                 return result13;
             }
             finally
