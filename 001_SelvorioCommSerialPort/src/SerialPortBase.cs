@@ -391,15 +391,15 @@ namespace Selvorio.Comm.SerialPort
             // The holder is queued for the time thread and registered for lines before anything is
             // sent, so a fast reply cannot slip past. The Set then wakes the time thread to start
             // polling.
-            var toins = new TriggerOnTimeHolder(commandToSend, stringsToLookFor,
+            var trigger = new TriggerOnTimeHolder(commandToSend, stringsToLookFor,
                                                 StopWatchSingleton.Watch.Timer_us + (millisecondsToWait * 1000), this);
-            EnqueueTrigger(toins);
+            EnqueueTrigger(trigger);
             // An empty trigger string matches every line, because IndexOf of an empty string is 0,
             // so ReceiveLine sees all lines.
-            AddTrigger("", toins.ReceiveLine);
+            AddTrigger("", trigger.ReceiveLine);
             SendString(commandToSend);
             triggerOnTime.Set();
-            return toins.WaitForATrigger();
+            return trigger.WaitForATrigger();
         }
 
         public string SendAndReturnResponse(string commandToSend, string stringToLookFor, int millisecondsToWait)
@@ -410,15 +410,15 @@ namespace Selvorio.Comm.SerialPort
         public string SendAndReturnResponse(string commandToSend, string[] stringsToLookFor, int millisecondsToWait)
         {
             // Same order as SendAndWaitForResponse: queue, register, send, wake the time thread.
-            var toins = new TriggerOnTimeHolder(commandToSend, stringsToLookFor,
+            var trigger = new TriggerOnTimeHolder(commandToSend, stringsToLookFor,
                                                 StopWatchSingleton.Watch.Timer_us + (millisecondsToWait * 1000), this);
-            EnqueueTrigger(toins);
-            AddTrigger("", toins.ReceiveLine);
+            EnqueueTrigger(trigger);
+            AddTrigger("", trigger.ReceiveLine);
             SendString(commandToSend);
             triggerOnTime.Set();
-            toins.WaitForATrigger();
+            trigger.WaitForATrigger();
             // Null on timeout, otherwise everything seen since the trigger was added.
-            return toins.GetTriggeredString();
+            return trigger.GetTriggeredString();
         }
 
         /// <summary>

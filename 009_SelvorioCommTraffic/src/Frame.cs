@@ -82,9 +82,9 @@ namespace Selvorio.Comm.Traffic
         {
             get
             {
-                int pva = (FrameData[12] << 8);
-                pva += FrameData[13];
-                return (ProtocalTypes)(ushort)pva;
+                int etherType = (FrameData[12] << 8);
+                etherType += FrameData[13];
+                return (ProtocalTypes)(ushort)etherType;
             }
             set
             {
@@ -103,9 +103,9 @@ namespace Selvorio.Comm.Traffic
         {
             get
             {
-                int pva = (FrameData[16] << 8);
-                pva += FrameData[17];
-                return (ProtocalTypes)(ushort)pva;
+                int etherType = (FrameData[16] << 8);
+                etherType += FrameData[17];
+                return (ProtocalTypes)(ushort)etherType;
             }
             set
             {
