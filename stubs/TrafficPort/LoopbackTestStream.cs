@@ -14,7 +14,7 @@ namespace Selvorio.Comm.Traffic.Stubs
         public const int MaxFramesPerSecond = 1000;
         private const int TickMs = 10;
         // FCS, preamble and inter-frame gap that each frame adds on the wire.
-        private const int WireOverhead = 24;
+        internal const int WireOverhead = 24;
 
         private readonly object sync = new object();
         private readonly LoopbackTrafficPort port;

@@ -202,8 +202,8 @@ namespace Selvorio.Comm.Traffic.Stubs
                 txByteRate = (ulong)((txBytes - txBytesRead) / seconds);
                 rxFrameRate = (ulong)((rxFrames - rxFramesRead) / seconds);
                 rxByteRate = (ulong)((rxBytes - rxBytesRead) / seconds);
-                // On the wire each frame also carries FCS, preamble and inter-frame gap: 24 bytes.
-                rxByteRateWithOverhead = rxByteRate + rxFrameRate * 24;
+                // On the wire each frame also carries FCS, preamble and inter-frame gap.
+                rxByteRateWithOverhead = rxByteRate + rxFrameRate * LoopbackTestStream.WireOverhead;
                 for (int i = 0; i < triggers.Length; i++)
                 {
                     triggerRates[i] = (ulong)((triggerCounts[i] - triggerReadings[i]) / seconds);

@@ -61,8 +61,8 @@ namespace Selvorio.Sqa.Product
             byte[] ssidBytes = Encoding.ASCII.GetBytes(ssid ?? "");
             byte[] passwordBytes = Encoding.ASCII.GetBytes(password ?? "");
             var request = new WifiManagementRequestLeafAttributeWifiJoin(
-                (byte)ssidBytes.Length, Fixed(ssidBytes, 32), (WifiSecurityCode)(byte)security,
-                (byte)passwordBytes.Length, Fixed(passwordBytes, 64), (WifiBandType)(byte)band,
+                (byte)ssidBytes.Length, Fixed(ssidBytes, 32), (WifiSecurityCode)security,
+                (byte)passwordBytes.Length, Fixed(passwordBytes, 64), (WifiBandType)band,
                 channel, bssType, bssId ?? new MacAddress());
             var leaf = Send<WifiManagementResponseLeafAttributeWifiJoin>(Builder.BuildWifiRequest(request, NeedConfirmation));
             return leaf != null && leaf.ReturnCode == AcmReturnCode.Success;
@@ -83,7 +83,7 @@ namespace Selvorio.Sqa.Product
             byte[] passwordBytes = Encoding.ASCII.GetBytes(param.Password ?? "");
             var request = new WifiManagementRequestLeafAttributeSetupApMode(
                 (byte)ssidBytes.Length, Fixed(ssidBytes, 32), (byte)passwordBytes.Length, Fixed(passwordBytes, 64),
-                (WifiSecurityCode)(byte)param.Security, param.Channel,
+                (WifiSecurityCode)param.Security, param.Channel,
                 param.IpAddress ?? IpAddress.Default, param.SubnetMask ?? IpAddress.Default, param.Gateway ?? IpAddress.Default);
             var leaf = Send<WifiManagementResponseLeafAttributeSetupApMode>(Builder.BuildWifiRequest(request, NeedConfirmation));
             return leaf != null && leaf.ReturnCode == AcmReturnCode.Success;
