@@ -23,18 +23,18 @@ namespace Selvorio.Controls.Common.Tests
         public void EveryPageAndEveryIconKeyIsInTheBuiltResources()
         {
             var root = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!Directory.Exists(Path.Combine(root.FullName, "002_SelvorioControlsCommon")))
+            while (!Directory.Exists(Path.Combine(root.FullName, "Selvorio.Controls.Common")))
                 root = root.Parent;
 
             // Each page compiles to a .baml at its path below src/.
-            string src = Path.Combine(root.FullName, "002_SelvorioControlsCommon", "src") + Path.DirectorySeparatorChar;
+            string src = Path.Combine(root.FullName, "Selvorio.Controls.Common", "src") + Path.DirectorySeparatorChar;
             var pages = Directory.GetFiles(src, "*.xaml", SearchOption.AllDirectories)
                 .Select(f => Path.ChangeExtension(f.Substring(src.Length), ".baml").Replace('\\', '/').ToLowerInvariant()).ToArray();
             Assert.NotEmpty(pages);
             Assert.Empty(pages.Except(WpfResources(typeof(OKCancelDialog).Assembly)));
 
             // IconFunctions.GetImage("key") loads Icons/key.ico.
-            string icons = File.ReadAllText(Path.Combine(root.FullName, "004_SelvorioResourcesCommon", "src", "Icons.cs"));
+            string icons = File.ReadAllText(Path.Combine(root.FullName, "Selvorio.Resources.Common", "src", "Icons.cs"));
             var keys = Regex.Matches(icons, @"GetImage\(""(\w+)""\)").Cast<Match>()
                 .Select(m => "icons/" + m.Groups[1].Value.ToLowerInvariant() + ".ico").ToArray();
             Assert.NotEmpty(keys);
