@@ -51,7 +51,7 @@ namespace Selvorio.Host.Messages.ACM
 		/// <summary>
 		/// Keep this equal to the value set in the message's parameterless constructor.
 		/// </summary>
-		public override sbyte DefaultValue { get { sbyte _dv = 1;return _dv; } }
+		public override sbyte DefaultValue { get { return 1; } }
 		public override sbyte GetValue(BluetoothManagementRequestLeafAttributeSetBtConnectability parent)
 		{
 			return parent.BtConnectability;
