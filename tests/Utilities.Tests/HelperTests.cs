@@ -5,6 +5,9 @@ using System.Linq;
 using Utilities;
 using Xunit;
 
+// ProgramLauncher starts processes, which under Mono must not overlap other tests.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Utilities.Tests
 {
     public class HelperTests
