@@ -23,19 +23,19 @@ namespace FrameLib
             // Bit 31 of the flags word holds R, bit 30 holds S and bit 29 holds O.
             get { return (FlIcmpV6OnOff)((this.flags & 0x80000000) >> (8 * 3 + 7)); }
             // The setter clears the bit before ORing in the new value.
-            set { this.flags = (UInt32)((flags & ~0x80000000u) | ((UInt32)(byte)value << (8 * 3 + 7))); }
+            set { this.flags = (flags & ~0x80000000u) | ((UInt32)value << (8 * 3 + 7)); }
         }
 
         public FlIcmpV6OnOff SolicitedFlag
         {
             get { return (FlIcmpV6OnOff)((this.flags & 0x40000000) >> (8 * 3 + 6)); }
-            set { this.flags = (UInt32)((flags & ~0x40000000u) | ((UInt32)(byte)value << (8 * 3 + 6))); }
+            set { this.flags = (flags & ~0x40000000u) | ((UInt32)value << (8 * 3 + 6)); }
         }
 
         public FlIcmpV6OnOff OverrideFlag
         {
             get { return (FlIcmpV6OnOff)((this.flags & 0x20000000) >> (8 * 3 + 5)); }
-            set { this.flags = (UInt32)((flags & ~0x20000000u) | ((UInt32)(byte)value << (8 * 3 + 5))); }
+            set { this.flags = (flags & ~0x20000000u) | ((UInt32)value << (8 * 3 + 5)); }
         }
 
         public Ipv6Address TargetAddress { get; set; }

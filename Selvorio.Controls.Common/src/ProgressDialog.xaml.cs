@@ -113,16 +113,9 @@ namespace Selvorio.Controls.Common
                 dialog.Dispatcher.Invoke(invokeAction);
             };
 
-            if (cancelTokenSource == null)
-            {
-                Task.Factory.StartNew(task);
-            }
-            else
-            {
-                // The task is started without the token so it always runs and restores the owner,
-                // cursor and final action; the work observes cancellation itself.
-                Task.Factory.StartNew(task);
-            }
+            // The task is started without the token so it always runs and restores the owner,
+            // cursor and final action; the work observes cancellation itself.
+            Task.Factory.StartNew(task);
         }
 
         public bool WasCancelled { get; private set; }

@@ -331,13 +331,6 @@ namespace Selvorio.Host.Messages.ACM
                 unpacker.HandleException(e, "SequenceNumber", reader.BaseStream);
             }
 
-            // Conditional is true
-            if (!true)
-            {
-                // No conditional fields to unpack
-                return unpacker.Result;
-            }
-            
             // The address is unpacked into the existing MacAddress object rather than assigned, so
             // the RemoteAddress setter and its PropertyChanged event are not used.
             try { RemoteAddress.Unpack(reader); }
