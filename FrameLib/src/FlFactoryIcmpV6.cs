@@ -96,13 +96,14 @@ namespace FrameLib
         /// <returns></returns>
         public FlFrame RouterAdvertisement(MacAddress serverMac, Ipv6Address serverIp, MacAddress clientMac, Ipv6Address clientIp, Ipv6Address prefix)
         {
-            // Sent unicast to the client; the prefix argument is not placed into the
-            // advertisement.
+            // Sent unicast to the client. The prefix goes out as an on-link /64 that the client may
+            // autoconfigure from, valid for 30 days and preferred for 7 (RFC 4861's defaults).
             var frame = Common(serverMac, clientMac, serverIp, clientIp);
 
             var optionSourceLinkType = new FlIcmpV6NdSourceAddressOption(serverMac);
             var router = new FlLayerIcmpV6DataNDRouterAdvertise();
             router.AddOption(optionSourceLinkType);
+            router.AddOption(new FlIcmpV6NdPrefixInfoOption(64, FlIcmpV6OnOff.On, FlIcmpV6OnOff.On, 2592000, 604800, prefix));
 
             var icmpV6 = new FlLayerIcmpV6 { Data = router };
             frame.Ipv6.IcmpV6 = new FlFrameIcmpV6(icmpV6);
@@ -146,9 +147,9 @@ namespace FrameLib
         public FlFrame NeighborSolicitationDaD(MacAddress clientMac, Ipv6Address destAddr, Ipv6Address targetAddr)
         {
             // The unspecified source marks a duplicate address check, since the client may not yet
-            // own any address. The MAC is fixed to the all-routers multicast whatever destAddr is
-            // given.
-            var frame = Common(clientMac, new MacAddress("3333-0000-0002"), Ipv6Address.Factory.Unspecified, destAddr);
+            // own any address. The MAC is the multicast MAC of destAddr, e.g. 33-33-ff-00-00-02 for
+            // ff02::1:ff00:2.
+            var frame = Common(clientMac, MacAddress.Factory.Ipv6Multicast(destAddr), Ipv6Address.Factory.Unspecified, destAddr);
 
             var nss = new FlLayerIcmpV6DataNDNeighborSolicit(targetAddr);
 

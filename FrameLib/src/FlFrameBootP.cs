@@ -6,11 +6,7 @@ namespace FrameLib
     {
         public FlLayerBootP BootP { get { return layer as FlLayerBootP; } }
 
-        /// <summary>
-        /// The default constructor sets a UDP layer, but the BootP property only returns a value
-        /// once Unpack or the layer constructor has replaced it.
-        /// </summary>
-        public FlFrameBootP() { layer = new FlLayerUdp(); }
+        public FlFrameBootP() { layer = new FlLayerBootP(); }
         public FlFrameBootP(FlLayerBootP bootpLayer) { layer = bootpLayer; }
         public FlFrameBootP(IEndianBinaryReader b) : this() { Unpack(b);}
         public override string ToString() { return BootP.ToString(); }

@@ -60,8 +60,8 @@ namespace FrameLib
         }
 
         /// <summary>
-        /// Always reads a subtype byte and six bytes as a MAC address, whatever the subtype says or
-        /// the TLV length holds.
+        /// Always reads a subtype byte and six bytes as a MAC address, whatever the subtype says;
+        /// FlLldpTlv skips what the TLV length holds beyond them.
         /// </summary>
         public override void Unpack(IEndianBinaryReader b)
         {

@@ -77,8 +77,7 @@ namespace FrameLib
                 case LldpDpoeTlvSubtypes.DpoeBridgeConfig:
                     Value = new FlLldpDpoeBridgeConfigExtension(b);
                     break;
-                // Unknown subtypes leave their body bytes unread, so the next TLV is read from
-                // inside this one.
+                // Unknown subtypes leave their body bytes unread; FlLldpTlv skips them.
                 default:
                     Value = null;
                     break;

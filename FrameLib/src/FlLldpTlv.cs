@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using Utilities;
 
 namespace FrameLib
@@ -117,8 +118,9 @@ namespace FrameLib
             // 7.
             this.Length = (UInt16)(typeLen);
 
-            // Known types parse a fixed layout and do not use Length; only unknown types skip
-            // exactly Length bytes.
+            // The value is read from its own Length bytes, so a value that its type reads only in
+            // part, or an unknown type, leaves the next TLV where it starts.
+            b = new EndianBinaryReader(new MemoryStream(b.ReadBytes(this.Length)), b.Endianness);
             switch (this.Type)
             {
                 case LldpTlvTypes.EndOfLldpDu: 

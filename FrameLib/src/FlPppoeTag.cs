@@ -57,9 +57,9 @@ namespace FrameLib
                 case FlPppoeTagType.GenericError:
                     return new FlPppoeTagGenericError(b);
                 default:
-                    // Unknown types stop the parse, because the tag length cannot be skipped
-                    // without knowing the type.
-                    throw new ApplicationException("Unknown pppoe tag type: " + type);
+                    // Other types keep their type, length and value bytes as they came, as a
+                    // vendor-specific tag does, so the rest of the packet is still read.
+                    return new FlPppoeTagVendorSpecific(b);
             }
         }
 

@@ -67,12 +67,13 @@ namespace Selvorio.Host.Messages.ACM
         /// </summary>
         public SelvorioControllerMessageDefault CloneSpecific()
         {
-            // Only Version and MessageId are copied. Captured unparsed bytes are not carried into
-            // the clone.
+            // Version, MessageId and the unknown OpCode are copied. Captured unparsed bytes are not
+            // carried into the clone.
             SelvorioControllerMessageDefault newMessage = new SelvorioControllerMessageDefault();
 
             newMessage.Version = (AcmVersion) this.Version.Clone();
             newMessage.MessageId = this.MessageId;
+            newMessage.OpCode = this.OpCode;
 
             return newMessage;
         }

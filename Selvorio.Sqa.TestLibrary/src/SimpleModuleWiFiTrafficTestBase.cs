@@ -60,14 +60,20 @@ namespace Selvorio.Sqa.TestLibrary
 
         /// <summary>
         /// The module rate is restored before the host port, so both sides agree on the rate again.
-        /// If Setup threw earlier, host may be null here.
+        /// If Setup threw before module or host was set, what it did not set is left alone.
         /// </summary>
         public override void Finally()
         {
-            module.Host.SystemInformation.SetBaudRate((int)baudrate);
-            SerialPortCommon.ChangeSerialPortBaudRate(module, baudrate, ResultsReporter);
-            host.TcpClientConnected -= TcpClientConnected;
-            host.Cleanup();
+            if (module != null)
+            {
+                module.Host.SystemInformation.SetBaudRate((int)baudrate);
+                SerialPortCommon.ChangeSerialPortBaudRate(module, baudrate, ResultsReporter);
+            }
+            if (host != null)
+            {
+                host.TcpClientConnected -= TcpClientConnected;
+                host.Cleanup();
+            }
             base.Finally();
         }
 

@@ -162,10 +162,8 @@ namespace Selvorio.Sqa.TestLibrary
         public static bool SetWifiStatus(SelvorioModuleHost host, bool bEnable, TestingInterfaces.ResultReporter report)
         {
             report.PushNode("Set WiFi " + (bEnable ? "On" : "Off"));
-            // Compares the raw enum value with 1 for on and 0 for off; this relies on
-            // AcmStaStatusCode numbering. A JOINED module asked to turn on fails this test and
-            // gets SetWifiStatus(true) sent again.
-            if ((int)host.Wifi.GetStationStatus() == (bEnable ? 1 : 0))
+            // Every status but WifiOff means Wi-Fi is on, so a JOINED module is already on.
+            if ((host.Wifi.GetStationStatus() != AcmStaStatusCode.WifiOff) == bEnable)
             {
                 report.Add(TestingInterfaces.TestOutcome.Warning, "Module already WiFi " + (bEnable ? "On" : "Off"));
                 report.PopNode();
@@ -180,7 +178,7 @@ namespace Selvorio.Sqa.TestLibrary
             Thread.Sleep(3000);
 
             // A mismatch after the wait returns false but is logged only as a Warning.
-            if ((int)host.Wifi.GetStationStatus() != (bEnable ? 1 : 0))
+            if ((host.Wifi.GetStationStatus() != AcmStaStatusCode.WifiOff) != bEnable)
             {
 
                 report.Add(TestingInterfaces.TestOutcome.Warning, "Module is not WiFi " + (bEnable ? "On" : "Off"));

@@ -5,9 +5,9 @@ using System.Collections.Generic;
 namespace Utilities
 {
     /// <summary>
-    /// Generic form of the list-backed table, with the same hash-code-only key matching and linear
-    /// scans. It implements no collection interface, but foreach still works through the public
-    /// GetEnumerator.
+    /// Generic form of the list-backed table, with the same key matching (hash code, then Equals)
+    /// and linear scans. It implements no collection interface, but foreach still works through
+    /// the public GetEnumerator.
     /// </summary>
     public class ListHashTable<TKey, TValue>
     {
@@ -20,7 +20,7 @@ namespace Utilities
                 Int32 hashCode = pKey.GetHashCode();
                 foreach (KeyValuePair<TKey, TValue> dc in _lst)
                 {
-                    if (dc.Key.GetHashCode() == hashCode)
+                    if (dc.Key.GetHashCode() == hashCode && dc.Key.Equals(pKey))
                     {
 
                         return dc.Value;
@@ -37,7 +37,7 @@ namespace Utilities
                 Int32 hashCode = pKey.GetHashCode();
                 for (Int32 i = 0; i < Count; i++)
                 {
-                    if (_lst[i].Key.GetHashCode() == hashCode)
+                    if (_lst[i].Key.GetHashCode() == hashCode && _lst[i].Key.Equals(pKey))
                     {
                         _lst[i] = new KeyValuePair<TKey, TValue>(pKey, value);
                         return;
@@ -129,7 +129,7 @@ namespace Utilities
             Int32 hashCode = pKey.GetHashCode();
             foreach (KeyValuePair<TKey, TValue> dc in _lst)
             {
-                if (dc.Key.GetHashCode() == hashCode)
+                if (dc.Key.GetHashCode() == hashCode && dc.Key.Equals(pKey))
                 {
                     return true;
                 }
@@ -166,9 +166,9 @@ namespace Utilities
             Int32 hashCode = pKey.GetHashCode();
             for (Int32 i = 0; i < _lst.Count; i++)
             {
-                if (_lst[i].Key.GetHashCode() == hashCode)
+                if (_lst[i].Key.GetHashCode() == hashCode && _lst[i].Key.Equals(pKey))
                 {
-                    // Only the first entry with a matching hash code is removed, and later entries
+                    // Only the first entry with a matching key is removed, and later entries
                     // shift down one index.
                     _lst.RemoveAt(i);
                     return;

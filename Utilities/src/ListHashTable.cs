@@ -7,8 +7,8 @@ namespace Utilities
 {
     /// <summary>
     /// Keeps DictionaryEntry items in insertion order, and every lookup is a linear scan. Keys are
-    /// matched by GetHashCode alone, never Equals, so two distinct keys with equal hash codes share
-    /// one entry.
+    /// matched by GetHashCode and then Equals, so two distinct keys with equal hash codes keep
+    /// entries of their own.
     /// </summary>
     public class ListHashTable : ICollection
     {
@@ -43,7 +43,7 @@ namespace Utilities
                 Int32 hashCode = pKey.GetHashCode();
                 foreach (DictionaryEntry dc in _lst)
                 {
-                    if (dc.Key.GetHashCode() == hashCode)
+                    if (dc.Key.GetHashCode() == hashCode && dc.Key.Equals(pKey))
                     {
 
                         return dc.Value;
@@ -58,7 +58,7 @@ namespace Utilities
                 Int32 hashCode = pKey.GetHashCode();
                 for (Int32 i = 0; i < Count; i++)
                 {
-                    if (((DictionaryEntry)_lst[i]).Key.GetHashCode() == hashCode)
+                    if (((DictionaryEntry)_lst[i]).Key.GetHashCode() == hashCode && ((DictionaryEntry)_lst[i]).Key.Equals(pKey))
                     {
                         // Overwrites in place, keeping the position but replacing the stored key
                         // object with pKey.
@@ -119,7 +119,7 @@ namespace Utilities
             Int32 hashCode = pKey.GetHashCode();
             foreach (DictionaryEntry dc in _lst)
             {
-                if (dc.Key.GetHashCode() == hashCode)
+                if (dc.Key.GetHashCode() == hashCode && dc.Key.Equals(pKey))
                 {
                     return true;
                 }
@@ -161,7 +161,7 @@ namespace Utilities
             Int32 hashCode = pKey.GetHashCode();
             for (Int32 i = 0; i < _lst.Count; i++)
             {
-                if (((DictionaryEntry)_lst[i]).Key.GetHashCode() == hashCode)
+                if (((DictionaryEntry)_lst[i]).Key.GetHashCode() == hashCode && ((DictionaryEntry)_lst[i]).Key.Equals(pKey))
                 {
                     _lst.RemoveAt(i);
                     return;

@@ -122,7 +122,7 @@ namespace Utilities
 
         /// <summary>
         /// Matches on adapter Name, ignoring case, and acts only on the first match. Returns false
-        /// when no name matches or the Enable call throws.
+        /// when no name matches or the Enable call throws or returns an error code.
         /// </summary>
         public static bool EnableNetCard(string NetCardName)
         {
@@ -135,8 +135,7 @@ namespace Utilities
                 {
                     try
                     {
-                        obj.InvokeMethod("Enable", null);
-                        return true;
+                        return Convert.ToUInt32(obj.InvokeMethod("Enable", null)) == 0;
                     }
                     catch
                     {
@@ -160,8 +159,7 @@ namespace Utilities
                 {
                     try
                     {
-                        obj.InvokeMethod("Disable", null);
-                        return true;
+                        return Convert.ToUInt32(obj.InvokeMethod("Disable", null)) == 0;
                     }
                     catch
                     {

@@ -993,9 +993,12 @@ namespace Utilities
                 toRet |= a;
             });
 
-            // The result is built as a ulong and narrowed by Convert, so a negative signed target
-            // throws OverflowException instead of wrapping.
-            return (T)Convert.ChangeType(toRet, typeof(T));
+            // A signed target takes the top bit of its own size as the sign, so FF-FF-FF-FE read
+            // as an int gives -2.
+            object value = toRet;
+            if (typeof(T) == typeof(sbyte) || typeof(T) == typeof(short) || typeof(T) == typeof(int) || typeof(T) == typeof(long))
+                value = (long)(toRet << (64 - mySize * 8)) >> (64 - mySize * 8);
+            return (T)Convert.ChangeType(value, typeof(T));
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using FrameLib;
 using Utilities;
 using Xunit;
@@ -104,6 +105,19 @@ namespace FrameLib.Tests
                 "8f 00 7003 0000 0001 04 00 0000 ff050000000000000000000000010003"),
                 Factory.MldV2.Join(new FlUtilSourceIpv6(A, new Ipv6Address("fe80::1")),
                     new FlMldV2Record(FlMldV2RecordType.ChangeToExclude, new Ipv6Address("ff05::1:3"), new Ipv6Address[0], new byte[0])).ToBytes());
+        }
+
+        [Fact]
+        public void Ipv6DadSolicitationAndRouterAdvertisement_ReachTheNodeAndCarryThePrefix()
+        {
+            var dad = Factory.IcmpV6.NeighborSolicitationDaD(A, new Ipv6Address("ff02::1:ff00:2"), new Ipv6Address("fe80::2"));
+            Assert.Equal(new MacAddress("33:33:ff:00:00:02"), dad.Eth.Dest);
+
+            var ra = new FlFrame(Factory.IcmpV6.RouterAdvertisement(B, new Ipv6Address("fe80::1"), A, new Ipv6Address("fe80::2"),
+                new Ipv6Address("2001:db8::")).ToBytes());
+            var prefix = ((FlLayerIcmpV6DataNDRouterAdvertise)ra.Ipv6.IcmpV6.IcmpV6.Data).Options.OfType<FlIcmpV6NdPrefixInfoOption>().Single();
+            Assert.Equal(new Ipv6Address("2001:db8::"), prefix.Prefix);
+            Assert.Equal(FlIcmpV6OnOff.On, prefix.AutonomousConfigFlag);
         }
 
         [Fact]

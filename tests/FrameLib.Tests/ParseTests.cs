@@ -133,6 +133,27 @@ namespace FrameLib.Tests
             var request = new FlFrame(built.ToBytes());
             Assert.Equal(built.Ipv4.Udp.BootP.BootP.Options.Select(o => o.Type), request.Ipv4.Udp.BootP.BootP.Options.Select(o => o.Type));
             Assert.Empty(request.Trailer);
+            Assert.NotEmpty(new FlFrameBootP().ToString());
+        }
+
+        [Fact]
+        public void LldpAndPppoe_ValuesOfOtherKindsAndLengthsAreSkipped()
+        {
+            // Chassis ID "switch-1" (subtype 7, local), Port ID (MAC), an organizationally specific
+            // TLV of subtype 9 with two bytes, TTL 120, End.
+            var lldp = new FlFrame(Hex.Pad(60,
+                "0180c200000e 001122334455 88cc",
+                "0209 07 7377697463682d31 0407 03 001122334455 fe06 00120f 09 abcd 0602 0078 0000"));
+            Assert.Equal(new[] { LldpTlvTypes.ChassisID, LldpTlvTypes.PortID, LldpTlvTypes.OrganizationallySpecific, LldpTlvTypes.TimeToLive, LldpTlvTypes.EndOfLldpDu },
+                lldp.Lldp.Lldp.Tlvs.Take(5).Select(t => t.Type).ToArray());
+            Assert.Equal(120, ((FlLldpTimeToLive)lldp.Lldp.Lldp.Tlvs[3].Value).TimeToLive);
+
+            // PADO: AC-Name "ac", PPP-Max-Payload 1500 (0x0120, a type FrameLib has no class for),
+            // Service-Name "".
+            byte[] pado = Hex.Pad(60, "ffffffffffff 001122334455 8863", "11 07 0000 0010 0102 0002 6163 0120 0002 05dc 0101 0000");
+            var f = new FlFrame(pado);
+            Assert.Equal(new ushort[] { 0x0102, 0x0120, 0x0101 }, f.PppoeDiscovery.Pppoe.Tags.Select(t => (ushort)t.Type).ToArray());
+            Assert.Equal(pado, f.ToBytes());
         }
 
         [Fact]

@@ -95,6 +95,8 @@ namespace Selvorio.Host.Messages.ACM.Tests
             Assert.Equal(leafBytes, ((SelvorioControllerMessage)Parse(leafBytes).Clone()).Pack());
             var branchBytes = new byte[] { 0x20, 0x00, 0x10, 0x00, 0x04, 0x42, 0x00 };
             Assert.Equal(branchBytes, ((SelvorioControllerMessage)Parse(branchBytes).Clone()).Pack());
+            var messageBytes = new byte[] { 0x20, 0x01, 0x40, 0x00, 0x02 };
+            Assert.Equal(messageBytes, ((SelvorioControllerMessage)Parse(messageBytes).Clone()).Pack());
         }
 
         [Fact]

@@ -100,6 +100,21 @@ namespace Selvorio.Sqa.TestLibrary.Tests
         }
 
         [Fact]
+        public void WifiBase_SetupThatThrows_FinallyStillCleansUp()
+        {
+            // First no module meets the constraints; then the module's join fails on a wrong password.
+            var none = TestRunner.Run(new WifiTrafficProbe(), bench.Network);
+            bench.AddModule(1, null);
+            bench.Ap.Device.Password = "wrong";
+            var test = new WifiTrafficProbe();
+            var joinFails = TestRunner.Run(test, bench.Network);
+
+            Assert.Equal(TestOutcome.Inconclusive, none.Outcome);
+            Assert.DoesNotContain(none.Report.Entries.Concat(joinFails.Report.Entries), r => r.Message.StartsWith("Finally"));
+            Assert.Throws<ObjectDisposedException>(() => test.Module.Host.Wifi.GetStationStatus());
+        }
+
+        [Fact]
         public void WifiHelpers_StaticIp_Leave_SoftAp()
         {
             SelvorioModuleHost host = bench.Host(bench.AddModule(1, null));
@@ -116,6 +131,8 @@ namespace Selvorio.Sqa.TestLibrary.Tests
             Assert.Equal(TestOutcome.Warning, report.Entries.Last().Outcome);
             host.Wifi.SetWifiStatus(true);
             Assert.True(host.Wifi.Join("BenchAp", WifiSecurity.Wpa2AesPsk, "secret123", 0, WifiBssType.Any, WifiBand.Default, null));
+            // Joined is on as well.
+            Assert.True(WifiCommon.SetWifiStatus(host, true, report));
             Assert.True(WifiCommon.MakesureLeaveAp(host, report));
             Assert.Equal(AcmStaStatusCode.WifiOn, host.Wifi.GetStationStatus());
 

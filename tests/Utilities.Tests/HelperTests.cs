@@ -25,6 +25,8 @@ namespace Utilities.Tests
             Assert.Equal("0x00000A", util.ToHexString(new UInt24(10)));
             Assert.Equal(new UInt24(0xABCDEF), util.FromHexString<UInt24>("0xABCDEF"));
             Assert.Throws<OverflowException>(() => util.FromHexString<byte>("0x1FF"));
+            Assert.Equal(-2, util.ByteToValueType<int>(new byte[] { 0xFF, 0xFF, 0xFF, 0xFE }, Endianness.Big));
+            Assert.Equal(uint.MaxValue - 1, util.ByteToValueType<uint>(new byte[] { 0xFE, 0xFF, 0xFF, 0xFF }, Endianness.Little));
 
             Assert.Equal(new byte[] { 0xAB, 0xCD }, "ab:CD".StringToByteArray());
             Assert.Equal(new byte[] { 0xAB, 0xC0 }, util.StringToByteArray("ABC"));
@@ -102,6 +104,24 @@ namespace Utilities.Tests
             char sep = Path.DirectorySeparatorChar;
             Assert.Equal(".." + sep + "bc" + sep + "x.txt", util.GetRelativePath(Path.Combine(root, "a", "bc", "x.txt"), Path.Combine(root, "a", "b")));
             Assert.Equal("x.txt", util.GetRelativePath("x.txt", Directory.GetCurrentDirectory()));
+        }
+
+        [Fact]
+        public void ListHashTables_KeysWithEqualHashCodesKeepTheirOwnEntries()
+        {
+            // 0L and -1L have the same hash code.
+            var table = new ListHashTable<long, string>();
+            table[0] = "zero";
+            table[-1] = "minus one";
+            table.Remove(-1);
+            Assert.Equal("zero", table[0]);
+            Assert.False(table.ContainsKey(-1));
+
+            var plain = new ListHashTable();
+            plain[0L] = "zero";
+            plain[-1L] = "minus one";
+            Assert.Equal(2, plain.Count);
+            Assert.Equal("zero", plain[0L]);
         }
 
         [Fact]
