@@ -140,7 +140,6 @@ namespace FrameLib
                     break;
                 default:
                     this.Value = null;
-                    b.ReadBytes(this.Length);
                     break;
             }
         }
