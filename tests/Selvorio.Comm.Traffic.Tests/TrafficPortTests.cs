@@ -4,6 +4,9 @@ using Selvorio.Comm.Traffic.Stubs;
 using Utilities;
 using Xunit;
 
+// The Mono test host crashed now and then (about once in 30 runs) with both classes running side by side.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Selvorio.Comm.Traffic.Tests
 {
     /// <summary>
