@@ -6,9 +6,9 @@
 //   list <n>      prints "line 1".."line <n>", pausing with "--More--" every PageLines lines
 //                 until any key comes
 //   anything else prints "ERROR unknown command: <cmd>"
-// then the prompt. With User set it first asks "login: " and "Password: ". Ansi wraps the prompt
-// in ANSI colour escapes. DropOnNextCommand makes the next command end the session unanswered
-// (a dropped link).
+// then the prompt. With User set it first asks "login: " (once; a blank line only echoes) and
+// "Password: ". Ansi wraps the prompt in ANSI colour escapes. DropOnNextCommand makes the next
+// command end the session unanswered (a dropped link).
 using System;
 using System.IO;
 using System.Linq;
@@ -126,11 +126,12 @@ namespace Stubs.Devices
 
             bool Login()
             {
+                Write("login: ");
                 while (true)
                 {
-                    Write("login: ");
                     var user = ReadLine(true);
                     if (user == null) return false;
+                    // A blank line is only echoed: the login prompt already stands.
                     if (user.Trim().Length == 0) continue;
                     Write("Password: ");
                     var pass = ReadLine(false);
@@ -140,7 +141,7 @@ namespace Stubs.Devices
                         Write("Welcome " + user.Trim() + "\r\n");
                         return true;
                     }
-                    Write("Login incorrect\r\n");
+                    Write("Login incorrect\r\nlogin: ");
                 }
             }
 
